@@ -1,0 +1,9 @@
+using PatentReport.IDAL;
+using PatentReport.Model;
+
+namespace PatentReport.DAL
+{
+    public class Reports : BaseDAL<PatentReport.Model.Reports>,IReports
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace PatentReport.Main
+{
+    public partial class frmexcel : Form
+    {
+    }
+}

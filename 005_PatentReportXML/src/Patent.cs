@@ -1,0 +1,515 @@
+using PatentReport.Model;
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using System.Xml;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+
+namespace PatentReport.XML
+{
+    /// <summary>
+    /// Builds one XML report from a list of patents, reading the related rows for each patent from
+    /// the local Jet database. The counters below are instance fields, so a second execute on the
+    /// same instance reports totals that include the first run.
+    /// </summary>
+    public class Patent
+    {
+        public event ValueChangedEventHandler ValueChanged;//定义一个_ValueChanged事件
+        protected void OnValueChanged(ValueEventArgs e)
+        {
+            if (ValueChanged != null)
+            {
+                ValueChanged(this, e);//执行事件
+            }
+        }
+
+        public event ExportValueChangeEventHandler ExportValueChanged;//定义一个_ExportValueChange事件
+        protected void OnExportValueChanged(ExportEventArgs e)
+        {
+            if (ExportValueChanged != null)
+            {
+                ExportValueChanged(this, e);//执行事件 提示操作结果
+            }
+        }
+
+        PatentReport.BLL.Attachments AttachmentsBLL;
+        PatentReport.BLL.Laws LawsBLL;
+        PatentReport.BLL.PCTLAW PctlawBLL;
+        PatentReport.BLL.Implements ImplementsBLL;
+        PatentReport.BLL.Decrypts DecryptsBLL;
+
+        bool flag;
+        string fjpath;
+
+        int successCount = 0;
+        int failCount = 0;
+        int successCount_fj = 0;
+
+        public delegate void ValueChangedEventHandler(object sender, ValueEventArgs e);//定义一个用于ValueChanged事件的委托
+        public delegate void ExportValueChangeEventHandler(object sender, ExportEventArgs e);//定义一个用于ExportValueChanged事件的委托
+
+        XmlDocument xmlDoc = null;
+        /// <summary>
+        /// The database file Patent.mdb must sit in the application folder. The connection is
+        /// opened once per execute and shared by every per-patent query.
+        /// </summary>
+        OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+ AppDomain.CurrentDomain.BaseDirectory + "Patent.mdb");
+        /// <summary>
+        /// When flag is true, attachment files are also copied under fjpath. fjpath is joined to
+        /// each stored relative path by plain concatenation, so it needs a trailing separator:
+        /// "D:\out\" + "files\a.pdf" gives "D:\out\files\a.pdf".
+        /// </summary>
+        public Patent(bool flag,string fjpath)
+        {
+            this.flag = flag;
+            this.fjpath = fjpath;
+            if (AttachmentsBLL == null)
+            {
+            AttachmentsBLL = new PatentReport.BLL.Attachments();
+             }
+            if (LawsBLL == null)
+            {
+                LawsBLL = new PatentReport.BLL.Laws();
+            }
+            if (PctlawBLL == null)
+            {
+                PctlawBLL = new PatentReport.BLL.PCTLAW();
+            }
+            if (ImplementsBLL == null)
+            {
+                ImplementsBLL = new PatentReport.BLL.Implements();
+            }
+            if (DecryptsBLL == null)
+            {
+                DecryptsBLL = new PatentReport.BLL.Decrypts();
+            }
+
+            if (xmlDoc == null)
+            {
+                xmlDoc = new XmlDocument();
+            }
+        }
+        /// <summary>
+        /// progressNum is the first value reported through ValueChanged. Each patent raises one
+        /// event, failed ones included, so 3 patents starting at 10 report 10, 11 and 12.
+        /// </summary>
+        public void execute(IList<Patents> list, string savePath, int progressNum)
+    {
+            XmlDeclaration xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "yes");
+        XmlNode root = CreateNode("ReportedData", "");//创建一个根节点（一级）
+        int tempValue = progressNum;
+        ConnOpen();
+        foreach (Patents model in list)
+        {
+            try
+            {
+            // Nothing reaches the root until the AppendChild at the end of this block. A patent
+            // that throws anywhere, including in the related-table queries, is left out whole
+            // rather than written half-built, and is counted as a failure.
+            XmlNode node = CreateNode("Patent","");//创建二级节点
+            XmlNode guid = CreateNode("pguid", model.PGUID.ToString());
+            XmlNode level = CreateNode("level",model.PLEVEL.ToString());
+            XmlNode patentname = CreateNode("patentname", string.IsNullOrEmpty(model.PATENTNAME) ? "" : model.PATENTNAME);
+            XmlNode applytype = CreateNode("applytype", string.IsNullOrEmpty(model.APPLYTYPE) ? "" : model.APPLYTYPE);
+            XmlNode patenttype = CreateNode("patenttype", string.IsNullOrEmpty(model.PATENTTYPE) ? "" : model.PATENTTYPE);
+            XmlNode patentno = CreateNode("patentno", string.IsNullOrEmpty(model.PATENTNO) ? "" : model.PATENTNO); ;
+            XmlNode statename = CreateNode("statename", string.IsNullOrEmpty(model.STATENAME) ? "" : model.STATENAME.ToString());
+            // The patent's own dates use a fixed yyyy-MM-dd form. The dates in the related lists
+            // keep the DataRow's default ToString form.
+            XmlNode applydate = CreateNode("applydate", model.APPLYDATE.ToString("yyyy-MM-dd"));
+            XmlNode accreditdate = CreateNode("accreditdate", model.ACCREDITDATE.ToString("yyyy-MM-dd"));
+            XmlNode enddate = CreateNode("enddate", model.ENDDATE.ToString("yyyy-MM-dd"));
+            XmlNode applicant = CreateNode("applicant", string.IsNullOrEmpty(model.APPLICANT) ? "" : model.APPLICANT);
+            XmlNode originator = CreateNode("originator", string.IsNullOrEmpty(model.INVENTOR) ? "" : model.INVENTOR);
+            XmlNode background = CreateNode("background", string.IsNullOrEmpty(model.PROJECTBACKGROUND) ? "" : model.PROJECTBACKGROUND);
+            XmlNode backgrounddepartment = CreateNode("backgrounddepartment", string.IsNullOrEmpty(model.PROJECTDEPARTMENT) ? "" : model.PROJECTDEPARTMENT);
+            XmlNode backgroundname = CreateNode("backgroundname", string.IsNullOrEmpty(model.PROJECTNAME) ? "" : model.PROJECTNAME);
+            XmlNode backgroundnumber = CreateNode("backgroundnumber", string.IsNullOrEmpty(model.PROJECTNO) ? "" : model.PROJECTNO);
+            XmlNode science = CreateNode("science", string.IsNullOrEmpty(model.APPTECHNOLOGY) ? "" : model.APPTECHNOLOGY);
+            XmlNode product = CreateNode("product", string.IsNullOrEmpty(model.APPPRODUCT) ? "" : model.APPPRODUCT);
+            XmlNode call = CreateNode("model", string.IsNullOrEmpty(model.PRODUCTNAME) ? "" : model.PRODUCTNAME);
+            XmlNode subsystem = CreateNode("subsystem", string.IsNullOrEmpty(model.APPCHILDCLASSNAME) ? "" : model.APPCHILDCLASSNAME);
+            XmlNode material = CreateNode("material", string.IsNullOrEmpty(model.COMPONENT) ? "" : model.COMPONENT);
+            XmlNode legalstatus = CreateNode("legalstatus", model.LEGALSTATUS.ToString());
+            XmlNode legaldate = CreateNode("legaldate", model.LEGALDATE.ToString("yyyy-MM-dd"));
+            XmlNode mainclassifycode = CreateNode("mainclassifycode", string.IsNullOrEmpty(model.MAINSORTNO) ? "" : model.MAINSORTNO);
+            XmlNode childclassifycode = CreateNode("childclassifycode", string.IsNullOrEmpty(model.SUBSORTNO) ? "" : model.SUBSORTNO);
+            XmlNode coapplicant = CreateNode("coapplicant", string.IsNullOrEmpty(model.COAPPLICANT) ? "" : model.COAPPLICANT);
+            XmlNode priority = CreateNode("priority", string.IsNullOrEmpty(model.PRIORITY) ? "" : model.PRIORITY);
+            XmlNode agency = CreateNode("agency", string.IsNullOrEmpty(model.AGENCY) ? "" : model.AGENCY);
+            XmlNode publicdata = CreateNode("publicdata", string.IsNullOrEmpty(model.BULLETINNO) ? "" : model.BULLETINNO);
+            XmlNode caption = CreateNode("caption", string.IsNullOrEmpty(model.CAPTION) ? "" : model.CAPTION);
+            XmlNode summary = CreateNode("summary", string.IsNullOrEmpty(model.oldSummary) ? "" : model.oldSummary);
+            XmlNode legalcode = CreateNode("legalcode", string.IsNullOrEmpty(model.LEGALCODE) ? "" : model.LEGALCODE);
+            // Each of these always returns a container element, empty when there are no rows, so
+            // every patent carries all five lists.
+            XmlNode attachment = CreateAttachment(model.PGUID);
+            XmlNode lawstatus = CreateLawstatus(model.PGUID);
+            XmlNode pctlaw = CreatePCT(model.PGUID);
+            XmlNode implements = CreateImplements(model.PGUID);
+            XmlNode decrypt = CreateDecrypt(model.PGUID);
+            node.AppendChild(guid);
+            node.AppendChild(level);
+            node.AppendChild(patentname);
+            node.AppendChild(applytype);
+            node.AppendChild(patenttype);
+            node.AppendChild(patentno);
+            node.AppendChild(statename);
+            node.AppendChild(applydate);
+            node.AppendChild(accreditdate);
+            node.AppendChild(enddate);
+            node.AppendChild(applicant);
+            node.AppendChild(originator);
+            node.AppendChild(background);
+            node.AppendChild(backgrounddepartment);
+            node.AppendChild(backgroundname);
+            node.AppendChild(backgroundnumber);
+            node.AppendChild(science);
+            node.AppendChild(product);
+            node.AppendChild(call);
+            node.AppendChild(subsystem);
+            node.AppendChild(material);
+            node.AppendChild(legalstatus);
+            node.AppendChild(legaldate);
+            node.AppendChild(mainclassifycode);
+            node.AppendChild(childclassifycode);
+            node.AppendChild(coapplicant);
+            node.AppendChild(priority);
+            node.AppendChild(agency);
+            node.AppendChild(publicdata);
+            node.AppendChild(caption);
+            node.AppendChild(legalcode);
+            node.AppendChild(attachment);
+            node.AppendChild(lawstatus);
+            node.AppendChild(pctlaw);
+            node.AppendChild(implements);
+            node.AppendChild(decrypt);
+            root.AppendChild(node);//将二级节点绑定在根节点下
+            //向根节点下插入子节点，这样的好处可以实现节点的插入符合文档结构的要求
+            successCount++;
+        }
+        catch (Exception)
+        {
+            failCount++;
+        }
+        finally
+        {
+            ValueEventArgs event_fj_pro = new ValueEventArgs();
+            // This is raised in finally so progress advances for failed patents as well as
+            // exported ones.
+            event_fj_pro.Value = tempValue++;
+            OnValueChanged(event_fj_pro);
+        }
+        }
+        ConnClose();
+        //循环完了再发送事件 传递 附件处理结果数
+        ExportEventArgs event_fj = new ExportEventArgs();
+        event_fj.successCount = successCount;
+        event_fj.successCount_fj = successCount_fj;
+        event_fj.failCount = failCount;
+        event_fj.exportType = "PATENT";
+        OnExportValueChanged(event_fj);
+
+        // The declaration must be the document's first node, so it is appended before the root.
+        xmlDoc.AppendChild(xmldecl);
+        xmlDoc.AppendChild(root);//将根节点绑定在文档中
+        // Save overwrites any existing file at savePath.
+        xmlDoc.Save(savePath);
+    }
+        /// <summary>
+        /// Lists each attachment's type and path, and copies the file when flag is set. The braces
+        /// are added because Guid.ToString gives the bare hyphenated form, and the Jet SQL here
+        /// writes GUID literals inside braces.
+        /// </summary>
+        private XmlNode CreateAttachment(Guid pguid) {
+        XmlNode xmlFile = CreateNode("attachment","");//创建附件列表 一级
+        IList<Attachments> list = AttachmentsBLL.SelectIn("select * from Attachments where PGUID={" + pguid + "}");
+        if (list == null)
+        {
+            return xmlFile;
+        }
+        // This counts patents that get an attachment list, not the number of files.
+        successCount_fj++;//有附件就加一
+        foreach (Attachments model in list) {
+            try
+            {
+                XmlNode item = CreateNode("item", "");//创建附件节点
+                XmlNode attachmentType = CreateNode("type", model.ATTACHMENTTYPE);
+                XmlNode filePath = CreateNode("path", model.FILEPATH);
+
+                item.AppendChild(attachmentType);
+                item.AppendChild(filePath);
+
+
+                // The item is attached before the copy is tried, so the report lists an attachment
+                // even when its copy step throws.
+                xmlFile.AppendChild(item);
+                if (flag == true)
+                {
+                    string str = filePath.InnerText.Trim().ToString();
+                    // The source path is taken relative to the application folder, and the target
+                    // path is relative to fjpath.
+                    string filepathtemp = AppDomain.CurrentDomain.BaseDirectory + str;
+                    if (!Directory.Exists(Path.GetDirectoryName(fjpath + str)))
+                    {
+                        Directory.CreateDirectory(Path.GetDirectoryName(fjpath + str));
+                    }
+                    // The final true overwrites a file that already exists at the target.
+                    File.Copy(filepathtemp, fjpath + str, true);
+                }
+            }
+            catch (Exception) {
+                
+            }
+        }
+        return xmlFile;
+    }
+        private XmlNode CreateLawstatus(Guid pguid)
+    {
+        XmlNode lawstatusdata = CreateNode("lawstatusdata", "");//创建法律列表
+
+        // Rows are handled one at a time, so a row that throws is skipped and the patent keeps its
+        // other rows.
+        DataSet laws = SelectInDataSet("select * from laws where pguid={" + pguid + "}");
+        if (laws.Tables[0].Rows.Count > 0)
+        {
+            foreach (DataRow dama in laws.Tables[0].Rows)
+            {
+                try
+                {
+                    XmlNode item = CreateNode("item", "");//创建法律节点
+                    XmlNode lawstatus = CreateNode("lawstatus", dama["LAWSTATUS"].ToString());
+                    XmlNode changedate = CreateNode("changedate", dama["CHANGEDATE"].ToString());
+                    // A database NULL comes back as DBNull, whose ToString is empty. CreateNode
+                    // then leaves the element without text.
+                    XmlNode caption = CreateNode("caption", dama["DESCRIPTION"] == null ? "" : dama["DESCRIPTION"].ToString());
+
+
+                    item.AppendChild(lawstatus);
+                    item.AppendChild(changedate);
+                    item.AppendChild(caption);
+
+                    lawstatusdata.AppendChild(item);
+                }
+                catch (Exception)
+                {
+
+                }
+            }
+        }
+        else
+        {
+            return lawstatusdata;
+        }
+
+        return lawstatusdata;
+
+    }
+        /// <summary>
+        /// Same row-by-row pattern as the law status list, using the pctlaw table.
+        /// </summary>
+        private XmlNode CreatePCT(Guid pguid)
+    {
+        XmlNode pctlawstatus = CreateNode("pctlawstatus", "");//创建pct列表 一级
+
+        DataSet pctlaws = SelectInDataSet("select * from pctlaw where pguid={" + pguid + "}");
+        if (pctlaws.Tables[0].Rows.Count > 0)
+        {
+            foreach (DataRow dama in pctlaws.Tables[0].Rows)
+            {
+                try
+                {
+                    XmlNode item = CreateNode("item", "");//创建pct节点 二级
+                    XmlNode organization = CreateNode("organization", dama["AGENCYNAME"] == null ? "" : dama["AGENCYNAME"].ToString());
+                    XmlNode applyno = CreateNode("applyno", dama["APPLICATIONNUMBER"] == null ? "" : dama["APPLICATIONNUMBER"].ToString());
+                    XmlNode applydate = CreateNode("applydate", dama["APPLICATIONDATE"] == null ? "" : dama["APPLICATIONDATE"].ToString());
+                    XmlNode pctcountry = CreateNode("pctcountry", dama["STATENAME"] == null ? "" : dama["STATENAME"].ToString());
+                    XmlNode pctapplyno = CreateNode("pctapplyno", dama["APPLYNO"] == null ? "" : dama["APPLYNO"].ToString());
+                    XmlNode lawstatus = CreateNode("lawstatus", dama["LAWSTATUS"] == null ? "" : dama["LAWSTATUS"].ToString());
+                    XmlNode accreditno = CreateNode("accreditno", dama["ACCREDITNO"] == null ? "" : dama["ACCREDITNO"].ToString());
+                    XmlNode accreditdate = CreateNode("accreditdate", dama["ACCREDITDATE"] == null ? "" : dama["ACCREDITDATE"].ToString());
+
+
+                    item.AppendChild(organization);
+                    item.AppendChild(applyno);
+                    item.AppendChild(applydate);
+                    item.AppendChild(pctcountry);
+                    item.AppendChild(pctapplyno);
+                    item.AppendChild(lawstatus);
+                    item.AppendChild(accreditno);
+                    item.AppendChild(accreditdate);
+
+                    pctlawstatus.AppendChild(item);
+                }
+                catch (Exception)
+                {
+
+                }
+            }
+        }
+        else
+        {
+            return pctlawstatus;
+        }
+
+        return pctlawstatus;
+
+    }
+        /// <summary>
+        /// Same row-by-row pattern, covering the licensing and transfer records in the Implements
+        /// table.
+        /// </summary>
+        private XmlNode CreateImplements(Guid pguid)
+    {
+        XmlNode implementdata = CreateNode("implementdata", "");//创建实施列表 一级
+
+        DataSet implements = SelectInDataSet("select * from Implements where PGUID={" + pguid + "}");
+        if (implements.Tables[0].Rows.Count > 0)
+        {
+            foreach (DataRow dama in implements.Tables[0].Rows)
+            {
+                try
+                {
+                    XmlNode item = CreateNode("item", "");//创建实施节点 二级
+
+                    XmlNode implementtype = CreateNode("implementtype", dama["IMPLEMENTTYPE"] == null ? "" : dama["IMPLEMENTTYPE"].ToString());
+                    XmlNode implementdate = CreateNode("implementdate", dama["EFFECTIVEDATE"] == null ? "" : dama["EFFECTIVEDATE"].ToString());
+                    XmlNode unimplementedreason = CreateNode("unimplementedreason", dama["UNIMPLEMENTEDREASON"] == null ? "" : dama["UNIMPLEMENTEDREASON"].ToString());
+                    XmlNode implementsituation = CreateNode("implementsituation", dama["PRODUCTIONVALUE"] == null ? "" : dama["PRODUCTIONVALUE"].ToString());
+                    XmlNode licences = CreateNode("licences", dama["LICENSEE"] == null ? "" : dama["LICENSEE"].ToString());
+                    XmlNode licencesfee = CreateNode("licencesfee", dama["LICENSEFEE"] == null ? "" : dama["LICENSEFEE"].ToString());
+                    XmlNode licencestype = CreateNode("licencestype", dama["LICENSEETYPE"] == null ? "" : dama["LICENSEETYPE"].ToString());
+                    XmlNode transfer = CreateNode("transfer", dama["TRANSFEREE"] == null ? "" : dama["TRANSFEREE"].ToString());
+                    XmlNode transferfee = CreateNode("transferfee", dama["TRANSFERFEE"] == null ? "" : dama["TRANSFERFEE"].ToString());
+                    XmlNode transfertype = CreateNode("transfertype", dama["TRANSFERTYPE"] == null ? "" : dama["TRANSFERTYPE"].ToString());
+                    XmlNode remark = CreateNode("remark", dama["REMARKS"] == null ? "" : dama["REMARKS"].ToString());
+
+                    item.AppendChild(implementtype);
+                    item.AppendChild(implementdate);
+                    item.AppendChild(unimplementedreason);
+                    item.AppendChild(implementsituation);
+                    item.AppendChild(licences);
+                    item.AppendChild(licencesfee);
+                    item.AppendChild(licencestype);
+                    item.AppendChild(transfer);
+                    item.AppendChild(transferfee);
+                    item.AppendChild(transfertype);
+                    item.AppendChild(remark);
+
+                    implementdata.AppendChild(item);
+                }
+                catch (Exception) {
+
+                }
+            }
+        }
+        else
+        {
+            return implementdata;
+        }
+
+        return implementdata;
+
+    }
+        /// <summary>
+        /// Same row-by-row pattern, covering the change records in the Decrypts table.
+        /// </summary>
+        private XmlNode CreateDecrypt(Guid pguid)
+    {
+        XmlNode decryptdata = CreateNode("decrypt", "");//创建变更记录列表 一级
+
+        DataSet decrypts = SelectInDataSet("select * from Decrypts where PGUID={" + pguid + "}");
+        if (decrypts.Tables[0].Rows.Count > 0)
+        {
+            foreach (DataRow dama in decrypts.Tables[0].Rows)
+            {
+                try
+                {
+                    XmlNode item = CreateNode("item", "");//创建变更记录节点 二级
+                    XmlNode changetype = CreateNode("changetype", dama["OPERATE"] == null ? "" : dama["OPERATE"].ToString());
+                    XmlNode level = CreateNode("level", dama["CURRENTLEVEL"] == null ? "" : dama["CURRENTLEVEL"].ToString());
+                    XmlNode date = CreateNode("date", dama["CHANGEDATE"] == null ? "" : dama["CHANGEDATE"].ToString());
+                    XmlNode caption = CreateNode("caption", dama["DESCRIPTION"] == null ? "" : dama["DESCRIPTION"].ToString());
+                    XmlNode number = CreateNode("number", dama["FILENO"] == null ? "" : dama["FILENO"].ToString());
+                    XmlNode unitname = CreateNode("unitname", dama["UNITNAME"] == null ? "" : dama["UNITNAME"].ToString());
+                    XmlNode unitcode = CreateNode("unitcode", dama["UNITCODE"] == null ? "" : dama["UNITCODE"].ToString());
+
+                    item.AppendChild(changetype);
+                    item.AppendChild(level);
+                    item.AppendChild(date);
+                    item.AppendChild(caption);
+                    item.AppendChild(number);
+                    item.AppendChild(unitname);
+                    item.AppendChild(unitcode);
+
+                    decryptdata.AppendChild(item);
+                }
+                catch (Exception) {
+
+                }
+            }
+        }
+        else
+        {
+            return decryptdata;
+        }
+
+        return decryptdata;
+
+    }
+        /// <summary>
+        /// A null or empty value gives an element with no text node, which is saved as a
+        /// self-closing tag. Setting InnerText escapes markup characters in the value.
+        /// </summary>
+        private XmlNode CreateNode(string NodeName, string nodeValue)
+    {
+        XmlNode xNode = xmlDoc.CreateElement(NodeName);
+        if (string.IsNullOrEmpty(nodeValue) == false)
+        {
+            xNode.InnerText = nodeValue;
+        }
+        return xNode;
+    }
+
+
+        public void ConnOpen()
+        {
+            conn.Open();
+        }
+        public void ConnClose() {
+            conn.Close();
+        }
+        //sql 插入语句 paras 参数列表
+        private int Insert(String sql, OleDbParameter[] paras) {
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
+                for (int i = 0; i < paras.Length; i++)
+                {
+                    cmd.Parameters.Add(paras[i]);
+                }
+                int i1 = cmd.ExecuteNonQuery();
+
+                return i1;
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Fill always adds a result table, even when no rows match. That is why callers can read
+        /// Tables[0] and check its Rows.Count.
+        /// </summary>
+        private DataSet SelectInDataSet(String sql) {
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
+            DataSet ds = new DataSet();
+            IDataAdapter adapter = new OleDbDataAdapter(cmd);
+            adapter.Fill(ds);
+            return ds;
+        }
+    }
+}
