@@ -5,7 +5,7 @@ namespace PatentReport.Utility
 	using ZipEntry = ICSharpCode.SharpZipLib.Zip.ZipEntry;
 	using ZipInputStream = ICSharpCode.SharpZipLib.Zip.ZipInputStream;
 	using ZipOutputStream = ICSharpCode.SharpZipLib.Zip.ZipOutputStream;
-	using Crc32 = ICSharpCode.SharpZipLib.Checksums.Crc32;
+	using Crc32 = ICSharpCode.SharpZipLib.Checksum.Crc32;
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	/// <summary>

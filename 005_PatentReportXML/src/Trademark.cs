@@ -68,7 +68,7 @@ namespace PatentReport.XML
             // not. For example, progressNum 10 with three records reports 10, 11 and 12.
             int index = progressNum;
 
-            foreach (Trademarks item in list)
+            foreach (PatentReport.Model.Trademarks item in list)
             {
 
                 try
