@@ -5,8 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using PatentReport.BLL;
 using PatentReport.Model;
-using PatentReport.Utility.AppContext;
-using LanviLinClient.DataSource.Helper;
 using PatentReport.XML;
 using PatentReport.Utility.Xml;
 
@@ -19,9 +17,9 @@ namespace PatentReport.Main {
             if (OrganizationalsBll == null) {
                 OrganizationalsBll = new PatentReport.BLL.Organizationals();
             }
-            pub.InitializeStateName(PatentReport.Utility.Enums.DicType.PATENTCODE, this.cboApplyType);
+            pub.InitializeStateName(PatentReport.Utility.Enums.DicType.专利申请类型, this.cboApplyType);
             this.cboApplyType.Text = "申请类型";
-            pub.InitializeStateName(PatentReport.Utility.Enums.DicType.LEGALCATEGORY, this.cboPatentType);
+            pub.InitializeStateName(PatentReport.Utility.Enums.DicType.专利类型, this.cboPatentType);
             this.cboPatentType.Text = "专利类型";
             InitCoutnry(); RefreshTreeView();
         }

@@ -1,5 +1,4 @@
 using Client.UI.Contorls;
-using Client.Views;
 
 namespace PatentReport.Main
 {

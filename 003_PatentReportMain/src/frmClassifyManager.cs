@@ -8,7 +8,6 @@ using PatentReport.BLL;
 using PatentReport.Model;
 using Client.UI.Contorls;
 using System.Drawing;
-using Client.Views;
 using Classify = PatentReport.Model.Classify;
 using ClassifyVersion = PatentReport.Model.ClassifyVersion;
 using Proposes = PatentReport.Model.Proposes;

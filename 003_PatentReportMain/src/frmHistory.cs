@@ -10,6 +10,13 @@ using System.Data.OleDb;
 
 using System.IO;
 using System.Xml;
+using Patents = PatentReport.Model.Patents;
+using Laws = PatentReport.Model.Laws;
+using Softwares = PatentReport.Model.Softwares;
+using Trademarks = PatentReport.Model.Trademarks;
+using IntroPatents = PatentReport.Model.IntroPatents;
+using Attachments = PatentReport.Model.Attachments;
+using Implements = PatentReport.Model.Implements;
 
 namespace PatentReport.Main
 {

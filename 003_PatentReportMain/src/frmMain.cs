@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Client.UI.Utility;
 using PatentReport.BLL;
 using PatentReport.Main.Properties;
 using PatentReport.Model;
@@ -149,7 +148,7 @@ namespace PatentReport.Main
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            frmStatistical1 f = new frmStatistical1();
+            frmStatistical f = new frmStatistical();
             f.Show();
         }
 

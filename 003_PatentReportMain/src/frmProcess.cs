@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Client.UI.Base;
-using Client.UI;
 using PatentReport.Utility;
 using PatentReport.BLL;
 using System.Data.OleDb;
@@ -10,6 +8,7 @@ using System.Data.SqlClient;
 using System.Xml;
 using System.IO;
 using PatentReport.XML;
+using PatentReport.Model;
 
 namespace PatentReport.Main
 {
@@ -834,7 +833,7 @@ namespace PatentReport.Main
             }
         }
 
-        private void s_ValueChanged(object sender, ValueEventArgs e)
+        private void s_ValueChanged(object sender, PatentReport.XML.ValueEventArgs e)
         {
             // The writers report absolute positions. A ProgressBar throws
             // ArgumentOutOfRangeException for a value outside Minimum..Maximum.

@@ -6,14 +6,9 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.ComponentModel;
 
-using Client.UI.Base;
 using PatentReport.Utility;
 using PatentReport.BLL;
 using PatentReport.Model;
-using PatentReport.DBUtility;
-using PatentReport.Utility.Common;
-using Common.UI;
-using Client.UI;
 
 
 namespace PatentReport.Main

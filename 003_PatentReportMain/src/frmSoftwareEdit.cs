@@ -7,12 +7,13 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
-using Client.UI.Base;
-using Client.UI;
 using PatentReport.BLL;
 using PatentReport.Model;
 using PatentReport.Utility;
 using System.Data.OleDb;
+using Organizationals = PatentReport.Model.Organizationals;
+using Softwares = PatentReport.Model.Softwares;
+using Attachments = PatentReport.Model.Attachments;
 
 namespace PatentReport.Main
 {
@@ -131,7 +132,7 @@ namespace PatentReport.Main
                     }
                     // Both branches end with the state reset to saved, so an edit undoes any
                     // earlier review result.
-                    ChangeCheckState(Enums.CheckState.保存, info.PGUID);
+                    ChangeCheckState(Enums.CheckState.未审核, info.PGUID);
                     MessageBox.Show("保存成功");
                 }
                 else { return; }
@@ -180,7 +181,7 @@ namespace PatentReport.Main
             // Each call makes a fresh guid; in edit mode it is replaced below by the record's
             // existing PGUID so attachments stay linked.
             model.PGUID=Guid.NewGuid();
-            model.CHECKSTATE = Convert.ToInt32(Enums.CheckState.保存);
+            model.CHECKSTATE = Convert.ToInt32(Enums.CheckState.未审核);
             model.CREATEDATE = DateTime.Now;
             model.LASTMODIFYDATE = DateTime.Now;
             if (btn_save.Text == "修改")
@@ -742,7 +743,7 @@ namespace PatentReport.Main
                         }
                         else
                         {
-                            ChangeCheckState(Enums.CheckState.审核未通过, info.PGUID);
+                            ChangeCheckState(Enums.CheckState.审核不通过, info.PGUID);
                         }
                     }
                 }

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using PatentReport.BLL;
 using PatentReport.Model;
 using PatentReport.Utility;
-using PatentReport.Utility.Enums;
+using static PatentReport.Utility.Enums;
 using PatentReport.XML;
 using Attachments = PatentReport.Model.Attachments;
 using Trademarks = PatentReport.Model.Trademarks;
@@ -144,7 +144,7 @@ namespace PatentReport.Main
             tm.PGUID = Guid.NewGuid();
             tm.CREATEDATE = DateTime.Now;
             // Every save puts the record back to pending review; only btnCheck_Click moves it on.
-            tm.CHECKSTATE = (int)CheckState.待审核;
+            tm.CHECKSTATE = (int)CheckState.未审核;
             // The save button's text doubles as the edit-mode flag. The edit constructor sets it,
             // and btn_save_Click and btnCheck_Click test the same string. In edit mode the fresh
             // GUID and LEGALCODE chosen above are replaced by the stored ones, so attachments and
@@ -279,7 +279,7 @@ namespace PatentReport.Main
                     }
 
                     // The stored state is reset to pending after each save, found by PGUID.
-                    ChangeCheckState(CheckState.待审核, tm.PGUID);
+                    ChangeCheckState(CheckState.未审核, tm.PGUID);
                 }
                 else
                 {
@@ -728,12 +728,12 @@ namespace PatentReport.Main
                     {
                         if (Check(tm))
                         {
-                            ChangeCheckState(CheckState.已通过, tm.PGUID);
+                            ChangeCheckState(CheckState.审核通过, tm.PGUID);
                             MessageBox.Show("审核通过");
                         }
                         else
                         {
-                            ChangeCheckState(CheckState.未通过, tm.PGUID);
+                            ChangeCheckState(CheckState.审核不通过, tm.PGUID);
                         }
                     }
                 }

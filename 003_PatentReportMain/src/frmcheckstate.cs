@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Web;
-using System.Web.SessionState;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Text;
@@ -14,6 +12,11 @@ using PatentReport.Main.controls;
 using PatentReport.Model;
 using PatentReport.BLL;
 using PatentReport.Utility;
+using Patents = PatentReport.Model.Patents;
+using Laws = PatentReport.Model.Laws;
+using Softwares = PatentReport.Model.Softwares;
+using Trademarks = PatentReport.Model.Trademarks;
+using IntroPatents = PatentReport.Model.IntroPatents;
 
 namespace PatentReport.Main
 {

@@ -10,6 +10,7 @@ using System.Diagnostics;
 using PatentReport.BLL;
 using PatentReport.Model;
 using PatentReport.Utility;
+using Patents = PatentReport.Model.Patents;
 
 namespace PatentReport.Main
 {

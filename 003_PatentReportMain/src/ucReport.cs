@@ -9,6 +9,8 @@ using System.Drawing.Printing;
 using System.IO;
 using PatentReport.Model;
 using PatentReport.Utility;
+using Organizationals = PatentReport.Model.Organizationals;
+using Reports = PatentReport.Model.Reports;
 
 namespace PatentReport.Main
 {

@@ -9,11 +9,12 @@ using System.Text;
 using System.Windows.Forms;
 using PatentReport.BLL;
 using PatentReport.Model;
-using PatentReport.Model.Authentication;
 using PatentReport.Utility;
-using PatentReport.Utility.Const;
-using PatentReport.Utility.Enums;
+using static PatentReport.Utility.Enums;
 using PatentReport.XML;
+using Patents = PatentReport.Model.Patents;
+using Laws = PatentReport.Model.Laws;
+using Organizationals = PatentReport.Model.Organizationals;
 namespace PatentReport.Main
 {
     public partial class ucframeRightPatent : UserControl
@@ -2204,7 +2205,7 @@ namespace PatentReport.Main
         {
             this.components = new global::System.ComponentModel.Container();
             global::System.Windows.Forms.GroupBox groupBox1;
-            System.Windows.Forms.ComponentResourceManager resources = new System.Windows.Forms.ComponentResourceManager(typeof(ucframeRightPatent));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucframeRightPatent));
             this.panel1 = new System.Windows.Forms.Panel();
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
             this.label1 = new System.Windows.Forms.Label();
