@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using PatentReport.BLL;
+using Xunit;
+
+namespace PatentReport.Tests
+{
+    /// <summary>The data layer as the program uses it: BLL classes over BaseDAL and Patent.mdb.</summary>
+    [Collection(TestDb.Collection)]
+    public class DataLayerTests
+    {
+        private static Model.Patents NewPatent(string no, string legalcode = "U1")
+        {
+            return new Model.Patents
+            {
+                PATENTNAME = "专利" + no, PATENTNO = no, LEGALCODE = legalcode, APPLYTYPE = "10030002",
+                PATENTTYPE = "10040001", PGUID = Guid.NewGuid(), LEGALSTATUS = 10080001, PLEVEL = 1
+            };
+        }
+
+        [Fact]
+        public void AddedRowsComeBackWithTheirValues()
+        {
+            TestDb.Reset();
+            Patents patents = new Patents();
+            Model.Patents p = NewPatent("ZL201410000001");
+            p.APPLYDATE = new DateTime(2014, 11, 8, 9, 30, 15);
+            Assert.Equal(1, patents.Add(p));
+            Model.Patents back = patents.SelectByObject("select * from patents where pguid={" + p.PGUID + "}");
+            Assert.Equal(p.PGUID, back.PGUID);
+            Assert.Equal(p.APPLYDATE, back.APPLYDATE);
+            Assert.Equal(new DateTime(1899, 12, 30), back.ENDDATE);
+            Assert.Equal(10080001, back.LEGALSTATUS);
+            Assert.Equal(p.PATENTNAME, back.PATENTNAME);
+
+            Implements implements = new Implements();
+            Assert.Equal(1, implements.Add(new Model.Implements { PGUID = p.PGUID, IMPLEMENTTYPE = 10060003, LICENSEFEE = 12.5, TRANSFERFEE = 1000.25, EFFECTIVEDATE = new DateTime(2015, 1, 2) }));
+            Model.Implements i = implements.SelectByObject("select * from implements where pguid={" + p.PGUID + "}");
+            Assert.Equal(12.5, i.LICENSEFEE);
+            Assert.Equal(1000.25, i.TRANSFERFEE);
+            Assert.Equal(new DateTime(2015, 1, 2), i.EFFECTIVEDATE);
+        }
+
+        [Fact]
+        public void SelectByPageGivesPagesOfTwenty()
+        {
+            TestDb.Reset();
+            Patents patents = new Patents();
+            for (int n = 1; n <= 25; n++)
+                patents.Add(NewPatent("ZL" + n));
+            int count, pages;
+            Assert.Equal(20, patents.SelectByPage("Patents", 20, 1, "", out count, out pages).Count);
+            Assert.Equal(25, count);
+            Assert.Equal(2, pages);
+            // text compares without case, as in Jet
+            Assert.Equal(5, patents.SelectByPage("Patents", 20, 2, "legalcode='u1'", out count, out pages).Count);
+            Assert.Equal(25, count);
+        }
+
+        [Fact]
+        public void ExistsAndDeleteFindLawsByGuid()
+        {
+            TestDb.Reset();
+            Laws laws = new Laws();
+            Guid g = Guid.NewGuid();
+            Assert.Equal(1, laws.Add(new Model.Laws { PGUID = g, LAWSTATUS = 10080001, CHANGEDATE = DateTime.Today, DESCRIPTION = "" }));
+            string where = " from laws where pguid={" + g + "} and lawstatus=10080001";
+            Assert.Equal(1, laws.Exists("select count(*)" + where));
+            Assert.Equal(0, laws.Exists("select count(*) from laws where pguid={" + Guid.NewGuid() + "}"));
+            Assert.Equal(1, laws.Delete("delete *" + where));
+            Assert.Equal(0, laws.Exists("select count(*)" + where));
+        }
+
+        [Fact]
+        public void OperateAppliesCheckupdateAndGoesOnPastFailures()
+        {
+            TestDb.Reset(false);
+            Patents patents = new Patents();
+            patents.Operate(TestDb.CheckUpdate);
+            DataTable reports = patents.SelectInDataSet("select * from Reports").Tables[0];
+            Assert.Equal(typeof(short), reports.Columns["f_3_1"].DataType);
+            Assert.Equal(typeof(string), patents.SelectInDataSet("select oldSummary from Patents").Tables[0].Columns[0].DataType);
+            Assert.Equal(1, patents.Exists("select count(*) from Department where ID=12"));
+            Assert.Equal(0, patents.Exists("select count(*) from Department where DName='中国船舶重工集团有限公司'"));
+
+            patents.Operate(new List<string> { "alter table Reports add column f_3_1 SmallInt", "delete * from Department where ID=12" });
+            Assert.Equal(0, patents.Exists("select count(*) from Department where ID=12"));
+        }
+
+        [Fact]
+        public void JetDatesFunctionsAndErrors()
+        {
+            TestDb.Reset();
+            Patents patents = new Patents();
+            Model.Patents p = NewPatent("ZL2");
+            p.ACCREDITDATE = new DateTime(2014, 11, 8);
+            patents.Add(p);
+            DataTable t = patents.SelectInDataSet("select CStr(applydate) as 申请日期, CStr(plevel) as 密级, "
+                + "(select dictname from dictionary where dictno=int(iif(applytype='','0',applytype))) as 申请类型 from patents "
+                + "where applydate=#1899-12-30# and accreditdate=#" + p.ACCREDITDATE + "# "
+                + "and accreditdate BETWEEN #2014-11-09 00:00:00# AND #2014-11-01#").Tables[0];
+            Assert.Equal(1, t.Rows.Count);
+            Assert.Equal("0:00:00", t.Rows[0]["申请日期"]);
+            Assert.Equal(typeof(string), t.Columns["密级"].DataType);
+            Assert.Equal("国防专利", t.Rows[0]["申请类型"]);
+            Assert.Equal(-1, patents.Insert("insert into NoSuchTable values (1)"));
+        }
+    }
+}
