@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Client.UI.Base.Forms;
 using Client.UI.Base.Forms.Title;
 using Client.UI.Base.Render;
 using Client.UI.Base.Utils;
