@@ -16,18 +16,19 @@ namespace PatentReport.Main
         {
             box.BorderStyle = BorderStyle.FixedSingle;
             box.Dock = DockStyle.Fill;
-            water.AutoSize = true;
+            water.AutoSize = false;
             water.ForeColor = Color.Gray;
             water.BackColor = SystemColors.Window;
-            water.Location = new Point(3, 4);
             water.Cursor = Cursors.IBeam;
             water.Click += delegate { box.Focus(); };
             box.TextChanged += delegate { UpdateWater(); OnTextChanged(EventArgs.Empty); };
             box.GotFocus += delegate { UpdateWater(); };
             box.LostFocus += delegate { UpdateWater(); };
-            Controls.Add(water);
+            // 水印放在边框以内
+            box.Resize += delegate { water.SetBounds(2, 2, Math.Max(0, box.ClientSize.Width - 4), Math.Max(0, Math.Min(box.Height - 4, Font.Height + 2))); };
+            // 水印放在文本框内部，不遮挡边框
+            box.Controls.Add(water);
             Controls.Add(box);
-            water.BringToFront();
             Size = new Size(150, 21);
         }
 

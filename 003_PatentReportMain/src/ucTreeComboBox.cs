@@ -45,6 +45,7 @@ namespace PatentReport.Main
             button.Click += delegate { ShowDropDown(); };
             Controls.Add(text);
             Controls.Add(button);
+            tree.Font = Font;
             tree.BorderStyle = BorderStyle.None;
             tree.HideSelection = false;
             tree.AfterCheck += tree_AfterCheck;
@@ -309,6 +310,13 @@ namespace PatentReport.Main
                     yield return child;
                 }
             }
+        }
+
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            // 下拉树不在本控件内，字体需同步
+            tree.Font = Font;
         }
 
         protected override void Dispose(bool disposing)
