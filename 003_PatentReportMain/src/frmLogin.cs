@@ -33,7 +33,7 @@ namespace PatentReport.Main
                 MessageBox.Show("用户名或密码错误");
                 return;
             }
-            pub.CurrentUser = usersBll.SelectByObject<PatentReport.Model.Users>("select * from Users where ID=" + Convert.ToInt32(id));
+            pub.CurrentUser = usersBll.SelectByObject("select * from Users where ID=" + Convert.ToInt32(id));
             Program.UserName = pub.CurrentUser.USERNAME;
             this.Hide();
             new frmMain().Show();

@@ -14,6 +14,7 @@ using PatentReport.XML;
 using Attachments = PatentReport.Model.Attachments;
 using Trademarks = PatentReport.Model.Trademarks;
 using CheckState = PatentReport.Utility.Enums.CheckState;
+using Organizationals = PatentReport.Model.Organizationals;
 
 namespace PatentReport.Main
 {
