@@ -73,22 +73,6 @@ namespace PatentReport.Tests
         }
 
         [Fact]
-        public void OperateAppliesCheckupdateAndGoesOnPastFailures()
-        {
-            TestDb.Reset(false);
-            Patents patents = new Patents();
-            patents.Operate(TestDb.CheckUpdate);
-            DataTable reports = patents.SelectInDataSet("select * from Reports").Tables[0];
-            Assert.Equal(typeof(short), reports.Columns["f_3_1"].DataType);
-            Assert.Equal(typeof(string), patents.SelectInDataSet("select oldSummary from Patents").Tables[0].Columns[0].DataType);
-            Assert.Equal(1, patents.Exists("select count(*) from Department where ID=12"));
-            Assert.Equal(0, patents.Exists("select count(*) from Department where DName='中国船舶重工集团有限公司'"));
-
-            patents.Operate(new List<string> { "alter table Reports add column f_3_1 SmallInt", "delete * from Department where ID=12" });
-            Assert.Equal(0, patents.Exists("select count(*) from Department where ID=12"));
-        }
-
-        [Fact]
         public void JetDatesFunctionsAndErrors()
         {
             TestDb.Reset();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 
 namespace PatentReport.Tests
 {
@@ -11,22 +12,6 @@ namespace PatentReport.Tests
     internal static class TestDb
     {
         public const string Collection = "Patent.mdb";
-
-        /// <summary>The statements of Program.checkupdate, which the first start runs.</summary>
-        public static readonly string[] CheckUpdate =
-        {
-            "alter table Reports add column a_2_xx_1 SmallInt", "alter table Reports add column a_2_xx_2 SmallInt",
-            "alter table Reports add column a_2_wg_1 SmallInt", "alter table Reports add column a_2_wg_2 SmallInt",
-            "alter table Reports add column b_2_xx_1 SmallInt", "alter table Reports add column b_2_xx_2 SmallInt",
-            "alter table Reports add column b_2_wg_1 SmallInt", "alter table Reports add column b_2_wg_2 SmallInt",
-            "alter table Reports add column c_2_xx_1 SmallInt", "alter table Reports add column c_2_xx_2 SmallInt",
-            "alter table Reports add column c_2_wg_1 SmallInt", "alter table Reports add column c_2_wg_2 SmallInt",
-            "alter table Reports add column f_3_1 SmallInt", "alter table Reports add column f_3_2 SmallInt",
-            "alter table Patents add column oldSummary Text",
-            "alter table Patents alter column oldSummary LongText",
-            "delete * from Department where DName in ('中国船舶工业集团有限公司','中国船舶重工集团有限公司')",
-            "insert into Department(ID,DName,DCode,PCode) values(12,'中国船舶集团有限公司',214,2)"
-        };
 
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
         private static readonly string Updated = Path.Combine(Dir, "Patent.updated.mdb");
@@ -48,11 +33,19 @@ namespace PatentReport.Tests
                 return;
             if (!_updatedMade)
             {
-                new PatentReport.BLL.Patents().Operate(CheckUpdate);
+                RunCheckupdate();
                 System.IO.File.Copy(File, Updated, true);
                 _updatedMade = true;
             }
             System.IO.File.Copy(Updated, File, true);
+        }
+
+        /// <summary>A start with the update marker in the working folder: Program.checkupdate runs.</summary>
+        public static void RunCheckupdate()
+        {
+            System.IO.File.WriteAllText(Path.Combine(Directory.GetCurrentDirectory(), "update"), "");
+            typeof(PatentReport.Main.BLLFactory).Assembly.GetType("PatentReport.Main.Program")
+                .GetMethod("checkupdate", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
     }
 }
