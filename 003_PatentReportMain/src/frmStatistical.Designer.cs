@@ -64,6 +64,7 @@ namespace PatentReport.Main
             // dtpStart
             // 
             this.dtpStart.Checked = false;
+            this.dtpStart.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpStart.Location = new System.Drawing.Point(72, 11);
             this.dtpStart.Name = "dtpStart";
             this.dtpStart.ShowCheckBox = true;
@@ -82,6 +83,7 @@ namespace PatentReport.Main
             // dtpEnd
             // 
             this.dtpEnd.Checked = false;
+            this.dtpEnd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpEnd.Location = new System.Drawing.Point(244, 11);
             this.dtpEnd.Name = "dtpEnd";
             this.dtpEnd.ShowCheckBox = true;
