@@ -257,9 +257,10 @@ namespace PatentReport.Main {
         }
 
         private void button3_Click(object sender, EventArgs e) {
-            this.cboApplyType.Text = "申请类型"; this.cboApplyType.SelectedIndex = 0; this.cboPatentType.Text = "专利类别"; this.cboPatentType.SelectedIndex = 0; this.cboDateType.Text = "日期类型"; this.cboDateType.SelectedIndex = 0; this.dtpStartDate.Value = DateTime.Now; this.dtpEndDate.Value = DateTime.Now;
+            // 绑定数据源的下拉框在 Mono 下第一次置 -1 会回到第 0 项，故置两次
+            this.cboApplyType.SelectedIndex = this.cboApplyType.SelectedIndex = -1; this.cboApplyType.Text = "申请类型"; this.cboPatentType.SelectedIndex = this.cboPatentType.SelectedIndex = -1; this.cboPatentType.Text = "专利类别"; this.cboDateType.SelectedIndex = -1; this.cboDateType.Text = "日期类型"; this.dtpStartDate.Value = DateTime.Now; this.dtpEndDate.Value = DateTime.Now;
             this.ucTxtPatentName.Text = ""; this.ucTxtPatentNo.Text = ""; this.ucTxtAPPLICANT.Text = ""; this.ucTxtINVENTOR.Text = "";
-            this.ucTcbBack.Text = ""; this.ucTcbBack.Tag = null; this.ucTcbPro.Text = ""; this.ucTcbPro.Tag = null; this.ucTcbTec.Text = ""; this.ucTcbTec.Tag = null;
+            this.ucTcbBack.Text = ""; this.ucTcbBack.Tag = null; this.ucTcbPro.Text = ""; this.ucTcbPro.Tag = null; this.ucTcbTec.Text = ""; this.ucTcbTec.Tag = null; this.ucTcbstatename.Text = ""; this.ucTcbstatename.Tag = null;
             ucTxtMAINSORTNO.Text = ""; ucTxtSUBSORTNO.Text = ""; ucTxtCOAPPLICANT.Text = ""; ucTxtPRIORITY.Text = ""; ucTxtAGENCY.Text = ""; ucTxtBULLETINNO.Text = "";
             ucTxtCAPTION.Text = ""; this.cboxLevel.Checked = false;
             this.checkBox1.Checked = this.checkBox14.Checked = this.checkBox20.Checked = this.checkBox21.Checked = this.checkBox26.Checked = false;
@@ -349,7 +350,7 @@ namespace PatentReport.Main {
                 if (strs[i].Contains("STATENAME")) {
                     STATENAME(strs[i]);
                 }
-                if (strs[i].Contains("APPLICANT")) {
+                if (strs[i].Contains("APPLICANT") && !strs[i].Contains("COAPPLICANT")) {
                     APPLICANT(strs[i]);
                 }
                 if (strs[i].Contains("INVENTOR")) {
@@ -394,6 +395,12 @@ namespace PatentReport.Main {
                 if (strs[i].Contains("ACCREDITDATE")) {
                     ACCREDITDATE(strs[i]);
                 }
+                if (strs[i].Contains("ENDDATE")) {
+                    ENDDATE(strs[i]);
+                }
+                if (strs[i].Contains("decrypts")) {
+                    this.cboxLevel.Checked = true;
+                }
             }
 
 
@@ -418,6 +425,15 @@ namespace PatentReport.Main {
             if (str.Contains(">")) {
                 dtpStartDate.Value = Convert.ToDateTime(date);
 
+            } else if (str.Contains("<")) {
+                dtpEndDate.Value = Convert.ToDateTime(date);
+            }
+        }
+        private void ENDDATE(string str) {
+            cboDateType.SelectedIndex = 2;
+            string date = str.Substring(str.IndexOf('#') + 1, str.LastIndexOf('#') - str.IndexOf('#') - 1);
+            if (str.Contains(">")) {
+                dtpStartDate.Value = Convert.ToDateTime(date);
             } else if (str.Contains("<")) {
                 dtpEndDate.Value = Convert.ToDateTime(date);
             }
@@ -453,13 +469,15 @@ namespace PatentReport.Main {
 
         private void LEGALCODE(string str) {
             //LEGALCODE IN ('1','2','3')
-            foreach (TreeNode item in this.ucframeLeft1.Nodes) {
+            string[] codes = str.Substring(str.IndexOf('(') + 1, str.LastIndexOf(')') - str.IndexOf('(') - 1).Replace("'", "").Split(',');
+            CheckUnits(this.ucframeLeft1.Nodes, codes);
+        }
+
+        private void CheckUnits(TreeNodeCollection nodes, string[] codes) {
+            foreach (TreeNode item in nodes) {
                 PatentReport.Model.Organizationals org = item.Tag as PatentReport.Model.Organizationals;
-                if (org.LEGALCODE == str.Substring(str.IndexOf("'") + 1, str.LastIndexOf("'") - str.IndexOf("'") - 1))
-                {
-                    item.Checked = true;
-                }
-                
+                item.Checked = Array.IndexOf(codes, org.LEGALCODE) >= 0;
+                CheckUnits(item.Nodes, codes);
             }
         }
 
