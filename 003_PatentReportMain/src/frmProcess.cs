@@ -205,9 +205,7 @@ namespace PatentReport.Main
                                     law.UNIMPLEMENTEDREASON = item.SelectSingleNode("unimplementedreason").InnerText;
                                     law.PRODUCTIONVALUE = item.SelectSingleNode("implementsituation").InnerText;
                                     law.LICENSEE = item.SelectSingleNode("licences").InnerText;
-                                    // Licence fee is parsed as an integer, so a decimal value
-                                    // throws and skips the rest of this patent.
-                                    law.LICENSEFEE = Convert.ToInt32(item.SelectSingleNode("licencesfee").InnerText);
+                                    law.LICENSEFEE = Convert.ToDouble(item.SelectSingleNode("licencesfee").InnerText);
                                     law.LICENSEETYPE = item.SelectSingleNode("licencestype").InnerText;
                                     law.TRANSFEREE = item.SelectSingleNode("transfer").InnerText;
                                     // Transfer fee is parsed as a double, under the current
@@ -224,11 +222,7 @@ namespace PatentReport.Main
                                 foreach (XmlNode item in nodelistDecrypts)
                                 {
                                     PatentReport.Model.Decrypts law = new PatentReport.Model.Decrypts();
-
-                                    // Decrypt rows take their pguid from the item's own element,
-                                    // not from the parent patent as the attachment, law and
-                                    // implement rows do.
-                                    law.PGUID = new Guid(item.SelectSingleNode("pguid").InnerText);
+                                    law.PGUID = patent.PGUID;
                                     law.OPERATE = item.SelectSingleNode("changetype").InnerText;
                                     
                                     law.CURRENTLEVEL = Convert.ToInt16(item.SelectSingleNode("level").InnerText);
@@ -436,14 +430,14 @@ namespace PatentReport.Main
                         rep.d_4_1 = Convert.ToInt32(counts7[3]);
                         rep.d_4_2 = Convert.ToInt32(counts8[3]);
 
-                        rep.e_1_1 = Convert.ToInt32(counts9[0]);
-                        rep.e_1_2 = Convert.ToInt32(counts10[0]);
-                        rep.e_2_1 = Convert.ToInt32(counts9[1]);
-                        rep.e_2_2 = Convert.ToInt32(counts10[1]);
-                        rep.f_1_1 = Convert.ToInt32(counts11[0]);
-                        rep.f_1_2 = Convert.ToInt32(counts12[0]);
-                        rep.f_2_1 = Convert.ToInt32(counts11[1]);
-                        rep.f_2_2 = Convert.ToInt32(counts12[1]);
+                        rep.e_1_1 = Convert.ToDouble(counts9[0]);
+                        rep.e_1_2 = Convert.ToDouble(counts10[0]);
+                        rep.e_2_1 = Convert.ToDouble(counts9[1]);
+                        rep.e_2_2 = Convert.ToDouble(counts10[1]);
+                        rep.f_1_1 = Convert.ToDouble(counts11[0]);
+                        rep.f_1_2 = Convert.ToDouble(counts12[0]);
+                        rep.f_2_1 = Convert.ToDouble(counts11[1]);
+                        rep.f_2_2 = Convert.ToDouble(counts12[1]);
                         rep.f_3_1 = Convert.ToInt32(counts11[2]);
                         rep.f_3_2 = Convert.ToInt32(counts12[2]);
                         rep.legalcode = legalcode;

@@ -180,6 +180,7 @@ namespace PatentReport.XML
             node.AppendChild(agency);
             node.AppendChild(publicdata);
             node.AppendChild(caption);
+            node.AppendChild(summary);
             node.AppendChild(legalcode);
             node.AppendChild(attachment);
             node.AppendChild(lawstatus);

@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using PatentReport.Main;
+using M = PatentReport.Model;
+using Xunit;
+
+namespace PatentReport.Tests
+{
+    /// <summary>导入导出 (frmExport + frmProcess): a data package exported and imported again.</summary>
+    [Collection(TestDb.Collection)]
+    public class ExportTests
+    {
+        private static readonly BLLFactory Bll = new BLLFactory();
+        private static readonly Guid Pguid = Guid.NewGuid();
+        private static readonly string Zip = Path.Combine(Path.GetTempPath(), "k" + Pguid.ToString("N") + ".zip");
+
+        /// <summary>
+        /// The XML writers and exceldata open AppDomain.BaseDirectory + "Patent.mdb": a Mono exe's
+        /// BaseDirectory ends with a separator, the test domain's does not, so it is given one.
+        /// </summary>
+        static ExportTests()
+        {
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
+        }
+
+        private static void Unit(string code, string parent)
+        {
+            Bll.OrganizationalsBll.Add(new M.Organizationals { LEGALCODE = code, UNITCODE = code, UNITFULLNAME = "单位" + code, UNITSHORTNAME = code, PLEGALCODE = parent });
+            pub.organData = Bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
+            pub.CurrentOrganizationals = Bll.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
+        }
+
+        /// <summary>frmExport as the main window embeds it, with every unit of the tree ticked.</summary>
+        private static frmExport Run(string field, string path, string handler)
+        {
+            frmExport frm = new frmExport();
+            frm.Show();
+            Ui.Get<TextBox>(frm, field).Text = path;
+            Ui.Run(() => Ui.Call(frm, handler));
+            return frm;
+        }
+
+        private static int Count(string sql)
+        {
+            return Bll.PatentsBll.Exists(sql);
+        }
+
+        [Fact]
+        public void ExportedPackageOfTwoUnitsImportsIntoAnEmptiedDatabaseWithItsRowsAndAttachment()
+        {
+            TestDb.Reset();
+            Unit("A1", "-1");
+            Unit("B2", "A1");
+            DateTime d = new DateTime(2020, 3, 4);
+            Bll.PatentsBll.Add(new M.Patents { PGUID = Pguid, PATENTNAME = "泵", PATENTNO = "ZL1", APPLYTYPE = "10030002", LEGALCODE = "B2", oldSummary = "摘要", APPLYDATE = d, ACCREDITDATE = d, ENDDATE = d, LEGALDATE = d });
+            Bll.LawsBll.Add(new M.Laws { PGUID = Pguid, LAWSTATUS = 3, CHANGEDATE = d, DESCRIPTION = "授权" });
+            Bll.ImplementsBll.Add(new M.Implements { PGUID = Pguid, IMPLEMENTTYPE = 1, LICENSEFEE = 1.5, TRANSFERFEE = 2.5, EFFECTIVEDATE = d });
+            Bll.DecryptsBll.Add(new M.Decrypts { PGUID = Pguid, OPERATE = "解密", CURRENTLEVEL = 1, CHANGEDATE = d, CREATEDATE = d });
+            string file = "Patents\\" + Pguid + "\\证书.txt";
+            Bll.AttachmentsBll.Add(new M.Attachments { PGUID = Pguid, FILEPATH = file, ATTACHMENTTYPE = "1" });
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Patents\\" + Pguid);
+            File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + file, "证书");
+            Bll.TrademarksBll.Add(new M.Trademarks { PGUID = Guid.NewGuid(), TRADEMARKNAME = "商标", TRADEMARKNO = "T1", LEGALCODE = "A1", REGISTERDATE = d });
+            Bll.SoftwaresBll.Add(new M.Softwares { PGUID = Guid.NewGuid(), SOFTWARENAME = "软件", SOFTWARENO = "S1", LEGALCODE = "B2", REGISTERDATE = d });
+            Bll.ReportsBll.Add(new M.Reports { legalcode = "A1", ryear = "2020", rquarter = "1", a_1_1 = 7, e_1_1 = 1.5, f_2_2 = 0.25, createdate = d });
+
+            Run("txtExportPath", Zip, "btnExport_Click").Dispose();
+            Assert.Equal(new[] { "导出成功！" }, Ui.Messages);
+
+            // The superior's own database: its top unit only, no attachment folder.
+            TestDb.Reset();
+            Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Patents\\" + Pguid, true);
+            Unit("S0", "-1");
+            frmExport import = Run("txtImportPath", Zip, "btnImport_Click");
+            Assert.Equal(new[] { "自主专利共1;成功1软件著作权共1;成功1商标共1;成功1" }, Ui.Messages);
+            Assert.Equal(3, pub.organData.Tables[0].Rows.Count);
+            import.Dispose();
+
+            Assert.Equal(1, Count("select count(*) from Organizationals where LEGALCODE='A1' and PLEGALCODE='S0'"));
+            Assert.Equal(1, Count("select count(*) from Organizationals where LEGALCODE='B2' and PLEGALCODE='A1'"));
+            Assert.Equal(1, Count("select count(*) from Patents where PGUID={" + Pguid + "} and oldSummary='摘要' and LEGALCODE='B2' and CHECKSTATE=1"));
+            Assert.Equal(1, Count("select count(*) from Laws where PGUID={" + Pguid + "} and LAWSTATUS=3 and DESCRIPTION='授权'"));
+            Assert.Equal(1, Count("select count(*) from Implements where PGUID={" + Pguid + "} and LICENSEFEE=1.5 and TRANSFERFEE=2.5"));
+            Assert.Equal(1, Count("select count(*) from Decrypts where PGUID={" + Pguid + "} and OPERATE='解密'"));
+            Assert.Equal(1, Count("select count(*) from Attachments where PGUID={" + Pguid + "} and FILEPATH='" + file + "'"));
+            Assert.Equal(1, Count("select count(*) from Trademarks where TRADEMARKNO='T1' and LEGALCODE='A1'"));
+            Assert.Equal(1, Count("select count(*) from Softwares where SOFTWARENO='S1' and LEGALCODE='B2'"));
+            Assert.Equal(1, Count("select count(*) from Reports where legalcode='A1' and ryear='2020' and a_1_1=7 and e_1_1=1.5 and f_2_2=0.25"));
+            Assert.Equal("证书", File.ReadAllText(Application.StartupPath + "\\" + file));
+        }
+    }
+}
