@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PatentReport.Main;
+using ICSharpCode.SharpZipLib.Zip;
 using M = PatentReport.Model;
 using Xunit;
 
@@ -33,12 +36,13 @@ namespace PatentReport.Tests
             pub.CurrentOrganizationals = Bll.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
         }
 
-        /// <summary>frmExport as the main window embeds it, with every unit of the tree ticked.</summary>
-        private static frmExport Run(string field, string path, string handler)
+        /// <summary>frmExport loaded as on its tab (every unit ticked), pick changes the choices, then the button.</summary>
+        private static frmExport Run(string field, string path, string handler, Action<frmExport> pick = null)
         {
             frmExport frm = new frmExport();
             frm.Show();
             Ui.Get<TextBox>(frm, field).Text = path;
+            if (pick != null) pick(frm);
             Ui.Run(() => Ui.Call(frm, handler));
             return frm;
         }
@@ -90,6 +94,60 @@ namespace PatentReport.Tests
             Assert.Equal(1, Count("select count(*) from Softwares where SOFTWARENO='S1' and LEGALCODE='B2'"));
             Assert.Equal(1, Count("select count(*) from Reports where legalcode='A1' and ryear='2020' and a_1_1=7 and e_1_1=1.5 and f_2_2=0.25"));
             Assert.Equal("证书", File.ReadAllText(Application.StartupPath + "\\" + file));
+            Directory.Delete(Application.StartupPath + "\\Patents\\" + Pguid, true);
+        }
+
+        /// <summary>The package's files, by name below its top folder, with their text.</summary>
+        private static Dictionary<string, string> Entries(string zip)
+        {
+            using (ZipFile zf = new ZipFile(zip))
+                return zf.Cast<ZipEntry>().ToDictionary(e => e.Name.Replace('\\', '/').Split(new[] { '/' }, 2)[1], e => new StreamReader(zf.GetInputStream(e)).ReadToEnd());
+        }
+
+        [Fact]
+        public void ExportTakesTheTickedUnitsAndKindsOnlyAndWritesNothingWhenTheyHoldNoRecords()
+        {
+            TestDb.Reset();
+            Unit("A1", "-1");
+            Unit("B2", "A1");
+            Guid soft = Guid.NewGuid();
+            Bll.TrademarksBll.Add(new M.Trademarks { PGUID = Guid.NewGuid(), TRADEMARKNO = "T1", LEGALCODE = "A1" });
+            Bll.SoftwaresBll.Add(new M.Softwares { PGUID = soft, SOFTWARENO = "S1", LEGALCODE = "B2" });
+            Bll.AttachmentsBll.Add(new M.Attachments { PGUID = soft, FILEPATH = "Softwares\\" + soft + "\\a.txt", ATTACHMENTTYPE = "1" });
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + soft);
+            File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + soft + "\\a.txt", "a");
+            Action<frmExport> onlyB2 = f =>
+            {
+                Ui.Get<ucframeLeft>(f, "ucframeLeft1").Nodes[0].Checked = false;
+                Ui.Get<CheckBox>(f, "chkAttachment").Checked = false;
+            };
+            Run("txtExportPath", Zip, "btnExport_Click", onlyB2).Dispose();
+            Assert.Equal(new[] { "导出成功！" }, Ui.Messages);
+            Dictionary<string, string> files = Entries(Zip);
+            Assert.Equal(new[] { "XmlData/Organizational.xml", "XmlData/SoftData.xml" }, files.Keys.OrderBy(k => k));
+            Assert.DoesNotContain("<legalcode>A1<", files["XmlData/Organizational.xml"]);
+            Assert.Contains("<registerno>S1<", files["XmlData/SoftData.xml"]);
+
+            Run("txtExportPath", Zip, "btnExport_Click", f => { onlyB2(f); Ui.Get<CheckBox>(f, "chkSoftware").Checked = false; }).Dispose();
+            Assert.Equal(new[] { "导出的数据不能为空！" }, Ui.Messages);
+            Assert.False(File.Exists(Zip));
+        }
+
+        [Fact]
+        public void ImportOfAPackageWithoutRecordFilesOrOfNoFileChangesNothing()
+        {
+            TestDb.Reset();
+            Unit("S0", "-1");
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(root, "pkg", "XmlData"));
+            new PatentReport.XML.Organizational().Write(new[] { new M.Organizationals { LEGALCODE = "A1", PLEGALCODE = "-1" } }, Path.Combine(root, "pkg", "XmlData", "Organizational.xml"));
+            new PatentReport.Utility.ZipClass().ZipPath(root, Zip);
+
+            Run("txtImportPath", Zip, "btnImport_Click").Dispose();
+            Assert.Equal(new[] { "不存在需要导入的文件!" }, Ui.Messages);
+            Run("txtImportPath", Zip + ".none", "btnImport_Click").Dispose();
+            Assert.Equal(new[] { "请选择要导入的数据包" }, Ui.Messages);
+            Assert.Equal(1, Count("select count(*) from Organizationals"));
         }
     }
 }
