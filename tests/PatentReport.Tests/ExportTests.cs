@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PatentReport.Main;
 using ICSharpCode.SharpZipLib.Zip;
@@ -18,16 +17,6 @@ namespace PatentReport.Tests
         private static readonly BLLFactory Bll = new BLLFactory();
         private static readonly Guid Pguid = Guid.NewGuid();
         private static readonly string Zip = Path.Combine(Path.GetTempPath(), "k" + Pguid.ToString("N") + ".zip");
-
-        /// <summary>
-        /// The XML writers and exceldata open AppDomain.BaseDirectory + "Patent.mdb": a Mono exe's
-        /// BaseDirectory ends with a separator, the test domain's does not, so it is given one.
-        /// </summary>
-        static ExportTests()
-        {
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-            setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
-        }
 
         private static void Unit(string code, string parent)
         {

@@ -13,6 +13,16 @@ namespace PatentReport.Tests
     {
         public const string Collection = "Patent.mdb";
 
+        /// <summary>
+        /// The program opens AppDomain.BaseDirectory + "Patent.mdb" and the like: a Mono exe's
+        /// BaseDirectory ends with a separator, the test domain's does not, so it is given one.
+        /// </summary>
+        static TestDb()
+        {
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
+        }
+
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
         private static readonly string Updated = Path.Combine(Dir, "Patent.updated.mdb");
         private static bool _updatedMade;
