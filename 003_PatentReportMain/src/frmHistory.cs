@@ -179,7 +179,11 @@ namespace PatentReport.Main
                 // Errors are swallowed here, so RunWorkerCompleted normally sees no error and
                 // still reports completion and restarts.
                 conn_new.Close();
-                conn_old.Close();
+                // conn_old is still null when reading unit.xml fails.
+                if (conn_old != null)
+                {
+                    conn_old.Close();
+                }
             }
         }
 

@@ -102,16 +102,16 @@ namespace PatentReport.Main
         }
 
         /// <summary>
-        /// 新增单位：没有单位时登记顶级单位，否则登记所选单位的下级单位
+        /// 新增单位：尚无顶级单位时登记顶级单位（迁移来的单位以其法人代码为上级），否则登记所选单位的下级单位
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (ucframeLeft1.Nodes.Count > 0 && ucframeLeft1.SelectedNode == null)
+            if (pub.CurrentOrganizationals != null && ucframeLeft1.SelectedNode == null)
             {
                 MessageBox.Show("请选择上级单位");
                 return;
             }
-            ShowUnit(new Organizationals { PLEGALCODE = ucframeLeft1.Nodes.Count == 0 ? "-1" : ((Organizationals)ucframeLeft1.SelectedNode.Tag).LEGALCODE });
+            ShowUnit(new Organizationals { PLEGALCODE = pub.CurrentOrganizationals == null ? "-1" : ((Organizationals)ucframeLeft1.SelectedNode.Tag).LEGALCODE });
         }
 
         private void btnSave_Click(object sender, EventArgs e)
