@@ -122,14 +122,10 @@ namespace PatentReport.Tests
 
         /// <summary>
         /// 历史数据迁移 on frmOrganizational opens frmHistory; its worker runs on the folder (the
-        /// completion restarts the application, so the test stops before it). frmHistory appends
-        /// "Patent.mdb" to the app folder, which ends with a separator when the program runs but
-        /// not in the test host's domain: the domain is given the program's form first.
+        /// completion restarts the application, so the test stops before it).
         /// </summary>
         private static frmHistory Migrate(frmOrganizational frm, string dir)
         {
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-            setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
             frmHistory history = null;
             Ui.Run(() => Ui.Call(frm, "btnHistory_Click"), f =>
             {
