@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -128,27 +130,26 @@ namespace PatentReport.Main
 
             ReportParameter ryear = new ReportParameter("ryear", model.ryear.ToString());
 
-            // This switch rewrites rquarter on the model object passed in, turning the stored code
-            // into the label used in cboQuarter. Callers that keep the same object as
-            // currentreportModels (selection change, query, summation, edit) hold the label
-            // afterwards. A code outside 1 to 4 is shown as it is, and a null rquarter throws when
-            // the parameter is built.
+            // This switch turns the stored code into the label used in cboQuarter for display only;
+            // the model keeps its code. A code outside 1 to 4 is shown as it is, and a null
+            // rquarter throws when the parameter is built.
+            string quarterLabel = model.rquarter;
             switch (model.rquarter)
             {
                 case "1":
-                    model.rquarter = "第1季度";
+                    quarterLabel = "第1季度";
                     break;
                 case "2":
-                    model.rquarter = "上半年";
+                    quarterLabel = "上半年";
                     break;
                 case "3":
-                    model.rquarter = "第1-3季度";
+                    quarterLabel = "第1-3季度";
                     break;
                 case "4":
-                    model.rquarter = "全年";
+                    quarterLabel = "全年";
                     break;
             }
-            ReportParameter rquarter = new ReportParameter("rquarter", model.rquarter.ToString());
+            ReportParameter rquarter = new ReportParameter("rquarter", quarterLabel.ToString());
             BLLFactory bllfac = new BLLFactory();
             // Looks up the unit's full name by legal code; with no matching organisation the name
             // shown is empty.
@@ -365,11 +366,7 @@ namespace PatentReport.Main
                     {
                         currentlegalcode = model.legalcode;
                         currentreportModels = model;
-                        // getReport runs again to build a fresh model for display, because
-                        // refreshReport rewrites rquarter on the model it gets. The saved model
-                        // kept as currentreportModels keeps its numeric code. As a result, every
-                        // query in GetAll runs twice per statistic run.
-                        refreshReport(getReport());
+                        refreshReport(model);
                     }
                 }
             }
@@ -400,7 +397,7 @@ namespace PatentReport.Main
                     {
                         frmReportEdit frmEdit = new frmReportEdit(currentreportModels);
                         frmEdit.year = this.cboYear.Text;
-                        frmEdit.quarter = this.cboQuarter.SelectedIndex.ToString();
+                        frmEdit.quarter = (this.cboQuarter.SelectedIndex + 1).ToString();
                         frmEdit.currentlegalcode = currentlegalcode;
                         frmEdit.currentreportModels = currentreportModels;
                         if (System.Windows.Forms.DialogResult.OK == frmEdit.ShowDialog())
@@ -562,8 +559,10 @@ namespace PatentReport.Main
             cReport._valid_gj_num = Convert.ToInt32(valid_gj_num);
             cReport._transfer_all_num = Convert.ToInt32(transfer_all_num);
             cReport._transfer_fm_num = Convert.ToInt32(transfer_fm_num);
-            cReport._transfer_gf_num = Convert.ToInt32(transfer_xx_num);
-            cReport._transfer_gj_num = Convert.ToInt32(transfer_wg_num);
+            cReport._transfer_xx_num = Convert.ToInt32(transfer_xx_num);
+            cReport._transfer_wg_num = Convert.ToInt32(transfer_wg_num);
+            cReport._transfer_gf_num = TransferCount("10030002", selectUnitsLegalcode, start, end);
+            cReport._transfer_gj_num = TransferCount("10030003", selectUnitsLegalcode, start, end);
             // A sum over no matching rows comes back as null or DBNull, whose string is empty, so
             // it becomes 0. The query adds two sums, so when either sum has no non-null values the
             // whole total is null and also becomes 0. Convert.ToInt32 rounds a fractional total to
@@ -571,6 +570,19 @@ namespace PatentReport.Main
             cReport._transfer_fee_all = Convert.ToString(transfer_fee_all) == "" ? 0 : Convert.ToInt32(transfer_fee_all);
             cReport._transfer_fee_fm = Convert.ToString(transfer_fee_fm) == "" ? 0 : Convert.ToInt32(transfer_fee_fm);
             return cReport;
+        }
+
+        /// <summary>
+        /// 所选单位在时期内转让、许可或作价入股的某申请类型（国防、国际）专利数，与各节 gf、gj 一样按 applytype 区分
+        /// </summary>
+        private int TransferCount(string applytype, string units, string start, string end)
+        {
+            List<IDataParameter> paramList = new List<IDataParameter>();
+            paramList.Add(new OleDbParameter("@applytype", OleDbType.VarChar, 255) { Value = applytype });
+            paramList.Add(new OleDbParameter("@start", OleDbType.Date) { Value = Convert.ToDateTime(start) });
+            paramList.Add(new OleDbParameter("@end", OleDbType.Date) { Value = Convert.ToDateTime(end) });
+            BLLFactory bllfac = new BLLFactory();
+            return Convert.ToInt32(bllfac.PatentsBll.Select("select count(*) from patents as a where a.IsStatistics=0 and a.legalcode in(" + units + ") and a.applytype=@applytype and a.pguid in (select pguid from implements where EFFECTIVEDATE>=@start and EFFECTIVEDATE<=@end and implementtype in (10060003,10060004,10060005))", paramList));
         }
 
         /// <summary>
