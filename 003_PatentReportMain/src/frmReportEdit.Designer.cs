@@ -33,6 +33,7 @@ namespace PatentReport.Main
             this.dataGridView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colName,
@@ -48,20 +49,18 @@ namespace PatentReport.Main
             // 
             this.colName.HeaderText = "项目";
             this.colName.Name = "colName";
+            this.colName.FillWeight = 180F;
             this.colName.ReadOnly = true;
-            this.colName.Width = 200;
             // 
             // colCurrent
             // 
             this.colCurrent.HeaderText = "本期";
             this.colCurrent.Name = "colCurrent";
-            this.colCurrent.Width = 110;
             // 
             // colLast
             // 
             this.colLast.HeaderText = "上年同期";
             this.colLast.Name = "colLast";
-            this.colLast.Width = 110;
             // 
             // btnOK
             // 
@@ -96,7 +95,7 @@ namespace PatentReport.Main
             this.MinimizeBox = false;
             this.Name = "frmReportEdit";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "修改报表数据";
             this.Load += new System.EventHandler(this.frmReportEdit_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -41,14 +41,14 @@ namespace PatentReport.Main
         }
 
         /// <summary>
-        /// 按 currentreportModels 填入各行数据
+        /// 按 currentreportModels 填入各行数据（以文本填入，输入的非数字留到确定时提示）
         /// </summary>
         private void frmReportEdit_Load(object sender, EventArgs e)
         {
             this.Text = "修改报表数据 - " + year + "年";
             for (int i = 0; i < items.GetLength(0); i++)
             {
-                dataGridView1.Rows.Add(items[i, 0], Field(items[i, 1] + "_1").GetValue(currentreportModels, null), Field(items[i, 1] + "_2").GetValue(currentreportModels, null));
+                dataGridView1.Rows.Add(items[i, 0], Convert.ToString(Field(items[i, 1] + "_1").GetValue(currentreportModels, null)), Convert.ToString(Field(items[i, 1] + "_2").GetValue(currentreportModels, null)));
             }
         }
 

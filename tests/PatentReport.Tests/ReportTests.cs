@@ -116,7 +116,7 @@ namespace PatentReport.Tests
                 if (!(f is frmReportEdit))
                     return DialogResult.None;
                 DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView1");
-                Assert.Equal("0", grid.Rows[0].Cells[1].Value.ToString());
+                Assert.Equal("0", grid.Rows[0].Cells[1].Value);
                 grid.Rows[0].Cells[1].Value = "abc";
                 Ui.Run(() => Ui.Call(f, "btnOK_Click"));
                 Assert.Equal(new[] { "“专利申请量合计”请填写整数" }, Ui.Messages);
