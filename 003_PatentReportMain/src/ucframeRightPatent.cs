@@ -99,9 +99,9 @@ namespace PatentReport.Main
             int totalpages = 0;
             DateTime a = DateTime.Now;
             // PageIndex starts at 1 and PageSize is 100, both set in the designer. The pager is
-            // redrawn from totalpages before the list is filled.
-            IList<Patents> records = bll.PatentsBll.SelectByPage("Patents", pager1.PageSize, pager1.PageIndex, sqlstr, out totalpages,out totalRows);
-            this.pager1.DrawControl(totalpages);
+            // redrawn from totalRows before the list is filled.
+            IList<Patents> records = bll.PatentsBll.SelectByPage("Patents", pager1.PageSize, pager1.PageIndex, sqlstr, out totalRows,out totalpages);
+            this.pager1.DrawControl(totalRows);
             // The list is cleared before the null check, so an empty result shows no rows.
             this.listView1.Items.Clear();
 
@@ -582,7 +582,7 @@ namespace PatentReport.Main
                         {
                             #region 删除专利相关信息
                             bll.LawsBll.Delete("delete from laws where pguid={" + patent.PGUID + "}");
-                            bll.PCTLAWBll.Delete("delete from pctlaws where pguid={" + patent.PGUID + "}");
+                            bll.PCTLAWBll.Delete("delete from PCTLAW where pguid={" + patent.PGUID + "}");
                             bll.ImplementsBll.Delete("delete from implements where pguid={" + patent.PGUID + "}");
                             bll.DecryptsBll.Delete("delete from decrypts where pguid={" + patent.PGUID + "}");
                             bll.AttachmentsBll.Delete("delete from Attachments where pguid={" + patent.PGUID + "}");
