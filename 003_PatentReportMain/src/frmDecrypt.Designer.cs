@@ -113,7 +113,7 @@ namespace PatentReport.Main
             // 
             this.label2.AutoSize = true;
             this.label2.ForeColor = System.Drawing.Color.Red;
-            this.label2.Location = new System.Drawing.Point(390, 188);
+            this.label2.Location = new System.Drawing.Point(330, 188);
             this.label2.Name = "label2";
             this.label2.TabIndex = 3;
             this.label2.Text = "操作";
@@ -125,9 +125,9 @@ namespace PatentReport.Main
             this.cboOPERATE.Items.AddRange(new object[] {
             "降密",
             "解密"});
-            this.cboOPERATE.Location = new System.Drawing.Point(484, 184);
+            this.cboOPERATE.Location = new System.Drawing.Point(424, 184);
             this.cboOPERATE.Name = "cboOPERATE";
-            this.cboOPERATE.Size = new System.Drawing.Size(144, 20);
+            this.cboOPERATE.Size = new System.Drawing.Size(204, 20);
             this.cboOPERATE.TabIndex = 4;
             this.cboOPERATE.SelectedIndexChanged += new System.EventHandler(this.cboOPERATE_SelectedIndexChanged);
             // 
@@ -151,22 +151,22 @@ namespace PatentReport.Main
             "公开"});
             this.cboCURRENTLEVEL.Location = new System.Drawing.Point(110, 214);
             this.cboCURRENTLEVEL.Name = "cboCURRENTLEVEL";
-            this.cboCURRENTLEVEL.Size = new System.Drawing.Size(144, 20);
+            this.cboCURRENTLEVEL.Size = new System.Drawing.Size(204, 20);
             this.cboCURRENTLEVEL.TabIndex = 6;
             // 
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(390, 218);
+            this.label4.Location = new System.Drawing.Point(330, 218);
             this.label4.Name = "label4";
             this.label4.TabIndex = 7;
             this.label4.Text = "变更日期";
             // 
             // dtpCHANGEDATE
             // 
-            this.dtpCHANGEDATE.Location = new System.Drawing.Point(484, 214);
+            this.dtpCHANGEDATE.Location = new System.Drawing.Point(424, 214);
             this.dtpCHANGEDATE.Name = "dtpCHANGEDATE";
-            this.dtpCHANGEDATE.Size = new System.Drawing.Size(144, 21);
+            this.dtpCHANGEDATE.Size = new System.Drawing.Size(204, 21);
             this.dtpCHANGEDATE.TabIndex = 8;
             // 
             // label5
@@ -181,23 +181,23 @@ namespace PatentReport.Main
             // 
             this.txtFILENO.Location = new System.Drawing.Point(110, 244);
             this.txtFILENO.Name = "txtFILENO";
-            this.txtFILENO.Size = new System.Drawing.Size(144, 21);
+            this.txtFILENO.Size = new System.Drawing.Size(204, 21);
             this.txtFILENO.TabIndex = 10;
             this.txtFILENO.WaterText = "文号";
             // 
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(390, 248);
+            this.label6.Location = new System.Drawing.Point(330, 248);
             this.label6.Name = "label6";
             this.label6.TabIndex = 11;
             this.label6.Text = "说明";
             // 
             // txtDESCRIPTION
             // 
-            this.txtDESCRIPTION.Location = new System.Drawing.Point(484, 244);
+            this.txtDESCRIPTION.Location = new System.Drawing.Point(424, 244);
             this.txtDESCRIPTION.Name = "txtDESCRIPTION";
-            this.txtDESCRIPTION.Size = new System.Drawing.Size(144, 21);
+            this.txtDESCRIPTION.Size = new System.Drawing.Size(204, 21);
             this.txtDESCRIPTION.TabIndex = 12;
             this.txtDESCRIPTION.WaterText = "说明";
             // 

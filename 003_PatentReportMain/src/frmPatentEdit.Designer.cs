@@ -115,14 +115,14 @@ namespace PatentReport.Main
             // 
             this.label3.AutoSize = true;
             this.label3.ForeColor = System.Drawing.Color.Red;
-            this.label3.Location = new System.Drawing.Point(16, 70);
+            this.label3.Location = new System.Drawing.Point(16, 67);
             this.label3.Name = "label3";
             this.label3.TabIndex = 3;
             this.label3.Text = "专利号";
             // 
             // txtPATENTNO
             // 
-            this.txtPATENTNO.Location = new System.Drawing.Point(130, 66);
+            this.txtPATENTNO.Location = new System.Drawing.Point(130, 63);
             this.txtPATENTNO.Name = "txtPATENTNO";
             this.txtPATENTNO.Size = new System.Drawing.Size(300, 21);
             this.txtPATENTNO.TabIndex = 4;
@@ -132,14 +132,14 @@ namespace PatentReport.Main
             // 
             this.label4.AutoSize = true;
             this.label4.ForeColor = System.Drawing.Color.Red;
-            this.label4.Location = new System.Drawing.Point(450, 70);
+            this.label4.Location = new System.Drawing.Point(450, 67);
             this.label4.Name = "label4";
             this.label4.TabIndex = 5;
             this.label4.Text = "申请日期";
             // 
             // dtpAPPLYDATE
             // 
-            this.dtpAPPLYDATE.Location = new System.Drawing.Point(570, 66);
+            this.dtpAPPLYDATE.Location = new System.Drawing.Point(570, 63);
             this.dtpAPPLYDATE.Name = "dtpAPPLYDATE";
             this.dtpAPPLYDATE.Size = new System.Drawing.Size(300, 21);
             this.dtpAPPLYDATE.TabIndex = 6;
@@ -148,7 +148,7 @@ namespace PatentReport.Main
             // 
             this.label5.AutoSize = true;
             this.label5.ForeColor = System.Drawing.Color.Red;
-            this.label5.Location = new System.Drawing.Point(16, 100);
+            this.label5.Location = new System.Drawing.Point(16, 94);
             this.label5.Name = "label5";
             this.label5.TabIndex = 7;
             this.label5.Text = "申请类型";
@@ -157,7 +157,7 @@ namespace PatentReport.Main
             // 
             this.cboAPPLYTYPE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboAPPLYTYPE.FormattingEnabled = true;
-            this.cboAPPLYTYPE.Location = new System.Drawing.Point(130, 96);
+            this.cboAPPLYTYPE.Location = new System.Drawing.Point(130, 90);
             this.cboAPPLYTYPE.Name = "cboAPPLYTYPE";
             this.cboAPPLYTYPE.Size = new System.Drawing.Size(300, 20);
             this.cboAPPLYTYPE.TabIndex = 8;
@@ -166,7 +166,7 @@ namespace PatentReport.Main
             // 
             this.label6.AutoSize = true;
             this.label6.ForeColor = System.Drawing.Color.Red;
-            this.label6.Location = new System.Drawing.Point(450, 100);
+            this.label6.Location = new System.Drawing.Point(450, 94);
             this.label6.Name = "label6";
             this.label6.TabIndex = 9;
             this.label6.Text = "专利类型";
@@ -175,7 +175,7 @@ namespace PatentReport.Main
             // 
             this.cboPATENTTYPE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboPATENTTYPE.FormattingEnabled = true;
-            this.cboPATENTTYPE.Location = new System.Drawing.Point(570, 96);
+            this.cboPATENTTYPE.Location = new System.Drawing.Point(570, 90);
             this.cboPATENTTYPE.Name = "cboPATENTTYPE";
             this.cboPATENTTYPE.Size = new System.Drawing.Size(300, 20);
             this.cboPATENTTYPE.TabIndex = 10;
@@ -183,7 +183,7 @@ namespace PatentReport.Main
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(16, 130);
+            this.label7.Location = new System.Drawing.Point(16, 121);
             this.label7.Name = "label7";
             this.label7.TabIndex = 11;
             this.label7.Text = "国别组织";
@@ -192,7 +192,7 @@ namespace PatentReport.Main
             // 
             this.uctcbSTATENAME.CheckBoxes = false;
             this.uctcbSTATENAME.MaxDropDownItems = 15;
-            this.uctcbSTATENAME.Location = new System.Drawing.Point(130, 126);
+            this.uctcbSTATENAME.Location = new System.Drawing.Point(130, 117);
             this.uctcbSTATENAME.Name = "uctcbSTATENAME";
             this.uctcbSTATENAME.Size = new System.Drawing.Size(300, 21);
             this.uctcbSTATENAME.TabIndex = 12;
@@ -201,7 +201,7 @@ namespace PatentReport.Main
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(450, 130);
+            this.label8.Location = new System.Drawing.Point(450, 121);
             this.label8.Name = "label8";
             this.label8.TabIndex = 13;
             this.label8.Text = "法律状态";
@@ -211,7 +211,7 @@ namespace PatentReport.Main
             this.cboLEGALSTATUS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboLEGALSTATUS.FormattingEnabled = true;
             this.cboLEGALSTATUS.Enabled = false;
-            this.cboLEGALSTATUS.Location = new System.Drawing.Point(570, 126);
+            this.cboLEGALSTATUS.Location = new System.Drawing.Point(570, 117);
             this.cboLEGALSTATUS.Name = "cboLEGALSTATUS";
             this.cboLEGALSTATUS.Size = new System.Drawing.Size(300, 20);
             this.cboLEGALSTATUS.TabIndex = 14;
@@ -220,14 +220,14 @@ namespace PatentReport.Main
             // 
             this.label9.AutoSize = true;
             this.label9.ForeColor = System.Drawing.Color.Red;
-            this.label9.Location = new System.Drawing.Point(16, 160);
+            this.label9.Location = new System.Drawing.Point(16, 148);
             this.label9.Name = "label9";
             this.label9.TabIndex = 15;
             this.label9.Text = "申请(专利权)人";
             // 
             // txtAPPLICANT
             // 
-            this.txtAPPLICANT.Location = new System.Drawing.Point(130, 156);
+            this.txtAPPLICANT.Location = new System.Drawing.Point(130, 144);
             this.txtAPPLICANT.Name = "txtAPPLICANT";
             this.txtAPPLICANT.Size = new System.Drawing.Size(300, 21);
             this.txtAPPLICANT.TabIndex = 16;
@@ -237,14 +237,14 @@ namespace PatentReport.Main
             // 
             this.label10.AutoSize = true;
             this.label10.ForeColor = System.Drawing.Color.Red;
-            this.label10.Location = new System.Drawing.Point(450, 160);
+            this.label10.Location = new System.Drawing.Point(450, 148);
             this.label10.Name = "label10";
             this.label10.TabIndex = 17;
             this.label10.Text = "发明人";
             // 
             // txtINVENTOR
             // 
-            this.txtINVENTOR.Location = new System.Drawing.Point(570, 156);
+            this.txtINVENTOR.Location = new System.Drawing.Point(570, 144);
             this.txtINVENTOR.Name = "txtINVENTOR";
             this.txtINVENTOR.Size = new System.Drawing.Size(300, 21);
             this.txtINVENTOR.TabIndex = 18;
@@ -253,14 +253,14 @@ namespace PatentReport.Main
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(16, 190);
+            this.label11.Location = new System.Drawing.Point(16, 175);
             this.label11.Name = "label11";
             this.label11.TabIndex = 19;
             this.label11.Text = "联合申请人";
             // 
             // txtCOAPPLICANT
             // 
-            this.txtCOAPPLICANT.Location = new System.Drawing.Point(130, 186);
+            this.txtCOAPPLICANT.Location = new System.Drawing.Point(130, 171);
             this.txtCOAPPLICANT.Name = "txtCOAPPLICANT";
             this.txtCOAPPLICANT.Size = new System.Drawing.Size(300, 21);
             this.txtCOAPPLICANT.TabIndex = 20;
@@ -269,14 +269,14 @@ namespace PatentReport.Main
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(450, 190);
+            this.label12.Location = new System.Drawing.Point(450, 175);
             this.label12.Name = "label12";
             this.label12.TabIndex = 21;
             this.label12.Text = "代理机构";
             // 
             // txtAGENCY
             // 
-            this.txtAGENCY.Location = new System.Drawing.Point(570, 186);
+            this.txtAGENCY.Location = new System.Drawing.Point(570, 171);
             this.txtAGENCY.Name = "txtAGENCY";
             this.txtAGENCY.Size = new System.Drawing.Size(300, 21);
             this.txtAGENCY.TabIndex = 22;
@@ -285,14 +285,14 @@ namespace PatentReport.Main
             // label13
             // 
             this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(16, 220);
+            this.label13.Location = new System.Drawing.Point(16, 202);
             this.label13.Name = "label13";
             this.label13.TabIndex = 23;
             this.label13.Text = "主分类号";
             // 
             // txtMAINSORTNO
             // 
-            this.txtMAINSORTNO.Location = new System.Drawing.Point(130, 216);
+            this.txtMAINSORTNO.Location = new System.Drawing.Point(130, 198);
             this.txtMAINSORTNO.Name = "txtMAINSORTNO";
             this.txtMAINSORTNO.Size = new System.Drawing.Size(300, 21);
             this.txtMAINSORTNO.TabIndex = 24;
@@ -301,14 +301,14 @@ namespace PatentReport.Main
             // label14
             // 
             this.label14.AutoSize = true;
-            this.label14.Location = new System.Drawing.Point(450, 220);
+            this.label14.Location = new System.Drawing.Point(450, 202);
             this.label14.Name = "label14";
             this.label14.TabIndex = 25;
             this.label14.Text = "副分类号";
             // 
             // txtSUBSORTNO
             // 
-            this.txtSUBSORTNO.Location = new System.Drawing.Point(570, 216);
+            this.txtSUBSORTNO.Location = new System.Drawing.Point(570, 198);
             this.txtSUBSORTNO.Name = "txtSUBSORTNO";
             this.txtSUBSORTNO.Size = new System.Drawing.Size(300, 21);
             this.txtSUBSORTNO.TabIndex = 26;
@@ -317,14 +317,14 @@ namespace PatentReport.Main
             // label15
             // 
             this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(16, 250);
+            this.label15.Location = new System.Drawing.Point(16, 229);
             this.label15.Name = "label15";
             this.label15.TabIndex = 27;
             this.label15.Text = "优先权";
             // 
             // txtPRIORITY
             // 
-            this.txtPRIORITY.Location = new System.Drawing.Point(130, 246);
+            this.txtPRIORITY.Location = new System.Drawing.Point(130, 225);
             this.txtPRIORITY.Name = "txtPRIORITY";
             this.txtPRIORITY.Size = new System.Drawing.Size(300, 21);
             this.txtPRIORITY.TabIndex = 28;
@@ -333,14 +333,14 @@ namespace PatentReport.Main
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(450, 250);
+            this.label16.Location = new System.Drawing.Point(450, 229);
             this.label16.Name = "label16";
             this.label16.TabIndex = 29;
             this.label16.Text = "公开号";
             // 
             // txtBULLETINNO
             // 
-            this.txtBULLETINNO.Location = new System.Drawing.Point(570, 246);
+            this.txtBULLETINNO.Location = new System.Drawing.Point(570, 225);
             this.txtBULLETINNO.Name = "txtBULLETINNO";
             this.txtBULLETINNO.Size = new System.Drawing.Size(300, 21);
             this.txtBULLETINNO.TabIndex = 30;
@@ -350,7 +350,7 @@ namespace PatentReport.Main
             // 
             this.label17.AutoSize = true;
             this.label17.ForeColor = System.Drawing.Color.Red;
-            this.label17.Location = new System.Drawing.Point(16, 280);
+            this.label17.Location = new System.Drawing.Point(16, 256);
             this.label17.Name = "label17";
             this.label17.TabIndex = 31;
             this.label17.Text = "密级";
@@ -364,7 +364,7 @@ namespace PatentReport.Main
             "秘密",
             "内部",
             "公开"});
-            this.cboPLEVEL.Location = new System.Drawing.Point(130, 276);
+            this.cboPLEVEL.Location = new System.Drawing.Point(130, 252);
             this.cboPLEVEL.Name = "cboPLEVEL";
             this.cboPLEVEL.Size = new System.Drawing.Size(300, 20);
             this.cboPLEVEL.TabIndex = 32;
@@ -372,14 +372,14 @@ namespace PatentReport.Main
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(450, 280);
+            this.label18.Location = new System.Drawing.Point(450, 256);
             this.label18.Name = "label18";
             this.label18.TabIndex = 33;
             this.label18.Text = "说明";
             // 
             // txtCAPTION
             // 
-            this.txtCAPTION.Location = new System.Drawing.Point(570, 276);
+            this.txtCAPTION.Location = new System.Drawing.Point(570, 252);
             this.txtCAPTION.Name = "txtCAPTION";
             this.txtCAPTION.Size = new System.Drawing.Size(300, 21);
             this.txtCAPTION.TabIndex = 34;
@@ -388,7 +388,7 @@ namespace PatentReport.Main
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(16, 310);
+            this.label19.Location = new System.Drawing.Point(16, 283);
             this.label19.Name = "label19";
             this.label19.TabIndex = 35;
             this.label19.Text = "项目背景";
@@ -397,7 +397,7 @@ namespace PatentReport.Main
             // 
             this.uctcbPROJECTBACKGROUND.CheckBoxes = false;
             this.uctcbPROJECTBACKGROUND.MaxDropDownItems = 15;
-            this.uctcbPROJECTBACKGROUND.Location = new System.Drawing.Point(130, 306);
+            this.uctcbPROJECTBACKGROUND.Location = new System.Drawing.Point(130, 279);
             this.uctcbPROJECTBACKGROUND.Name = "uctcbPROJECTBACKGROUND";
             this.uctcbPROJECTBACKGROUND.Size = new System.Drawing.Size(300, 21);
             this.uctcbPROJECTBACKGROUND.TabIndex = 36;
@@ -406,14 +406,14 @@ namespace PatentReport.Main
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(450, 310);
+            this.label20.Location = new System.Drawing.Point(450, 283);
             this.label20.Name = "label20";
             this.label20.TabIndex = 37;
             this.label20.Text = "立项部门";
             // 
             // txtPROJECTDEPARTMENT
             // 
-            this.txtPROJECTDEPARTMENT.Location = new System.Drawing.Point(570, 306);
+            this.txtPROJECTDEPARTMENT.Location = new System.Drawing.Point(570, 279);
             this.txtPROJECTDEPARTMENT.Name = "txtPROJECTDEPARTMENT";
             this.txtPROJECTDEPARTMENT.Size = new System.Drawing.Size(300, 21);
             this.txtPROJECTDEPARTMENT.TabIndex = 38;
@@ -422,14 +422,14 @@ namespace PatentReport.Main
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(16, 340);
+            this.label21.Location = new System.Drawing.Point(16, 310);
             this.label21.Name = "label21";
             this.label21.TabIndex = 39;
             this.label21.Text = "项目名称";
             // 
             // txtPROJECTNAME
             // 
-            this.txtPROJECTNAME.Location = new System.Drawing.Point(130, 336);
+            this.txtPROJECTNAME.Location = new System.Drawing.Point(130, 306);
             this.txtPROJECTNAME.Name = "txtPROJECTNAME";
             this.txtPROJECTNAME.Size = new System.Drawing.Size(300, 21);
             this.txtPROJECTNAME.TabIndex = 40;
@@ -438,14 +438,14 @@ namespace PatentReport.Main
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(450, 340);
+            this.label22.Location = new System.Drawing.Point(450, 310);
             this.label22.Name = "label22";
             this.label22.TabIndex = 41;
             this.label22.Text = "项目编号";
             // 
             // txtPROJECTNO
             // 
-            this.txtPROJECTNO.Location = new System.Drawing.Point(570, 336);
+            this.txtPROJECTNO.Location = new System.Drawing.Point(570, 306);
             this.txtPROJECTNO.Name = "txtPROJECTNO";
             this.txtPROJECTNO.Size = new System.Drawing.Size(300, 21);
             this.txtPROJECTNO.TabIndex = 42;
@@ -454,7 +454,7 @@ namespace PatentReport.Main
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(16, 370);
+            this.label23.Location = new System.Drawing.Point(16, 337);
             this.label23.Name = "label23";
             this.label23.TabIndex = 43;
             this.label23.Text = "应用技术领域(技术类)";
@@ -463,16 +463,16 @@ namespace PatentReport.Main
             // 
             this.uctcbAPPTECHNOLOGY.CheckBoxes = true;
             this.uctcbAPPTECHNOLOGY.MaxDropDownItems = 15;
-            this.uctcbAPPTECHNOLOGY.Location = new System.Drawing.Point(130, 366);
+            this.uctcbAPPTECHNOLOGY.Location = new System.Drawing.Point(130, 333);
             this.uctcbAPPTECHNOLOGY.Name = "uctcbAPPTECHNOLOGY";
-            this.uctcbAPPTECHNOLOGY.Size = new System.Drawing.Size(740, 21);
+            this.uctcbAPPTECHNOLOGY.Size = new System.Drawing.Size(300, 21);
             this.uctcbAPPTECHNOLOGY.TabIndex = 44;
-            this.uctcbAPPTECHNOLOGY.WaterText = "应用技术领域（技术类），最多三项";
+            this.uctcbAPPTECHNOLOGY.WaterText = "最多三项";
             // 
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(16, 400);
+            this.label24.Location = new System.Drawing.Point(450, 337);
             this.label24.Name = "label24";
             this.label24.TabIndex = 45;
             this.label24.Text = "应用技术领域(产品类)";
@@ -481,23 +481,23 @@ namespace PatentReport.Main
             // 
             this.uctcbAPPPRODUCT.CheckBoxes = true;
             this.uctcbAPPPRODUCT.MaxDropDownItems = 15;
-            this.uctcbAPPPRODUCT.Location = new System.Drawing.Point(130, 396);
+            this.uctcbAPPPRODUCT.Location = new System.Drawing.Point(570, 333);
             this.uctcbAPPPRODUCT.Name = "uctcbAPPPRODUCT";
-            this.uctcbAPPPRODUCT.Size = new System.Drawing.Size(740, 21);
+            this.uctcbAPPPRODUCT.Size = new System.Drawing.Size(300, 21);
             this.uctcbAPPPRODUCT.TabIndex = 46;
-            this.uctcbAPPPRODUCT.WaterText = "应用技术领域（产品类），最多三项";
+            this.uctcbAPPPRODUCT.WaterText = "最多三项";
             // 
             // label25
             // 
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(16, 430);
+            this.label25.Location = new System.Drawing.Point(16, 364);
             this.label25.Name = "label25";
             this.label25.TabIndex = 47;
             this.label25.Text = "应用型号产品名称";
             // 
             // txtPRODUCTNAME
             // 
-            this.txtPRODUCTNAME.Location = new System.Drawing.Point(130, 426);
+            this.txtPRODUCTNAME.Location = new System.Drawing.Point(130, 360);
             this.txtPRODUCTNAME.Name = "txtPRODUCTNAME";
             this.txtPRODUCTNAME.Size = new System.Drawing.Size(300, 21);
             this.txtPRODUCTNAME.TabIndex = 48;
@@ -506,14 +506,14 @@ namespace PatentReport.Main
             // label26
             // 
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(450, 430);
+            this.label26.Location = new System.Drawing.Point(450, 364);
             this.label26.Name = "label26";
             this.label26.TabIndex = 49;
             this.label26.Text = "应用分系统名称";
             // 
             // txtAPPCHILDCLASSNAME
             // 
-            this.txtAPPCHILDCLASSNAME.Location = new System.Drawing.Point(570, 426);
+            this.txtAPPCHILDCLASSNAME.Location = new System.Drawing.Point(570, 360);
             this.txtAPPCHILDCLASSNAME.Name = "txtAPPCHILDCLASSNAME";
             this.txtAPPCHILDCLASSNAME.Size = new System.Drawing.Size(300, 21);
             this.txtAPPCHILDCLASSNAME.TabIndex = 50;
@@ -522,14 +522,14 @@ namespace PatentReport.Main
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(16, 460);
+            this.label27.Location = new System.Drawing.Point(16, 391);
             this.label27.Name = "label27";
             this.label27.TabIndex = 51;
             this.label27.Text = "元器件及材料名称";
             // 
             // txtCOMPONENT
             // 
-            this.txtCOMPONENT.Location = new System.Drawing.Point(130, 456);
+            this.txtCOMPONENT.Location = new System.Drawing.Point(130, 387);
             this.txtCOMPONENT.Name = "txtCOMPONENT";
             this.txtCOMPONENT.Size = new System.Drawing.Size(300, 21);
             this.txtCOMPONENT.TabIndex = 52;
@@ -538,14 +538,14 @@ namespace PatentReport.Main
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(450, 460);
+            this.label28.Location = new System.Drawing.Point(450, 391);
             this.label28.Name = "label28";
             this.label28.TabIndex = 53;
             this.label28.Text = "自定义数据";
             // 
             // txtCUSTOMIZEDDATA
             // 
-            this.txtCUSTOMIZEDDATA.Location = new System.Drawing.Point(570, 456);
+            this.txtCUSTOMIZEDDATA.Location = new System.Drawing.Point(570, 387);
             this.txtCUSTOMIZEDDATA.Name = "txtCUSTOMIZEDDATA";
             this.txtCUSTOMIZEDDATA.Size = new System.Drawing.Size(300, 21);
             this.txtCUSTOMIZEDDATA.TabIndex = 54;
@@ -554,7 +554,7 @@ namespace PatentReport.Main
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(16, 490);
+            this.label29.Location = new System.Drawing.Point(16, 418);
             this.label29.Name = "label29";
             this.label29.TabIndex = 55;
             this.label29.Text = "摘要";
@@ -562,16 +562,16 @@ namespace PatentReport.Main
             // txtoldSummary
             // 
             this.txtoldSummary.Multiline = true;
-            this.txtoldSummary.Location = new System.Drawing.Point(130, 486);
+            this.txtoldSummary.Location = new System.Drawing.Point(130, 414);
             this.txtoldSummary.Name = "txtoldSummary";
-            this.txtoldSummary.Size = new System.Drawing.Size(740, 50);
+            this.txtoldSummary.Size = new System.Drawing.Size(300, 76);
             this.txtoldSummary.TabIndex = 56;
             this.txtoldSummary.WaterText = "摘要";
             // 
             // label30
             // 
             this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(16, 550);
+            this.label30.Location = new System.Drawing.Point(450, 418);
             this.label30.Name = "label30";
             this.label30.TabIndex = 57;
             this.label30.Text = "附件";
@@ -583,7 +583,7 @@ namespace PatentReport.Main
             this.btn_upload.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btn_upload.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.btn_upload.ForeColor = System.Drawing.Color.White;
-            this.btn_upload.Location = new System.Drawing.Point(130, 546);
+            this.btn_upload.Location = new System.Drawing.Point(570, 411);
             this.btn_upload.Name = "btn_upload";
             this.btn_upload.Size = new System.Drawing.Size(100, 26);
             this.btn_upload.TabIndex = 58;
@@ -597,7 +597,7 @@ namespace PatentReport.Main
             this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btnDelete.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.btnDelete.ForeColor = System.Drawing.Color.White;
-            this.btnDelete.Location = new System.Drawing.Point(240, 546);
+            this.btnDelete.Location = new System.Drawing.Point(680, 411);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(100, 26);
             this.btnDelete.TabIndex = 59;
@@ -608,9 +608,9 @@ namespace PatentReport.Main
             // 
             this.listView1.View = System.Windows.Forms.View.List;
             this.listView1.UseCompatibleStateImageBehavior = false;
-            this.listView1.Location = new System.Drawing.Point(130, 578);
+            this.listView1.Location = new System.Drawing.Point(570, 442);
             this.listView1.Name = "listView1";
-            this.listView1.Size = new System.Drawing.Size(740, 70);
+            this.listView1.Size = new System.Drawing.Size(300, 48);
             this.listView1.TabIndex = 60;
             // 
             // btn_save
@@ -620,7 +620,7 @@ namespace PatentReport.Main
             this.btn_save.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btn_save.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.btn_save.ForeColor = System.Drawing.Color.White;
-            this.btn_save.Location = new System.Drawing.Point(660, 658);
+            this.btn_save.Location = new System.Drawing.Point(660, 500);
             this.btn_save.Name = "btn_save";
             this.btn_save.Size = new System.Drawing.Size(100, 26);
             this.btn_save.TabIndex = 61;
@@ -634,7 +634,7 @@ namespace PatentReport.Main
             this.btn_clear.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.btn_clear.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.btn_clear.ForeColor = System.Drawing.Color.White;
-            this.btn_clear.Location = new System.Drawing.Point(770, 658);
+            this.btn_clear.Location = new System.Drawing.Point(770, 500);
             this.btn_clear.Name = "btn_clear";
             this.btn_clear.Size = new System.Drawing.Size(100, 26);
             this.btn_clear.TabIndex = 62;
@@ -651,7 +651,7 @@ namespace PatentReport.Main
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(238)))), ((int)(((byte)(246)))));
-            this.ClientSize = new System.Drawing.Size(890, 698);
+            this.ClientSize = new System.Drawing.Size(890, 540);
             this.Controls.Add(this.btn_clear);
             this.Controls.Add(this.btn_save);
             this.Controls.Add(this.listView1);
