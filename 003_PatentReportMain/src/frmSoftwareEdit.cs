@@ -67,13 +67,12 @@ namespace PatentReport.Main
 
         }
         /// <summary>
-        /// Loads the record before marking edit mode; review is enabled only here, since the
-        /// designer leaves it disabled.
+        /// Marks edit mode; Load shows the record once the background tree is filled. Review is
+        /// enabled only here, since the designer leaves it disabled.
         /// </summary>
         public frmSoftwareEdit(object obj)
         {
             InitializeComponent();
-            SetModel((Softwares)obj);
             objEdit = obj;
             btn_save.Text = "修改";
             btnCheck.Enabled = true;
@@ -227,8 +226,8 @@ namespace PatentReport.Main
             txtPROJECTNO.Text = model.PROJECTNO;
             // Later saves read the record's guid back from this tag.
             btn_save.Tag = model.PGUID;
-            // Items are indexed from 0, so the list must still be empty here; the constructor
-            // calls this before anything else fills it.
+            // Items are indexed from 0, so the list must still be empty here; Load calls this
+            // before anything else fills it.
             GetPicByGUID(model.PGUID);
         }
 
@@ -481,9 +480,12 @@ namespace PatentReport.Main
 
         private void frmSoftwareEdit_Load(object sender, EventArgs e)
         {
-            // The tree is filled on Load, after the editing constructor has already called
-            // SetModel.
+            // The record is shown after the tree is filled, so that its background node is found.
             refreshUC("专利项目背景",uctcbPROJECTBACKGROUND);
+            if (objEdit != null)
+            {
+                SetModel((Softwares)objEdit);
+            }
         }
 
         /// <summary>
@@ -688,18 +690,16 @@ namespace PatentReport.Main
                     if (Path.GetExtension(AppDomain.CurrentDomain.BaseDirectory + item.FILEPATH).ToLower()==".pdf")
                     {
                         listView1.Items[n].ImageIndex = 0;
-                        n++;
                     } 
                     else if (Path.GetExtension(AppDomain.CurrentDomain.BaseDirectory + item.FILEPATH).ToLower() == ".doc")
                     {
                         listView1.Items[n].ImageIndex = 1;
-                        n++;
                     }
                     else if (Path.GetExtension(AppDomain.CurrentDomain.BaseDirectory + item.FILEPATH).ToLower()== ".docx")
                     {
                         listView1.Items[n].ImageIndex = 1;
-                        n++;
                     }
+                    n++;
                 }
             }
           

@@ -299,6 +299,7 @@ namespace PatentReport.Main
         {
             // Every rule is checked, not just the first failing one, so each empty required field
             // gets its own error marker. Whitespace-only text passes.
+            this.errorProvider1.Clear();
             bool passed = true;
 
             if (string.IsNullOrEmpty(this.txtTRADEMARKNAME.Text))

@@ -1,19 +1,42 @@
-using System;
-using System.Data;
 using System.Windows.Forms;
+using Organizationals = PatentReport.Model.Organizationals;
+using Trademarks = PatentReport.Model.Trademarks;
 
 namespace PatentReport.Main
 {
-    public partial class ucframeRightTradeMark : UserControl
+    /// <summary>
+    /// 商标面板
+    /// </summary>
+    public class ucframeRightTradeMark : ucframeRightBase<Trademarks>
     {
-        public object SelectedItem { get; set; }
-
         public ucframeRightTradeMark()
+            : base(new BLLFactory().TrademarksBll, "Trademarks", "TRADEMARKNAME", "TRADEMARKNO", 3)
         {
+            txtName.WaterText = "商标名称";
+            txtNo.WaterText = "注册号";
+            listView1.Columns.Add("商标名称", 200);
+            listView1.Columns.Add("注册号", 150);
+            listView1.Columns.Add("申请人", 200);
+            listView1.Columns.Add("商标类型", 100);
+            listView1.Columns.Add("注册日期", 100);
+            listView1.Columns.Add("有效期", 100);
+            listView1.Columns.Add("注册单位", 200);
         }
 
-        public void InitializeDefault(DataSet ds)
+        protected override string[] GetTexts(Trademarks record)
         {
+            return new string[] { record.TRADEMARKNAME, record.TRADEMARKNO, record.APPLICANT, Names(Dict, record.REGISTERTYPE.ToString()), DateText(record.REGISTERDATE), DateText(record.VALIDITYPERIOD), record.REGISTERUNIT };
+        }
+
+        protected override Form GetEditForm(Trademarks record, Organizationals unit)
+        {
+            if (record != null)
+            {
+                return new frmTrademarkEdit(record);
+            }
+            frmTrademarkEdit frm = new frmTrademarkEdit();
+            frm.objUnit = unit;
+            return frm;
         }
     }
 }
