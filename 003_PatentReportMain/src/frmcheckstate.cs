@@ -58,7 +58,9 @@ namespace PatentReport.Main
             //添加RunWorkerCompleted事件处理句柄
             m_BackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(CompletedWork);
 
-            // The check starts as soon as the form is constructed with a query.
+            // The check starts as soon as the form is constructed with a query. The handle is
+            // made first, so that the worker's BeginInvoke calls do not fail before ShowDialog.
+            this.CreateHandle();
             m_BackgroundWorker.RunWorkerAsync(this);
         }
 

@@ -192,6 +192,25 @@ namespace PatentReport.Tests
         }
 
         [Fact]
+        public void ReviewChecksTheListedUnitsRecordsOnly()
+        {
+            ucframeRightTradeMark panel = Panel(new ucframeRightTradeMark());
+            Sql("insert into Trademarks (TRADEMARKNAME,TRADEMARKNO,APPLICANT,REGISTERUNIT,REGISTERDATE,VALIDITYPERIOD,LEGALCODE,CHECKSTATE,PGUID) values ('星标','TM-3','申请单位','注册单位','2020-01-01','2030-01-01','S1',0,'1b4e28ba-2fa1-11d2-883f-0016d3cca427')",
+                "insert into Trademarks (TRADEMARKNAME,LEGALCODE,CHECKSTATE) values ('未填完','T1',0)");
+            Ui.Run(() => Call(panel, "btnCheck_Click"), f =>
+            {
+                // After an error the progress form stays open: close it so that the test fails, not hangs.
+                Timer t = new Timer { Interval = 10000 };
+                t.Tick += (s, e) => { t.Stop(); if (!f.IsDisposed) f.Close(); };
+                if (f is frmcheckstate) t.Start();
+                return DialogResult.None;
+            });
+            Assert.Equal(new[] { "审核通过！" }, Ui.Messages);
+            Assert.Equal(new object[] { 1, 1, 0 }, Rows("select CHECKSTATE from Trademarks order by ID").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.NotEqual(System.Drawing.Color.Red, List(panel).Items[0].BackColor);
+        }
+
+        [Fact]
         public void SoftwareIsAddedWithDocumentsEditedWithItsBackgroundShownAndDeleted()
         {
             ucframeRightSoftWare panel = Panel(new ucframeRightSoftWare());
