@@ -375,8 +375,9 @@ namespace PatentReport.Main
             this.Controls.Add(this.txtINTRODUCEREASON);
             this.Controls.Add(this.btn_save);
             this.Controls.Add(this.btn_clear);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
             this.MaximizeBox = false;
+            this.MinimizeBox = false;
             this.Name = "frmIntroPatentEdit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "引进专利信息登记";

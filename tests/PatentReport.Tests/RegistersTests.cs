@@ -12,11 +12,6 @@ namespace PatentReport.Tests
     [Collection(TestDb.Collection)]
     public class RegistersTests : IDisposable
     {
-        /// <summary>The folder of a record's attachments, named as the program names it.</summary>
-        private static string Folder(string table, object guid)
-        {
-            return AppDomain.CurrentDomain.BaseDirectory + table + "/" + guid;
-        }
         private readonly Form host = new Form();
 
         public RegistersTests()
@@ -42,6 +37,12 @@ namespace PatentReport.Tests
             host.Dispose();
             pub.organData = null;
             pub.CurrentOrganizationals = null;
+        }
+
+        /// <summary>The folder of a record's attachments, named as the program names it.</summary>
+        private static string Folder(string table, object guid)
+        {
+            return AppDomain.CurrentDomain.BaseDirectory + table + "/" + guid;
         }
 
         private static void Sql(params string[] sql)
@@ -128,7 +129,7 @@ namespace PatentReport.Tests
             Assert.Equal(1, Rows("select * from " + table).Rows.Count);
             Assert.Equal(0, Rows("select * from Attachments where PGUID={" + guid + "}").Rows.Count);
             Assert.False(Directory.Exists(Folder(table, guid)));
-            Assert.Equal(0, List(panel).Items.Count);
+            Assert.Empty(List(panel).Items);
         }
 
         [Fact]
@@ -150,7 +151,7 @@ namespace PatentReport.Tests
             DataRow row = Rows("select * from Trademarks where LEGALCODE='S1'").Rows[0];
             Assert.Equal(90010002, row["REGISTERTYPE"]);
             Assert.Equal(new[] { "1", "星标", "TM-1", "申请单位", "服务商标" }, List(panel).Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(5).Select(s => s.Text));
-            Assert.Equal(1, List(panel).Items.Count);
+            Assert.Single(List(panel).Items);
             Assert.True(System.IO.File.Exists(Folder("Trademarks", row["PGUID"]) + "/logo.png"));
 
             List(panel).Items[0].Selected = true;
