@@ -58,8 +58,8 @@ namespace PatentReport.Main
             //添加RunWorkerCompleted事件处理句柄
             m_BackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(CompletedWork);
 
-            // The check starts as soon as the form is constructed with a query.
-            m_BackgroundWorker.RunWorkerAsync(this);
+            // The check starts when the form loads: its progress updates need the window handle.
+            this.Load += delegate { m_BackgroundWorker.RunWorkerAsync(this); };
         }
 
         private void DoWork(object sender, DoWorkEventArgs e)
@@ -113,9 +113,10 @@ namespace PatentReport.Main
                 {
                     MessageBox.Show("审核不通过，请查看问题并修改！");
                     this.Text = "审核不通过，请查看问题并修改";
-                    Process.Start(checkExportLog);
-
+                    // Closed first: where no program opens .txt files (Mono without xdg-open),
+                    // Process.Start throws and the form would stay open.
                     Close();
+                    Process.Start(checkExportLog);
                 }
                 else
                 {

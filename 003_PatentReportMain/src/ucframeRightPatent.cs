@@ -1239,7 +1239,9 @@ namespace PatentReport.Main
                         repeateList.Add(model.PATENTNO);
                     }
                     frm.repeateNo = repeateList;
-                    DialogResult flag = frm.ShowDialog();
+                    // Shown through the control's own thread: under Mono a dialog that the worker thread
+                    // owns takes no input.
+                    DialogResult flag = (DialogResult)this.Invoke(new Func<DialogResult>(frm.ShowDialog));
                     // Yes overwrites every duplicate.
                     if (flag == DialogResult.Yes)
                     {
@@ -1248,8 +1250,7 @@ namespace PatentReport.Main
                             Patents model = item;
                             try
                             {
-                                updateExcel(model);
-                                updatex++;//统计成功数据
+                                if (updateExcel(model)) { updatex++; } else { failure++; }//统计成功数据
                             }
                             catch (Exception)
                             {
@@ -1266,8 +1267,7 @@ namespace PatentReport.Main
                             {
                                 try
                                 {
-                                    updateExcel(model);
-                                    updatex++;//统计成功数据
+                                    if (updateExcel(model)) { updatex++; } else { failure++; }//统计成功数据
                                 }
                                 catch (Exception)
                                 {
@@ -1279,8 +1279,8 @@ namespace PatentReport.Main
                     }
                 }
                 #endregion
-                // New, overwritten and failed counts. Failed includes rows whose insert returned
-                // false.
+                // New, overwritten and failed counts. Failed includes rows whose insert or
+                // overwrite returned false.
                 MessageBox.Show(string.Format("导入完成，新增{0}条，覆盖{1}条,失败{2}条", gaixien, updatex, failure));
                 obj.ConnClose();
             }

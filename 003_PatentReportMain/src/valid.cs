@@ -52,7 +52,7 @@ namespace PatentReport.Main
             }
 
             // Only the 10030003 application type needs a state or organisation name.
-            if (model.APPLYTYPE == "10030003" && string.IsNullOrEmpty(model.STATENAME.ToString()))
+            if (model.APPLYTYPE == "10030003" && string.IsNullOrEmpty(model.STATENAME))
             {
                 e.Add(new ErrorList() { err = "申请类型为‘国际专利’时，国别组织不能为空" });
             }
