@@ -26,9 +26,6 @@ namespace PatentReport.Tests
         public PatentExcelTests()
         {
             TestDb.Reset();
-            // The program's exe folder ends with a separator (exceldata adds "Patent.mdb" to it); the test host's does not.
-            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
             Bll.OrganizationalsBll.Insert("insert into Organizationals(LEGALCODE,UNITFULLNAME,PLEGALCODE) values('U1','一所','-1')");
             Bll.ClassifyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values(101,'技术A',0,'技术',1,1)");
             Bll.ClassifyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values(201,'背景A',0,'背景',1,1)");
