@@ -340,9 +340,19 @@ namespace PatentReport.Main
             {
                 item.NAME = e.Label;
 
-                //数据库增加 
-                if (ClassofyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values (@CODE,@NAME,@PCODE,@TYPENAME,@VERSIONID,@ROOTFLAG)", GetClassifyParams(item)) > 0)
+                //已有的分类只改名
+                if (item.ID > 0)
                 {
+                    List<IDataParameter> ps = GetClassifyParams(item);
+                    ps.Add(new OleDbParameter("@ID", OleDbType.Integer) { Value = item.ID });
+                    ClassofyBll.Update("update Classify set CODE=@CODE,NAME=@NAME,PCODE=@PCODE,TYPENAME=@TYPENAME,VERSIONID=@VERSIONID,ROOTFLAG=@ROOTFLAG where ID=@ID", ps);
+                }
+                //数据库增加 
+                else if (ClassofyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values (@CODE,@NAME,@PCODE,@TYPENAME,@VERSIONID,@ROOTFLAG)", GetClassifyParams(item)) > 0)
+                {
+                    //记下新行的ID，重新加载前删除也按此ID删除
+                    item.ID = Convert.ToInt32(ClassofyBll.Select("select max(ID) from Classify"));
+
                     #region 添加提案记事本
                     Proposes pp = new Proposes();
                     pp.UNITCODE = pub.CurrentOrganizationals.UNITCODE;
@@ -480,6 +490,14 @@ namespace PatentReport.Main
                         ee.ExecuteSql(sql);
                     }
                     ee.ConnClose();
+
+                    //刷新版本列表并打开新版本
+                    ucTreeView1.Nodes.Clear();
+                    InitializeVersion();
+                    foreach (TreeNode node in ucTreeView1.Nodes)
+                    {
+                        if (((ClassifyVersion)node.Tag).ID == maxid) ucTreeView1.SelectedNode = node;
+                    }
                 }
                 catch (Exception)
                 {
