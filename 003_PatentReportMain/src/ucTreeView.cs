@@ -9,6 +9,11 @@ namespace PatentReport.Main
     {
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
+            // Mono 的默认绘制在自绘模式下只把选中节点的字改为高亮色而不画底色，底色在此先画
+            if ((e.State & TreeNodeStates.Selected) != 0 && Focused)
+            {
+                e.Graphics.FillRectangle(System.Drawing.SystemBrushes.Highlight, e.Bounds);
+            }
             e.DrawDefault = true;
             base.OnDrawNode(e);
         }

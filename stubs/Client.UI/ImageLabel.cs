@@ -13,6 +13,8 @@ namespace Client.UI.Contorls
         public ImageLabel()
         {
             this.SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            // 与标签一样，点击不取得焦点
+            this.SetStyle(ControlStyles.Selectable, false);
             this.BackColor = Color.Transparent;
         }
 
