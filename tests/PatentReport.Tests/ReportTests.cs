@@ -87,7 +87,7 @@ namespace PatentReport.Tests
             string file = Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid() + ".csv");
             Ui.Run(() => Ui.Call(report, "btnSave_Click"), f => SaveAs(f, file));
             Assert.Equal(new[] { "导出成功" }, Ui.Messages);
-            Assert.Contains("apply_all_num,apply_all_num,3", File.ReadAllLines(file));
+            Assert.Contains("apply_all_num,合计申请数,3", File.ReadAllLines(file));
             File.Delete(file);
         }
 
