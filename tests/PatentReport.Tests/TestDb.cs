@@ -21,6 +21,8 @@ namespace PatentReport.Tests
         {
             AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
             setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
+            // Mono's file dialogs fall back to the desktop folder and refuse to save while it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
 
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
