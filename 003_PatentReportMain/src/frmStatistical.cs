@@ -31,12 +31,7 @@ namespace PatentReport.Main
         /// </summary>
         private void btnStatistic_Click(object sender, EventArgs e)
         {
-            List<string> units = new List<string>();
-            GetCheckedUnits(this.ucframeLeft1.Nodes, units);
-            if (units.Count == 0 && this.ucframeLeft1.SelectedNode != null)
-            {
-                units.Add(((PatentReport.Model.Organizationals)this.ucframeLeft1.SelectedNode.Tag).LEGALCODE);
-            }
+            List<string> units = this.ucframeLeft1.GetSelectedUnitCodes();
             if (units.Count == 0)
             {
                 MessageBox.Show("请选择要统计的单位");
@@ -48,11 +43,11 @@ namespace PatentReport.Main
             dt.Columns.Add("数量", typeof(int));
             // 不计入统计的专利 IsStatistics=1
             string patents = "(IsStatistics IS NULL OR IsStatistics<>1)";
-            foreach (DataRow dr in GetDictionary(Enums.DicType.专利申请类型).Rows)
+            foreach (DataRow dr in pub.GetDictionary(Enums.DicType.专利申请类型).Rows)
             {
                 dt.Rows.Add("专利申请类型", dr["DICTNAME"], Count(bll.PatentsBll.Select, "Patents", "APPLYDATE", units, patents + " AND APPLYTYPE=@APPLYTYPE", new OleDbParameter("@APPLYTYPE", OleDbType.VarChar, 255) { Value = dr["DICTNO"] }));
             }
-            foreach (DataRow dr in GetDictionary(Enums.DicType.法律状态).Rows)
+            foreach (DataRow dr in pub.GetDictionary(Enums.DicType.法律状态).Rows)
             {
                 dt.Rows.Add("法律状态", dr["DICTNAME"], Count(bll.PatentsBll.Select, "Patents", "APPLYDATE", units, patents + " AND LEGALSTATUS=@LEGALSTATUS", new OleDbParameter("@LEGALSTATUS", OleDbType.Integer, 4) { Value = Convert.ToInt32(dr["DICTNO"]) }));
             }
@@ -61,26 +56,6 @@ namespace PatentReport.Main
             dt.Rows.Add("商标", "合计（按注册日期）", Count(bll.TrademarksBll.Select, "Trademarks", "REGISTERDATE", units, null, null));
             dt.Rows.Add("软件著作权", "合计（按登记日期）", Count(bll.SoftwaresBll.Select, "Softwares", "REGISTERDATE", units, null, null));
             this.dgvResult.DataSource = dt;
-        }
-
-        /// <summary>
-        /// 勾选的单位编码
-        /// </summary>
-        private void GetCheckedUnits(TreeNodeCollection nodes, List<string> units)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                if (node.Checked)
-                {
-                    units.Add(((PatentReport.Model.Organizationals)node.Tag).LEGALCODE);
-                }
-                GetCheckedUnits(node.Nodes, units);
-            }
-        }
-
-        private DataTable GetDictionary(Enums.DicType type)
-        {
-            return bll.DictionaryBll.SelectInDataSet("select DICTNO,DICTNAME from Dictionary where DICTTYPE='" + (int)type + "' order by DICTNO").Tables[0];
         }
 
         /// <summary>

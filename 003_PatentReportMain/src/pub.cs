@@ -38,13 +38,20 @@ namespace PatentReport.Main
         /// </summary>
         public static void InitializeStateName(Enums.DicType type, ComboBox cbo)
         {
-            BLLFactory bll = new BLLFactory();
-            DataSet ds = bll.DictionaryBll.SelectInDataSet("select DICTNO,DICTNAME from Dictionary where DICTTYPE='" + (int)type + "' order by DICTNO");
             cbo.DataSource = null;
             cbo.DisplayMember = "DICTNAME";
             cbo.ValueMember = "DICTNO";
-            cbo.DataSource = ds.Tables[0];
+            cbo.DataSource = GetDictionary(type);
             cbo.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// 某字典类型的编号与名称，按编号排序
+        /// </summary>
+        public static DataTable GetDictionary(Enums.DicType type)
+        {
+            BLLFactory bll = new BLLFactory();
+            return bll.DictionaryBll.SelectInDataSet("select DICTNO,DICTNAME from Dictionary where DICTTYPE='" + (int)type + "' order by DICTNO").Tables[0];
         }
 
         /// <summary>

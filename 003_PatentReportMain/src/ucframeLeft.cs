@@ -162,17 +162,26 @@ namespace PatentReport.Main
         /// </summary>
         public string GetSelectedUnits()
         {
+            List<string> codes = GetSelectedUnitCodes();
+            for (int i = 0; i < codes.Count; i++)
+            {
+                codes[i] = "'" + (codes[i] ?? "").Replace("'", "''") + "'";
+            }
+            return string.Join(",", codes.ToArray());
+        }
+
+        /// <summary>
+        /// 勾选单位的法人代码；没有勾选时取当前选中的单位
+        /// </summary>
+        public List<string> GetSelectedUnitCodes()
+        {
             List<string> codes = new List<string>();
             Collect(tree.Nodes, codes);
             if (codes.Count == 0 && tree.SelectedNode != null)
             {
                 codes.Add(((Organizationals)tree.SelectedNode.Tag).LEGALCODE);
             }
-            for (int i = 0; i < codes.Count; i++)
-            {
-                codes[i] = "'" + (codes[i] ?? "").Replace("'", "''") + "'";
-            }
-            return string.Join(",", codes.ToArray());
+            return codes;
         }
 
         private void Collect(TreeNodeCollection nodes, List<string> codes)
