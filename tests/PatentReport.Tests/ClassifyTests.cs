@@ -128,7 +128,6 @@ namespace PatentReport.Tests
             Assert.Equal(new[] { "国防|0", "预研|100", "型号|100" }, Rows("select NAME,PCODE from Classify where VERSIONID=2 order by ID"));
             Assert.Equal(2, tree.Nodes[0].Nodes.Count);
             frm.Dispose();
-            pub.CurrentOrganizationals = null;
         }
     }
 }

@@ -21,8 +21,7 @@ namespace PatentReport.Tests
         private static void Unit(string code, string parent)
         {
             Bll.OrganizationalsBll.Add(new M.Organizationals { LEGALCODE = code, UNITCODE = code, UNITFULLNAME = "单位" + code, UNITSHORTNAME = code, PLEGALCODE = parent });
-            pub.organData = Bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
-            pub.CurrentOrganizationals = Bll.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
+            TestDb.LoadUnits();
         }
 
         /// <summary>frmExport loaded as on its tab (every unit ticked), pick changes the choices, then the button.</summary>

@@ -29,8 +29,7 @@ namespace PatentReport.Tests
             Bll.OrganizationalsBll.Insert("insert into Organizationals(LEGALCODE,UNITFULLNAME,PLEGALCODE) values('U1','一所','-1')");
             Bll.ClassifyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values(101,'技术A',0,'技术',1,1)");
             Bll.ClassifyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values(201,'背景A',0,'背景',1,1)");
-            pub.organData = Bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
-            pub.CurrentOrganizationals = Bll.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
+            TestDb.LoadUnits();
             // As in the program, the workers' completions come back to the UI thread.
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             host.Controls.Add(p);

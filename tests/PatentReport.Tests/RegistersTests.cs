@@ -27,16 +27,13 @@ namespace PatentReport.Tests
                 "insert into Classify (CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values (10051,'国防科工局',0,'专利项目背景',1,0)",
                 "insert into Classify (CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values (10052001,'基础科研',10051,'专利项目背景',1,1)");
             BLLFactory bll = new BLLFactory();
-            pub.organData = bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
-            pub.CurrentOrganizationals = bll.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
+            TestDb.LoadUnits();
             pub.CurrentUser = new PatentReport.BLL.Users().SelectByObject("select * from Users");
         }
 
         public void Dispose()
         {
             host.Dispose();
-            pub.organData = null;
-            pub.CurrentOrganizationals = null;
         }
 
         /// <summary>The folder of a record's attachments, named as the program names it.</summary>

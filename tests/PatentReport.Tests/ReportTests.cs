@@ -34,8 +34,6 @@ namespace PatentReport.Tests
         public void Dispose()
         {
             main.Dispose();
-            pub.organData = null;
-            pub.CurrentOrganizationals = null;
         }
 
         private PatentReport.Model.Reports Saved(string unit, string quarter = "2")

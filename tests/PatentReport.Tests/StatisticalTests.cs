@@ -10,16 +10,9 @@ namespace PatentReport.Tests
 {
     /// <summary>统计 and 帮助 opened from the main window's toolbar.</summary>
     [Collection(TestDb.Collection)]
-    public class StatisticalTests : IDisposable
+    public class StatisticalTests
     {
         private static readonly BLLFactory Bll = new BLLFactory();
-
-        /// <summary>frmMain sets the units; later tests start with none registered.</summary>
-        public void Dispose()
-        {
-            pub.organData = null;
-            pub.CurrentOrganizationals = null;
-        }
 
         /// <summary>Units 100 (top) and 200 (its sub-unit) with patents, imported patents, trademarks and software.</summary>
         private static void Seed()
@@ -34,7 +27,7 @@ namespace PatentReport.Tests
             Bll.IntroPatentsBll.Add(new M.IntroPatents { LEGALCODE = "200", APPLYDATE = new DateTime(2020, 5, 1) });
             Bll.TrademarksBll.Add(new M.Trademarks { LEGALCODE = "100", REGISTERDATE = new DateTime(2020, 5, 1) });
             Bll.SoftwaresBll.Add(new M.Softwares { LEGALCODE = "100", REGISTERDATE = new DateTime(2019, 5, 1) });
-            pub.organData = Bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
+            TestDb.LoadUnits();
         }
 
         private static void Patent(string unit, string applyType, int status, string applyDate, int isStatistics)

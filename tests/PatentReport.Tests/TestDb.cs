@@ -36,11 +36,14 @@ namespace PatentReport.Tests
 
         /// <summary>
         /// Restores Patent.mdb as built (updated false) or as it is after the first start, when
-        /// checkupdate has added its columns (the default).
+        /// checkupdate has added its columns (the default). No unit is registered in it, so pub
+        /// holds none either.
         /// </summary>
         public static void Reset(bool updated = true)
         {
             System.IO.File.Copy(Path.Combine(Dir, "Patent.clean.mdb"), File, true);
+            PatentReport.Main.pub.organData = null;
+            PatentReport.Main.pub.CurrentOrganizationals = null;
             if (!updated)
                 return;
             if (!_updatedMade)
@@ -50,6 +53,14 @@ namespace PatentReport.Tests
                 _updatedMade = true;
             }
             System.IO.File.Copy(Updated, File, true);
+        }
+
+        /// <summary>The registered units loaded into pub as frmMain.InitializeForm loads them.</summary>
+        public static void LoadUnits()
+        {
+            PatentReport.BLL.Organizationals bll = new PatentReport.BLL.Organizationals();
+            PatentReport.Main.pub.organData = bll.SelectInDataSet("select * from Organizationals");
+            PatentReport.Main.pub.CurrentOrganizationals = bll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
         }
 
         /// <summary>A start with the update marker in the working folder: Program.checkupdate runs.</summary>
