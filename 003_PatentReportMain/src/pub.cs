@@ -41,7 +41,13 @@ namespace PatentReport.Main
             cbo.DataSource = null;
             cbo.DisplayMember = "DICTNAME";
             cbo.ValueMember = "DICTNO";
-            cbo.DataSource = GetDictionary(type);
+            DataTable dt = GetDictionary(type);
+            // 无效（10080003）只由导入与审核写入，不供选择
+            foreach (DataRow dr in dt.Select("DICTNO='10080003'"))
+            {
+                dt.Rows.Remove(dr);
+            }
+            cbo.DataSource = dt;
             cbo.SelectedIndex = -1;
         }
 
