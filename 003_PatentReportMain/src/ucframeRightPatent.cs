@@ -99,9 +99,9 @@ namespace PatentReport.Main
             int totalpages = 0;
             DateTime a = DateTime.Now;
             // PageIndex starts at 1 and PageSize is 100, both set in the designer. The pager is
-            // redrawn from totalRows before the list is filled.
-            IList<Patents> records = bll.PatentsBll.SelectByPage("Patents", pager1.PageSize, pager1.PageIndex, sqlstr, out totalRows,out totalpages);
-            this.pager1.DrawControl(totalRows);
+            // redrawn from totalpages before the list is filled.
+            IList<Patents> records = bll.PatentsBll.SelectByPage("Patents", pager1.PageSize, pager1.PageIndex, sqlstr, out totalpages,out totalRows);
+            this.pager1.DrawControl(totalpages);
             // The list is cleared before the null check, so an empty result shows no rows.
             this.listView1.Items.Clear();
 
@@ -456,6 +456,7 @@ namespace PatentReport.Main
         /// <param name="e">事件</param>
         private void btn_search_Click(object sender, EventArgs e)
         {
+            pager1.PageIndex = 1;
             string sqlstr = InitializeSearchCondition(true);
             InitializeData(sqlstr);
         }
@@ -469,11 +470,11 @@ namespace PatentReport.Main
             this.txtName.Text = "";
             this.txtNo.Text = "";
             this.txtApplicant.Text = "";
-            this.cboPatentType.SelectedIndex = -1;
+            this.cboPatentType.SelectedIndex = this.cboPatentType.SelectedIndex = -1;
             cboPatentType.Text = "专利类型";
-            this.cboApplyType.SelectedIndex = -1;
+            this.cboApplyType.SelectedIndex = this.cboApplyType.SelectedIndex = -1;
             cboApplyType.Text = "申请类型";
-            this.cboLawStatus.SelectedIndex = -1;
+            this.cboLawStatus.SelectedIndex = this.cboLawStatus.SelectedIndex = -1;
             cboLawStatus.Text = "法律状态";
             this.cboDateType.SelectedIndex = -1;
             cboDateType.Text = "日期类型";
@@ -483,6 +484,7 @@ namespace PatentReport.Main
             dtpEnd.Value = Convert.ToDateTime((year - 1).ToString() + "-12-31");
             cboCheckState.SelectedIndex = -1;
             cboCheckState.Text = "审核状态";
+            cboLevel.SelectedIndex = -1;
             cboLevel.Text = "密级";
 
         }
