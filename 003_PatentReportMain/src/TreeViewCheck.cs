@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace PatentReport.Main
 {
     /// <summary>
-    /// 树节点勾选联动：勾选或取消一个节点时同步其全部下级，上级节点在其下级全部勾选时勾选
+    /// 树节点勾选联动：勾选或取消一个节点时同步其全部下级，上级节点不变（上级单位有自己的记录）
     /// </summary>
     public static class TreeViewCheck
     {
@@ -17,18 +17,6 @@ namespace PatentReport.Main
                 return;
             }
             SetChildren(e.Node, e.Node.Checked);
-            for (TreeNode parent = e.Node.Parent; parent != null; parent = parent.Parent)
-            {
-                bool all = true;
-                foreach (TreeNode child in parent.Nodes)
-                {
-                    all = all && child.Checked;
-                }
-                if (parent.Checked != all)
-                {
-                    parent.Checked = all;
-                }
-            }
         }
 
         private static void SetChildren(TreeNode node, bool check)

@@ -27,6 +27,10 @@ namespace PatentReport.Main
 
         private readonly CheckBox chkAll = new CheckBox();
         private readonly TreeView tree = new TreeView();
+        /// <summary>
+        /// 程序正在加载树或设置选中节点（Mono 下鼠标点选的 Action 也是 Unknown，不能以此区分）
+        /// </summary>
+        private bool loading;
 
         public ucframeLeft()
         {
@@ -54,7 +58,7 @@ namespace PatentReport.Main
             };
             tree.AfterSelect += delegate(object s, TreeViewEventArgs e)
             {
-                if (e.Action != TreeViewAction.Unknown)
+                if (!loading)
                 {
                     OnChanged(e);
                 }
@@ -79,7 +83,12 @@ namespace PatentReport.Main
         public TreeNode SelectedNode
         {
             get { return tree.SelectedNode; }
-            set { tree.SelectedNode = value; }
+            set
+            {
+                loading = true;
+                tree.SelectedNode = value;
+                loading = false;
+            }
         }
 
         /// <summary>
@@ -95,8 +104,10 @@ namespace PatentReport.Main
         /// </summary>
         public void Clear()
         {
+            loading = true;
             tree.Nodes.Clear();
             chkAll.Checked = false;
+            loading = false;
         }
 
         /// <summary>
@@ -104,6 +115,7 @@ namespace PatentReport.Main
         /// </summary>
         public void Refresh(DataSet ds)
         {
+            loading = true;
             tree.BeginUpdate();
             tree.Nodes.Clear();
             Dictionary<string, TreeNode> byCode = new Dictionary<string, TreeNode>();
@@ -155,6 +167,7 @@ namespace PatentReport.Main
             chkAll.Checked = IsSelectAll;
             CheckAll(IsSelectAll);
             tree.EndUpdate();
+            loading = false;
         }
 
         /// <summary>
