@@ -1,4 +1,5 @@
 // Stand-in for Client.UI.Contorls.UITabControl and UITabPage of the Client.UI skin library.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Client.UI.Base.Animations;
@@ -17,11 +18,13 @@ namespace Client.UI.Contorls
     /// <summary>
     /// A TabControl that draws its tabs itself. A closable UITabPage gets a cross in CloseRect
     /// (inset from the tab's top right corner, or top left with PageCloseLeftToRight); a left
-    /// click on the cross or a middle click on the tab removes the page and disposes it. The
-    /// images and the animation are kept for the designer and not used.
+    /// click on the cross removes the page, disposes it and, when it was selected, selects the
+    /// tab that took its place. The images and the animation are kept for the designer and not used.
     /// </summary>
     public class UITabControl : TabControl
     {
+        private bool deselecting;
+
         public UITabControl()
         {
             this.DrawMode = TabDrawMode.OwnerDrawFixed;
@@ -91,15 +94,30 @@ namespace Client.UI.Contorls
             for (int i = 0; i < this.TabPages.Count; i++)
             {
                 TabPage page = this.TabPages[i];
-                Rectangle rect = this.GetTabRect(i);
-                bool hit = e.Button == MouseButtons.Middle ? rect.Contains(e.Location)
-                    : e.Button == MouseButtons.Left && this.CloseBox(rect).Contains(e.Location);
-                if (hit && this.CanClose(page))
+                if (e.Button == MouseButtons.Left && this.CloseBox(this.GetTabRect(i)).Contains(e.Location) && this.CanClose(page))
                 {
+                    bool selected = page == this.SelectedTab;
                     this.TabPages.Remove(page);
                     page.Dispose();
+                    if (selected && i < this.TabCount)
+                    {
+                        // Mono leaves the next page hidden and raises no SelectedIndexChanged when the
+                        // selected page goes and another takes its index: deselect quietly, then select it.
+                        this.deselecting = true;
+                        this.SelectedIndex = -1;
+                        this.deselecting = false;
+                        this.SelectedIndex = i;
+                    }
                     return;
                 }
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!this.deselecting)
+            {
+                base.OnSelectedIndexChanged(e);
             }
         }
 
