@@ -45,7 +45,6 @@ namespace PatentReport.Main
             this.txtPATENTDEPARTMENTPERSON = new System.Windows.Forms.TextBox();
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
-            this.btnDelete = new System.Windows.Forms.Button();
             this.btnHistory = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.numUNITORDER)).BeginInit();
             this.SuspendLayout();
@@ -263,19 +262,9 @@ namespace PatentReport.Main
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // btnDelete
-            // 
-            this.btnDelete.Location = new System.Drawing.Point(545, 280);
-            this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new System.Drawing.Size(95, 25);
-            this.btnDelete.TabIndex = 15;
-            this.btnDelete.Text = "删除";
-            this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-            // 
             // btnHistory
             // 
-            this.btnHistory.Location = new System.Drawing.Point(650, 280);
+            this.btnHistory.Location = new System.Drawing.Point(545, 280);
             this.btnHistory.Name = "btnHistory";
             this.btnHistory.Size = new System.Drawing.Size(95, 25);
             this.btnHistory.TabIndex = 16;
@@ -289,7 +278,6 @@ namespace PatentReport.Main
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 420);
             this.Controls.Add(this.btnHistory);
-            this.Controls.Add(this.btnDelete);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.txtPATENTDEPARTMENTPERSON);
@@ -356,7 +344,6 @@ namespace PatentReport.Main
         private System.Windows.Forms.TextBox txtPATENTDEPARTMENTPERSON;
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Button btnSave;
-        private System.Windows.Forms.Button btnDelete;
         private System.Windows.Forms.Button btnHistory;
     }
 }

@@ -146,24 +146,6 @@ namespace PatentReport.Main
             MessageBox.Show(n > 0 ? "保存成功" : "保存失败");
         }
 
-        private void btnDelete_Click(object sender, EventArgs e)
-        {
-            TreeNode node = ucframeLeft1.SelectedNode;
-            if (node == null || node.Nodes.Count > 0)
-            {
-                MessageBox.Show(node == null ? "请选择要删除的单位" : "请先删除下级单位");
-                return;
-            }
-            if (MessageBox.Show("确定删除单位“" + node.Text + "”吗？", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
-            {
-                return;
-            }
-            List<IDataParameter> paras = new List<IDataParameter>();
-            paras.Add(new OleDbParameter("@ID", OleDbType.Integer, 4) { Value = ((Organizationals)node.Tag).ID });
-            bll.OrganizationalsBll.Delete("delete from Organizationals where ID=@ID", paras);
-            RefreshUnits(null);
-        }
-
         /// <summary>
         /// 历史数据迁移：已登记顶级单位时数据归入该单位，否则单位取自 unit.xml
         /// </summary>
