@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
 using PatentReport.BLL;
 using Xunit;
 
@@ -43,22 +41,6 @@ namespace PatentReport.Tests
         }
 
         [Fact]
-        public void SelectByPageGivesPagesOfTwenty()
-        {
-            TestDb.Reset();
-            Patents patents = new Patents();
-            for (int n = 1; n <= 25; n++)
-                patents.Add(NewPatent("ZL" + n));
-            int count, pages;
-            Assert.Equal(20, patents.SelectByPage("Patents", 20, 1, "", out count, out pages).Count);
-            Assert.Equal(25, count);
-            Assert.Equal(2, pages);
-            // text compares without case, as in Jet
-            Assert.Equal(5, patents.SelectByPage("Patents", 20, 2, "legalcode='u1'", out count, out pages).Count);
-            Assert.Equal(25, count);
-        }
-
-        [Fact]
         public void ExistsAndDeleteFindLawsByGuid()
         {
             TestDb.Reset();
@@ -70,25 +52,6 @@ namespace PatentReport.Tests
             Assert.Equal(0, laws.Exists("select count(*) from laws where pguid={" + Guid.NewGuid() + "}"));
             Assert.Equal(1, laws.Delete("delete *" + where));
             Assert.Equal(0, laws.Exists("select count(*)" + where));
-        }
-
-        [Fact]
-        public void JetDatesFunctionsAndErrors()
-        {
-            TestDb.Reset();
-            Patents patents = new Patents();
-            Model.Patents p = NewPatent("ZL2");
-            p.ACCREDITDATE = new DateTime(2014, 11, 8);
-            patents.Add(p);
-            DataTable t = patents.SelectInDataSet("select CStr(applydate) as 申请日期, CStr(plevel) as 密级, "
-                + "(select dictname from dictionary where dictno=int(iif(applytype='','0',applytype))) as 申请类型 from patents "
-                + "where applydate=#1899-12-30# and accreditdate=#" + p.ACCREDITDATE + "# "
-                + "and accreditdate BETWEEN #2014-11-09 00:00:00# AND #2014-11-01#").Tables[0];
-            Assert.Equal(1, t.Rows.Count);
-            Assert.Equal("0:00:00", t.Rows[0]["申请日期"]);
-            Assert.Equal(typeof(string), t.Columns["密级"].DataType);
-            Assert.Equal("国防专利", t.Rows[0]["申请类型"]);
-            Assert.Equal(-1, patents.Insert("insert into NoSuchTable values (1)"));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PatentReport.Main;
 using Xunit;
@@ -40,6 +41,13 @@ namespace PatentReport.Tests
         {
             TreeNode top = Ui.Get<ucframeLeft>(uc, "ucframeLeft1").Nodes[0];
             return sub ? top.Nodes[0] : top;
+        }
+
+        /// <summary>A user's tick in the unit tree: the box changes and AfterCheck tells of a mouse click.</summary>
+        private static void Tick(TreeNode node, bool check)
+        {
+            node.Checked = check;
+            typeof(TreeView).GetMethod("OnAfterCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(node.TreeView, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
         }
 
         private static object Scalar(string sql)
@@ -152,11 +160,23 @@ namespace PatentReport.Tests
         }
 
         [Fact]
-        public void MoreThanAPageOfPatentsGivesTwoPages()
+        public void TickingOnlyASubUnitListsItsOwnPatentsAndLeavesItsParentUnticked()
+        {
+            Db.Add(new Patents { PATENTNAME = "总厂专利", LEGALCODE = "100", PGUID = Guid.NewGuid(), APPLYTYPE = "", PATENTTYPE = "" });
+            Db.Add(new Patents { PATENTNAME = "分厂专利", LEGALCODE = "101", PGUID = Guid.NewGuid(), APPLYTYPE = "", PATENTTYPE = "" });
+            Tick(Unit(false), false);
+            Assert.False(Unit(true).Checked);
+            Tick(Unit(true), true);
+            Assert.False(Unit(false).Checked);
+            Assert.Equal("分厂专利", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+        }
+
+        [Fact]
+        public void MoreThanAPageGivesTwoPagesWhichStayWholeAfterANewSearchOrADeleteAndClearingTheFiltersListsAll()
         {
             for (int i = 0; i < 101; i++)
             {
-                Db.Add(new Patents { PATENTNAME = "专利" + i, PATENTNO = "ZL" + i, LEGALCODE = "100", PGUID = Guid.NewGuid(), APPLYTYPE = "", PATENTTYPE = "" });
+                Db.Add(new Patents { PATENTNAME = "专利" + i, PATENTNO = "ZL" + i, LEGALCODE = "100", PGUID = Guid.NewGuid(), APPLYTYPE = "", PATENTTYPE = "", LEGALSTATUS = i < 26 ? 10080002 : 10080001 });
             }
             Ui.Get<ucframeLeft>(uc, "ucframeLeft1").SelectedNode = Unit(false);
             Ui.Call(uc, "btn_search_Click");
@@ -166,6 +186,25 @@ namespace PatentReport.Tests
             pager.PageIndex = 2;
             Ui.Call(uc, "pager1_OnPageChanged");
             Assert.Equal("专利0", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+
+            Ui.Get<ComboBox>(uc, "cboLawStatus").SelectedValue = "10080002";
+            Ui.Call(uc, "btn_search_Click");
+            Assert.Equal(26, list.Items.Count);
+            Assert.Equal("共26条  第1/1页", Ui.Get<Label>(pager, "info").Text);
+
+            Ui.Get<ComboBox>(uc, "cboLevel").SelectedIndex = 1;
+            Ui.Call(uc, "btn_clear_Click");
+            Ui.Call(uc, "btn_search_Click");
+            Assert.Equal("共101条  第1/2页", Ui.Get<Label>(pager, "info").Text);
+
+            // Deleting page 2's only row goes back to page 1, whole.
+            pager.PageIndex = 2;
+            Ui.Call(uc, "pager1_OnPageChanged");
+            list.Items[0].Selected = true;
+            Ui.Run(() => Ui.Call(uc, "btn_delete_Click"));
+            Application.DoEvents();
+            Assert.Equal(100, list.Items.Count);
+            Assert.Equal("共100条  第1/1页", Ui.Get<Label>(pager, "info").Text);
         }
 
         [Fact]
@@ -197,6 +236,44 @@ namespace PatentReport.Tests
                 Assert.Equal(1, Scalar("select count(*) from " + table + " where PGUID={" + keep.PGUID + "}"));
             }
             Assert.False(Directory.Exists(dir));
+        }
+
+        [Fact]
+        public void LawStatusesAreTheFourAUserPicksAndAnEndBeforeTheGrantIsRefused()
+        {
+            Patents p = New("甲发动机", "ZL001");
+            // 10080003 is written by import and review only.
+            Db.Insert("insert into Laws (PGUID,LAWSTATUS,CHANGEDATE,DESCRIPTION) values ({" + p.PGUID + "},10080003,#2019-01-01#,'')");
+            string[] names = null, shown = null;
+            Ui.Run(() => Ui.Call(uc, "btnLaw_Click"), f =>
+            {
+                if (f is frmLaw)
+                {
+                    ComboBox status = Ui.Get<ComboBox>(f, "cboLawStatus");
+                    DateTimePicker date = Ui.Get<DateTimePicker>(f, "dtpChangeDate");
+                    names = status.Items.Cast<object>().Select(status.GetItemText).ToArray();
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        status.SelectedValue = "10080002";
+                        date.Value = new DateTime(2021, 5, 6);
+                        Ui.Call(f, "btnSave_Click");
+                        status.SelectedValue = "10080004";
+                        date.Value = new DateTime(2021, 1, 1);
+                        Ui.Call(f, "btnSave_Click");
+                        date.Value = new DateTime(2022, 1, 1);
+                        Ui.Call(f, "btnSave_Click");
+                        shown = Ui.Get<ListView>(f, "lvLaw").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                        f.Close();
+                    }));
+                }
+                return DialogResult.None;
+            });
+            Assert.Equal(new[] { "申请", "授予", "专利权终止", "申请阶段失效" }, names);
+            Assert.Equal(new[] { "专利权终止日期应在授权日期之前", "法律状态更新成功，需重新打开专利编辑界面后才会显示最新状态！" }, Ui.Messages);
+            Assert.Equal(new[] { "专利权终止", "无效", "授予", "申请" }, shown);
+            Patents back = Db.SelectByObject("select * from Patents where ID=" + p.ID);
+            Assert.Equal(10080004, back.LEGALSTATUS);
+            Assert.Equal(new DateTime(2022, 1, 1), back.ENDDATE);
         }
 
         [Fact]

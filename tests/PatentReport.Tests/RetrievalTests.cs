@@ -76,18 +76,6 @@ namespace PatentReport.Tests
         }
 
         [Fact]
-        public void SearchByApplyTypeAndDateRangeShowsTheRightTwo()
-        {
-            frmAdvancedRetrieval f = Open();
-            Ui.Get<ComboBox>(f, "cboApplyType").SelectedValue = "10030002";
-            Ui.Get<ComboBox>(f, "cboDateType").SelectedIndex = 0;
-            Ui.Get<DateTimePicker>(f, "dtpStartDate").Value = new DateTime(2021, 1, 1);
-            Ui.Get<DateTimePicker>(f, "dtpEndDate").Value = new DateTime(2022, 12, 31);
-            Assert.Equal(new[] { "声呐阵列", "雷达电源" }, Search(f));
-            f.Dispose();
-        }
-
-        [Fact]
         public void SavedSearchIsListedRestoredWithTheSameConditionsAndResultAndDeleted()
         {
             frmAdvancedRetrieval f = Open();

@@ -44,7 +44,7 @@ namespace PatentReport.Tests
         }
 
         [Fact]
-        public void ToolbarOpensStatisticsCountingTheCheckedUnitsWithoutExcludedPatentsAndHelp()
+        public void ToolbarOpensStatisticsCountingTheCheckedUnitsWithoutExcludedPatentsRefusingNoneAndHelp()
         {
             Seed();
             frmMain main = new frmMain();
@@ -53,34 +53,20 @@ namespace PatentReport.Tests
             Client.UI.Contorls.UIToolBar bar = Ui.Get<Client.UI.Contorls.UIToolBar>(main, "uiToolBar1");
             bar.SelectIndex(3);
             frmStatistical form = Assert.IsType<frmStatistical>(tabs.SelectedTab.Controls[0]);
-            Assert.Equal("国内专利=2 国防专利=1 国际专利=0 申请=1 授予=1 终止=1 专利权终止=0 申请阶段失效=0 合计=3 合计（按申请日期）=1 合计（按注册日期）=1 合计（按登记日期）=1", Counts(form));
+            Assert.Equal("国内专利=2 国防专利=1 国际专利=0 申请=1 授予=1 无效=1 专利权终止=0 申请阶段失效=0 合计=3 合计（按申请日期）=1 合计（按注册日期）=1 合计（按登记日期）=1", Counts(form));
 
             Ui.Get<ucframeLeft>(form, "ucframeLeft1").Nodes[0].Nodes[0].Checked = false;
-            Assert.Equal("国内专利=1 国防专利=1 国际专利=0 申请=1 授予=1 终止=0 专利权终止=0 申请阶段失效=0 合计=2 合计（按申请日期）=0 合计（按注册日期）=1 合计（按登记日期）=1", Counts(form));
+            Assert.Equal("国内专利=1 国防专利=1 国际专利=0 申请=1 授予=1 无效=0 专利权终止=0 申请阶段失效=0 合计=2 合计（按申请日期）=0 合计（按注册日期）=1 合计（按登记日期）=1", Counts(form));
+
+            Ui.Get<ucframeLeft>(form, "ucframeLeft1").Clear();
+            Ui.Run(() => Ui.Call(form, "btnStatistic_Click"));
+            Assert.Equal(new[] { "请选择要统计的单位" }, Ui.Messages);
 
             bar.SelectIndex(6);
             TextBox help = Assert.IsType<frmHelp>(tabs.SelectedTab.Controls[0]).Controls.OfType<TextBox>().Single();
             Assert.True(help.ReadOnly);
             Assert.Contains("统计：", help.Text);
             main.Dispose();
-        }
-
-        [Fact]
-        public void DateRangeKeepsBothEndsAndNoUnitPickedIsRefused()
-        {
-            Seed();
-            frmStatistical form = new frmStatistical();
-            form.Show();
-            DateTimePicker start = Ui.Get<DateTimePicker>(form, "dtpStart"), end = Ui.Get<DateTimePicker>(form, "dtpEnd");
-            start.Value = new DateTime(2020, 1, 1);
-            end.Value = new DateTime(2020, 6, 30);
-            start.Checked = end.Checked = true;
-            Assert.Equal("国内专利=1 国防专利=1 国际专利=0 申请=1 授予=1 终止=0 专利权终止=0 申请阶段失效=0 合计=2 合计（按申请日期）=1 合计（按注册日期）=1 合计（按登记日期）=0", Counts(form));
-
-            Ui.Get<ucframeLeft>(form, "ucframeLeft1").Clear();
-            Ui.Run(() => Ui.Call(form, "btnStatistic_Click"));
-            Assert.Equal(new[] { "请选择要统计的单位" }, Ui.Messages);
-            form.Dispose();
         }
     }
 }

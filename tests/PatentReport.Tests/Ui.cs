@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace PatentReport.Tests
@@ -18,23 +19,40 @@ namespace PatentReport.Tests
         /// <summary>
         /// Runs action. Each modal form it opens is handed to answer, which returns the result to
         /// close it with (None leaves it open, after answer has driven it itself). A message box
-        /// that answer leaves alone is closed with OK.
+        /// that answer leaves alone is closed with OK. When answer throws (a failed assertion), every
+        /// dialog still open is cancelled so that action returns, and Run throws what answer threw.
         /// </summary>
         public static void Run(Action action, Func<Form, DialogResult> answer = null)
         {
             Messages.Clear();
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> seen = new HashSet<Form>(before);
+            Exception failed = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 timer.Stop();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (seen.Contains(f) || !f.Visible || !f.Modal) continue;
-                    seen.Add(f);
+                    if (before.Contains(f) || !f.Visible || !f.Modal) continue;
+                    if (failed != null)
+                    {
+                        f.DialogResult = DialogResult.Cancel;
+                        continue;
+                    }
+                    if (!seen.Add(f)) continue;
                     bool box = f.GetType().Name == "MessageBoxForm";
                     if (box) Messages.Add((string)Get(f, "msgbox_text"));
-                    DialogResult r = answer == null ? DialogResult.None : answer(f);
+                    DialogResult r = DialogResult.None;
+                    try
+                    {
+                        if (answer != null) r = answer(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        failed = ex;
+                        r = DialogResult.Cancel;
+                    }
                     if (r == DialogResult.None && box) r = DialogResult.OK;
                     if (r != DialogResult.None && !f.IsDisposed) f.DialogResult = r;
                 }
@@ -45,11 +63,15 @@ namespace PatentReport.Tests
             {
                 action();
             }
+            catch (Exception) when (failed != null)
+            {
+            }
             finally
             {
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failed != null) ExceptionDispatchInfo.Capture(failed).Throw();
         }
 
         /// <summary>A field of a form or control, private ones too.</summary>

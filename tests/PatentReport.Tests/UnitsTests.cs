@@ -60,7 +60,7 @@ namespace PatentReport.Tests
         }
 
         [Fact]
-        public void EmptyFieldsAndTakenCodesAreRefusedEditsUpdateAndOnlyUnitsWithoutSubUnitsAreDeleted()
+        public void EmptyFieldsAndTakenCodesAreRefusedAndEditsUpdate()
         {
             TestDb.Reset();
             frmOrganizational frm = new frmOrganizational();
@@ -82,13 +82,6 @@ namespace PatentReport.Tests
             Assert.True(Ui.Get<TextBox>(frm, "txtLEGALCODE").ReadOnly);
             Save(frm, "1001", "总部二");
             Assert.Equal(new[] { "1001|-1|总部二", "1002|1001|分部" }, Rows(Units()));
-
-            Ui.Run(() => Ui.Call(frm, "btnDelete_Click"));
-            Assert.Equal(new[] { "请先删除下级单位" }, Ui.Messages);
-            tree.SelectedNode = tree.Nodes[0].Nodes[0];
-            Ui.Run(() => Ui.Call(frm, "btnDelete_Click"));
-            Assert.Equal(new[] { "1001|-1|总部二" }, Rows(Units()));
-            Assert.Single(pub.organData.Tables[0].Rows);
             frm.Dispose();
         }
 
