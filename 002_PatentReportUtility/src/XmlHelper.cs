@@ -251,12 +251,12 @@ namespace PatentReport.Utility
             try
             {
                 // XmlDocument.Save writes with the encoding named in the declaration (utf-8). The
-                // target directory must already exist. Any exception is caught and dropped, so
-                // Create returns normally whether or not the file was written.
+                // target directory must already exist. A failed save is passed on to the caller.
                 xmlDoc.Save("E:\\KG\\报送导出规范\\data5.xml");
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
