@@ -531,6 +531,7 @@ namespace PatentReport.Utility
 								MessageBox.Show("操作失败-----------" + e.Message.ToString());
 								code = "0002";
 								desc = "解压文件失败" + e.ToString();
+								return false;
 							}
 						}
 						else
