@@ -151,9 +151,12 @@ namespace PatentReport.Utility
                     strline.Remove(0, strline.Length);
                     for (i = 0; i <= dt.Columns.Count - 1; i++)
                     {
-                        // Values are written unquoted, so a comma or line break inside a value
-                        // adds fields when the file is read back.
-                        strline.Append(dr[i].ToString());
+                        // A value holding a comma, quote or line break is quoted, with its quotes
+                        // doubled, so it stays one field when the file is read back.
+                        string value = dr[i].ToString();
+                        if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+                            value = "\"" + value.Replace("\"", "\"\"") + "\"";
+                        strline.Append(value);
                         strline.Append(",");
                     }
                     strline.Remove(strline.Length - 1, 1);
