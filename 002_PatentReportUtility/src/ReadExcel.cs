@@ -64,13 +64,13 @@ namespace PatentReport.Utility
             OleDa.SelectCommand = OleCmd;
             try
             {
-                // A Fill error is caught, and the DataSet comes back empty or partly filled.
+                // A Fill error is passed on to the caller like the failure to open.
                 OleDa.Fill(ds, "Execl");
                 return ds;
             }
-            catch
+            catch (Exception ex)
             {
-                return ds;
+                throw new Exception(ex.Message);
             }
             finally
             {
