@@ -100,9 +100,9 @@ namespace PatentReport.Utility
                 OleDa.Fill(ds, "Csv");
                 return ds;
             }
-            catch
+            catch (Exception ex)
             {
-                return ds;
+                throw new Exception(ex.Message);
             }
             finally
             {
