@@ -476,7 +476,8 @@ namespace PatentReport.Utility
 			}
 
 			code = "";
-			ZipInputStream s = new ZipInputStream(System.IO.File.OpenRead(sZipFileName));
+			// Both streams are closed however the method is left.
+			using ZipInputStream s = new ZipInputStream(System.IO.File.OpenRead(sZipFileName));
 
 			ZipEntry theEntry;
 			while ((theEntry = s.GetNextEntry()) != null)
@@ -513,7 +514,7 @@ namespace PatentReport.Utility
 						return false;
 					}
 					System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(targetFile));
-					System.IO.FileStream streamWriter = System.IO.File.Create(targetFile);
+					using System.IO.FileStream streamWriter = System.IO.File.Create(targetFile);
 
 					int size = 2048;
 					byte[] data = new byte[2048];
