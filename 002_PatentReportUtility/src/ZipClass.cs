@@ -84,7 +84,7 @@ namespace PatentReport.Utility
 			code = "";
 			try
 			{
-				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(zipFileName));
+				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(zipFileName)));
 			}
 			catch (Exception ee)
 			{
@@ -174,7 +174,7 @@ namespace PatentReport.Utility
 			code = "";
 			try
 			{
-				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(zipFileName));
+				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(zipFileName)));
 			}
 			catch (Exception ee)
 			{
