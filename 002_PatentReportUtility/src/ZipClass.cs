@@ -79,9 +79,10 @@ namespace PatentReport.Utility
 				return false;
 			}
 
-			// This is cleared before packing so that only a failure in this run turns the result
-			// false.
+			// These are cleared before packing so that only a failure in this run turns the result
+			// false, and the finally below never reads the stream of an earlier call.
 			code = "";
+			zos = null;
 			try
 			{
 				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(zipFileName)));
@@ -172,6 +173,7 @@ namespace PatentReport.Utility
 
 		
 			code = "";
+			zos = null;
 			try
 			{
 				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(zipFileName)));
