@@ -132,11 +132,12 @@ namespace PatentReport.Utility
             StringBuilder sb = new StringBuilder();
             StringBuilder strline = new StringBuilder();
             int i = 0;
+            StreamWriter srite = null;
             try
             {
                 // The file is written in GB2312, so characters outside that code page cannot be
                 // represented as they are.
-                StreamWriter srite = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
+                srite = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
                 for (i = 0; i <= dt.Columns.Count - 1; i++)
                 {
                     sb.Append(dt.Columns[i].ColumnName);
@@ -167,6 +168,7 @@ namespace PatentReport.Utility
             catch (Exception ex)
             {
                 // Callers receive a plain Exception carrying only the original message.
+                if (srite != null) srite.Close();
                 throw new Exception(ex.Message);
             }
             // Opens the written file with the program registered for .csv.
