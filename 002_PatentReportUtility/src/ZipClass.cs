@@ -158,7 +158,7 @@ namespace PatentReport.Utility
 		}
 
 		/// <summary>
-		/// Same steps as the two-argument overload, but packing runs only when isEncode is true.
+		/// Same steps as the two-argument overload, with isEncode passed on to the packing.
 		/// </summary>
 		public bool ZipPath(string pathname, string zipFileName, bool isEncode)
 		{
@@ -202,6 +202,10 @@ namespace PatentReport.Utility
 				if (isEncode)
 				{
 					ZipFileMain(pathname,isEncode);
+				}
+				else
+				{
+					ZipFileMain(pathname);
 				}
 				
 				zos.Finish();
