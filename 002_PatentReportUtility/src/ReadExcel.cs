@@ -64,13 +64,13 @@ namespace PatentReport.Utility
             OleDa.SelectCommand = OleCmd;
             try
             {
-                // A Fill error is caught, and the DataSet comes back empty or partly filled.
+                // A Fill error is passed on to the caller like the failure to open.
                 OleDa.Fill(ds, "Execl");
                 return ds;
             }
-            catch
+            catch (Exception ex)
             {
-                return ds;
+                throw new Exception(ex.Message);
             }
             finally
             {
@@ -100,9 +100,9 @@ namespace PatentReport.Utility
                 OleDa.Fill(ds, "Csv");
                 return ds;
             }
-            catch
+            catch (Exception ex)
             {
-                return ds;
+                throw new Exception(ex.Message);
             }
             finally
             {
@@ -132,11 +132,12 @@ namespace PatentReport.Utility
             StringBuilder sb = new StringBuilder();
             StringBuilder strline = new StringBuilder();
             int i = 0;
+            StreamWriter srite = null;
             try
             {
                 // The file is written in GB2312, so characters outside that code page cannot be
                 // represented as they are.
-                StreamWriter srite = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
+                srite = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
                 for (i = 0; i <= dt.Columns.Count - 1; i++)
                 {
                     sb.Append(dt.Columns[i].ColumnName);
@@ -151,9 +152,12 @@ namespace PatentReport.Utility
                     strline.Remove(0, strline.Length);
                     for (i = 0; i <= dt.Columns.Count - 1; i++)
                     {
-                        // Values are written unquoted, so a comma or line break inside a value
-                        // adds fields when the file is read back.
-                        strline.Append(dr[i].ToString());
+                        // A value holding a comma, quote or line break is quoted, with its quotes
+                        // doubled, so it stays one field when the file is read back.
+                        string value = dr[i].ToString();
+                        if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+                            value = "\"" + value.Replace("\"", "\"\"") + "\"";
+                        strline.Append(value);
                         strline.Append(",");
                     }
                     strline.Remove(strline.Length - 1, 1);
@@ -164,6 +168,7 @@ namespace PatentReport.Utility
             catch (Exception ex)
             {
                 // Callers receive a plain Exception carrying only the original message.
+                if (srite != null) srite.Close();
                 throw new Exception(ex.Message);
             }
             // Opens the written file with the program registered for .csv.

@@ -79,12 +79,13 @@ namespace PatentReport.Utility
 				return false;
 			}
 
-			// This is cleared before packing so that only a failure in this run turns the result
-			// false.
+			// These are cleared before packing so that only a failure in this run turns the result
+			// false, and the finally below never reads the stream of an earlier call.
 			code = "";
+			zos = null;
 			try
 			{
-				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(zipFileName));
+				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(zipFileName)));
 			}
 			catch (Exception ee)
 			{
@@ -157,7 +158,7 @@ namespace PatentReport.Utility
 		}
 
 		/// <summary>
-		/// Same steps as the two-argument overload, but packing runs only when isEncode is true.
+		/// Same steps as the two-argument overload, with isEncode passed on to the packing.
 		/// </summary>
 		public bool ZipPath(string pathname, string zipFileName, bool isEncode)
 		{
@@ -172,9 +173,10 @@ namespace PatentReport.Utility
 
 		
 			code = "";
+			zos = null;
 			try
 			{
-				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(zipFileName));
+				System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(zipFileName)));
 			}
 			catch (Exception ee)
 			{
@@ -200,6 +202,10 @@ namespace PatentReport.Utility
 				if (isEncode)
 				{
 					ZipFileMain(pathname,isEncode);
+				}
+				else
+				{
+					ZipFileMain(pathname);
 				}
 				
 				zos.Finish();
@@ -476,7 +482,8 @@ namespace PatentReport.Utility
 			}
 
 			code = "";
-			ZipInputStream s = new ZipInputStream(System.IO.File.OpenRead(sZipFileName));
+			// Both streams are closed however the method is left.
+			using ZipInputStream s = new ZipInputStream(System.IO.File.OpenRead(sZipFileName));
 
 			ZipEntry theEntry;
 			while ((theEntry = s.GetNextEntry()) != null)
@@ -513,7 +520,7 @@ namespace PatentReport.Utility
 						return false;
 					}
 					System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(targetFile));
-					System.IO.FileStream streamWriter = System.IO.File.Create(targetFile);
+					using System.IO.FileStream streamWriter = System.IO.File.Create(targetFile);
 
 					int size = 2048;
 					byte[] data = new byte[2048];
@@ -531,6 +538,7 @@ namespace PatentReport.Utility
 								MessageBox.Show("操作失败-----------" + e.Message.ToString());
 								code = "0002";
 								desc = "解压文件失败" + e.ToString();
+								return false;
 							}
 						}
 						else
