@@ -391,11 +391,11 @@ namespace PatentReport.Utility
 							count += num;
 
 							byte[] bytes = new byte[num];
+							fs.Read(bytes, 0, bytes.Length);
 							if (isEncode)
 							{
 								bytes = encode(bytes);
 							}
-							fs.Read(bytes, 0, bytes.Length);
 							zos.Write(bytes, 0, bytes.Length);
 
 							size -= num;
