@@ -455,7 +455,7 @@ namespace PatentReport.Main
                 // The version title is the file name with ".xls" removed everywhere it occurs. For
                 // example, "v2.xls" gives "v2".
                 string versionname =fileDialog.SafeFileName.Replace(".xls","").Replace(".xlsx","");
-                // Any failure in reading or inserting is swallowed without a message.
+                // Any failure in reading or inserting is shown to the user.
                 try
                 {
                     //获取excel数据
@@ -484,7 +484,7 @@ namespace PatentReport.Main
                     foreach (DataRow row in dt.Rows)
                     {
                         // The sheet must have columns named 代码, 名称, 父分类代码, 分类名称 and 是否为根节点. A
-                        // missing column throws, and the catch below ignores it, possibly after
+                        // missing column throws, and the catch below shows it, possibly after
                         // the version row was already inserted.
                         string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ maxid + ",'"+SqlText(row["是否为根节点"])+"')";
                         ee.ExecuteSql(sql);
@@ -499,9 +499,9 @@ namespace PatentReport.Main
                         if (((ClassifyVersion)node.Tag).ID == maxid) ucTreeView1.SelectedNode = node;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show("导入失败：" + ex.Message);
 
                 }
 

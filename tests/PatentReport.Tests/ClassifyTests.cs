@@ -27,13 +27,13 @@ namespace PatentReport.Tests
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
-        /// <summary>导入新技术分类 on a sheet with a root of 项目背景 and two children; the open dialog is answered with the file.</summary>
-        private static frmClassifyManager Import()
+        /// <summary>导入新技术分类 on a sheet (by default a root of 项目背景 and two children); the open dialog is answered with the file.</summary>
+        private static frmClassifyManager Import(string[][] cells = null)
         {
             string file = Path.Combine(Path.GetTempPath(), "分类2.0.xls");
             HSSFWorkbook book = new HSSFWorkbook();
             ISheet sheet = book.CreateSheet("Sheet1");
-            string[][] cells =
+            cells = cells ?? new[]
             {
                 new[] { "代码", "名称", "父分类代码", "分类名称", "是否为根节点" },
                 new[] { "100", "国防科技", "0", "专利项目背景", "0" },
@@ -67,7 +67,7 @@ namespace PatentReport.Tests
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(Tree(n.Nodes).Select(c => n.Text + "/" + c))).ToArray();
         }
 
-        /// <summary>The version opens (the others close) and is selected with its tree; the register pickers of the open version offer it.</summary>
+        /// <summary>The version opens (the others close) and is selected with its tree; the register pickers of the open version offer it. A sheet short of a column fails with a message.</summary>
         [Fact]
         public void ImportStoresTheVersionOpenAndItsRowsWhichTheTreesAndPickersShow()
         {
@@ -90,6 +90,10 @@ namespace PatentReport.Tests
             software.Show();
             Assert.Equal(tree, Tree(Ui.Get<ucTreeComboBox>(software, "uctcbPROJECTBACKGROUND").Nodes));
             software.Dispose();
+
+            // A sheet without the 父分类代码 column fails, and the user is told so.
+            Import(new[] { new[] { "代码", "名称", "分类名称", "是否为根节点" }, new[] { "200", "民用", "专利项目背景", "0" } }).Dispose();
+            Assert.StartsWith("导入失败", Ui.Messages.Single());
         }
 
         /// <summary>
