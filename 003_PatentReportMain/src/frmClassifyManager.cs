@@ -481,15 +481,21 @@ namespace PatentReport.Main
                     //插入数据
                     exceldata ee = new exceldata();
                     ee.ConnOpen();
-                    foreach (DataRow row in dt.Rows)
+                    try
                     {
-                        // The sheet must have columns named 代码, 名称, 父分类代码, 分类名称 and 是否为根节点. A
-                        // missing column throws, and the catch below shows it, possibly after
-                        // the version row was already inserted.
-                        string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ maxid + ",'"+SqlText(row["是否为根节点"])+"')";
-                        ee.ExecuteSql(sql);
+                        foreach (DataRow row in dt.Rows)
+                        {
+                            // The sheet must have columns named 代码, 名称, 父分类代码, 分类名称 and 是否为根节点. A
+                            // missing column throws, and the catch below shows it, possibly after
+                            // the version row was already inserted.
+                            string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ maxid + ",'"+SqlText(row["是否为根节点"])+"')";
+                            ee.ExecuteSql(sql);
+                        }
                     }
-                    ee.ConnClose();
+                    finally
+                    {
+                        ee.ConnClose();
+                    }
 
                     //刷新版本列表并打开新版本
                     ucTreeView1.Nodes.Clear();
