@@ -334,11 +334,11 @@ namespace PatentReport.Main
             var item = (Classify)e.Node.Tag;
 
             // Label is null when the edit is cancelled or the text is left unchanged. In that case
-            // nothing is written, and the node stays in the tree with its default name.
-            if (e.Label == null) return;
+            // an existing category keeps its name, and a new one is stored with its default name.
+            if (e.Label == null && item.ID > 0) return;
             else
             {
-                item.NAME = e.Label;
+                item.NAME = e.Label ?? item.NAME;
 
                 //已有的分类只改名
                 if (item.ID > 0)
