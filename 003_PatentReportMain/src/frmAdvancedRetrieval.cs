@@ -191,8 +191,8 @@ namespace PatentReport.Main {
                     MessageBox.Show("请选择要保存的单位");
                     return;
                 }
-            } catch (Exception) {
-                
+            } catch (Exception ex) {
+                MessageBox.Show("保存失败：" + ex.Message);
             }
             
         }
