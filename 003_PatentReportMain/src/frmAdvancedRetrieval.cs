@@ -607,8 +607,8 @@ namespace PatentReport.Main {
                 }
                 button3_Click(sender, e);
                 RestoreRetrieval(ucTreeView1.SelectedNode.Tag.ToString());
-            } catch (Exception) {
-                
+            } catch (Exception ex) {
+                MessageBox.Show("还原检索条件失败：" + ex.Message);
             }
             
             
