@@ -617,7 +617,7 @@ namespace PatentReport.Main {
 
         private void tsmiDel_Click(object sender, EventArgs e) {
             try {
-                if (ucTreeView1.SelectedNode.Tag == null) {
+                if (ucTreeView1.SelectedNode == null || ucTreeView1.SelectedNode.Tag == null || ucTreeView1.SelectedNode.Parent.Tag == null) {
                     MessageBox.Show("请选择检索条件");
                     return;
                 }
@@ -625,8 +625,8 @@ namespace PatentReport.Main {
                 string name = ucTreeView1.SelectedNode.Text;
                 RetrievalUtility.Delete(code, name);
                 InitRetrievalList();
-            } catch (Exception) {
-                
+            } catch (Exception ex) {
+                MessageBox.Show("删除失败：" + ex.Message);
             }
 
         }
