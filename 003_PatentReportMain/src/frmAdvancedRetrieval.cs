@@ -330,7 +330,7 @@ namespace PatentReport.Main {
 
         #region 检索条件还原
         private void RestoreRetrieval(string str) {
-            string[] strs = str.Split(new string[] { "AND" }, StringSplitOptions.None);
+            string[] strs = str.Split(new string[] { " AND " }, StringSplitOptions.None);
             for (int i = 0; i < strs.Length; i++) {
                 if (strs[i].Contains("APPLYTYPE")) {
                     APPLYTYPE(strs[i]);

@@ -123,6 +123,21 @@ namespace PatentReport.Tests
             Ui.Call(f, "tsmiDel_Click");
             Assert.Empty(tree.Nodes[0].Nodes);
             Assert.Empty(RetrievalUtility.Read());
+
+            // A condition whose text holds AND is restored whole.
+            Ui.Get<ucTextBox>(f, "ucTxtAGENCY").Text = "STANDARD";
+            units.SelectedNode = l2;
+            saved = Where(f);
+            Ui.Run(() => Ui.Call(f, "button1_Click"), form =>
+            {
+                Ui.Get<TextBox>(form, "txtName").Text = "代理机构";
+                Ui.Call(form, "btnOK_Click");
+                return DialogResult.None;
+            });
+            Ui.Call(f, "button3_Click");
+            Ui.Run(() => tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0]);
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(saved, Where(f));
             f.Dispose();
         }
     }
