@@ -191,8 +191,8 @@ namespace PatentReport.Main {
                     MessageBox.Show("请选择要保存的单位");
                     return;
                 }
-            } catch (Exception) {
-                
+            } catch (Exception ex) {
+                MessageBox.Show("保存失败：" + ex.Message);
             }
             
         }
@@ -330,7 +330,7 @@ namespace PatentReport.Main {
 
         #region 检索条件还原
         private void RestoreRetrieval(string str) {
-            string[] strs = str.Split(new string[] { "AND" }, StringSplitOptions.None);
+            string[] strs = str.Split(new string[] { " AND " }, StringSplitOptions.None);
             for (int i = 0; i < strs.Length; i++) {
                 if (strs[i].Contains("APPLYTYPE")) {
                     APPLYTYPE(strs[i]);
@@ -607,8 +607,8 @@ namespace PatentReport.Main {
                 }
                 button3_Click(sender, e);
                 RestoreRetrieval(ucTreeView1.SelectedNode.Tag.ToString());
-            } catch (Exception) {
-                
+            } catch (Exception ex) {
+                MessageBox.Show("还原检索条件失败：" + ex.Message);
             }
             
             
@@ -617,7 +617,7 @@ namespace PatentReport.Main {
 
         private void tsmiDel_Click(object sender, EventArgs e) {
             try {
-                if (ucTreeView1.SelectedNode.Tag == null) {
+                if (ucTreeView1.SelectedNode == null || ucTreeView1.SelectedNode.Tag == null || ucTreeView1.SelectedNode.Parent.Tag == null) {
                     MessageBox.Show("请选择检索条件");
                     return;
                 }
@@ -625,8 +625,8 @@ namespace PatentReport.Main {
                 string name = ucTreeView1.SelectedNode.Text;
                 RetrievalUtility.Delete(code, name);
                 InitRetrievalList();
-            } catch (Exception) {
-                
+            } catch (Exception ex) {
+                MessageBox.Show("删除失败：" + ex.Message);
             }
 
         }

@@ -334,11 +334,11 @@ namespace PatentReport.Main
             var item = (Classify)e.Node.Tag;
 
             // Label is null when the edit is cancelled or the text is left unchanged. In that case
-            // nothing is written, and the node stays in the tree with its default name.
-            if (e.Label == null) return;
+            // an existing category keeps its name, and a new one is stored with its default name.
+            if (e.Label == null && item.ID > 0) return;
             else
             {
-                item.NAME = e.Label;
+                item.NAME = e.Label ?? item.NAME;
 
                 //已有的分类只改名
                 if (item.ID > 0)
@@ -455,7 +455,7 @@ namespace PatentReport.Main
                 // The version title is the file name with ".xls" removed everywhere it occurs. For
                 // example, "v2.xls" gives "v2".
                 string versionname =fileDialog.SafeFileName.Replace(".xls","").Replace(".xlsx","");
-                // Any failure in reading or inserting is swallowed without a message.
+                // Any failure in reading or inserting is shown to the user.
                 try
                 {
                     //获取excel数据
@@ -481,15 +481,21 @@ namespace PatentReport.Main
                     //插入数据
                     exceldata ee = new exceldata();
                     ee.ConnOpen();
-                    foreach (DataRow row in dt.Rows)
+                    try
                     {
-                        // The sheet must have columns named 代码, 名称, 父分类代码, 分类名称 and 是否为根节点. A
-                        // missing column throws, and the catch below ignores it, possibly after
-                        // the version row was already inserted.
-                        string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ maxid + ",'"+SqlText(row["是否为根节点"])+"')";
-                        ee.ExecuteSql(sql);
+                        foreach (DataRow row in dt.Rows)
+                        {
+                            // The sheet must have columns named 代码, 名称, 父分类代码, 分类名称 and 是否为根节点. A
+                            // missing column throws, and the catch below shows it, possibly after
+                            // the version row was already inserted.
+                            string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ maxid + ",'"+SqlText(row["是否为根节点"])+"')";
+                            ee.ExecuteSql(sql);
+                        }
                     }
-                    ee.ConnClose();
+                    finally
+                    {
+                        ee.ConnClose();
+                    }
 
                     //刷新版本列表并打开新版本
                     ucTreeView1.Nodes.Clear();
@@ -499,9 +505,9 @@ namespace PatentReport.Main
                         if (((ClassifyVersion)node.Tag).ID == maxid) ucTreeView1.SelectedNode = node;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show("导入失败：" + ex.Message);
 
                 }
 
