@@ -308,8 +308,13 @@ namespace PatentReport.Main
                 var fileName = Path.GetFileName(sourceFile);
                 var extension = Path.GetExtension(sourceFile);
                 var destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + fileName;
-                // No overwrite is requested, so two list items with the same file name make this
-                // copy throw.
+                // No overwrite is requested, so a list item whose file name is already taken (the
+                // same name from another folder) is copied under a numbered name, spec(1).pdf.
+                for (int n = 1; File.Exists(destFile); n++)
+                {
+                    fileName = Path.GetFileNameWithoutExtension(sourceFile) + "(" + n + ")" + extension;
+                    destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + fileName;
+                }
                 File.Copy(sourceFile, destFile);
                 var attachmentModel = new Attachments();
                 attachmentModel.USERID = pub.CurrentUser.ID;

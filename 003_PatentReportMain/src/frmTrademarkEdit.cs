@@ -484,8 +484,13 @@ namespace PatentReport.Main
                 string filename = Path.GetFileName(inikl);
                 string ext = Path.GetExtension(inikl);
                 string tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + filename;
-                // File.Copy does not overwrite. Two listed images with the same file name from
-                // different folders make it throw after the earlier rows were inserted.
+                // File.Copy does not overwrite, so a listed image whose file name is already taken
+                // (the same name from another folder) is copied under a numbered name, logo(1).png.
+                for (int n = 1; File.Exists(tempfilepath); n++)
+                {
+                    filename = Path.GetFileNameWithoutExtension(inikl) + "(" + n + ")" + ext;
+                    tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + filename;
+                }
                 File.Copy(inikl, tempfilepath);
                 Attachments file = new Attachments();
                 file.USERID = pub.CurrentUser.ID;
