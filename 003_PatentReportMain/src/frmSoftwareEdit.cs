@@ -108,7 +108,11 @@ namespace PatentReport.Main
                     // constructor, and btn_save.Tag then holds the record's PGUID.
                     if (btn_save.Text == "修改")
                     {
-                        Update(info);
+                        if (Update(info) <= 0)
+                        {
+                            MessageBox.Show("保存失败");
+                            return;
+                        }
                         GetUploadFileList(new Guid(btn_save.Tag.ToString()));
                     }
                     else
@@ -122,7 +126,11 @@ namespace PatentReport.Main
                             MessageBox.Show("已存在登记号为" + info.SOFTWARENO + "的信息");
                             return;
                         }
-                        Add(info);
+                        if (Add(info) <= 0)
+                        {
+                            MessageBox.Show("保存失败");
+                            return;
+                        }
                         GetUploadFileList(info.PGUID);
                         // For a form shown with ShowDialog this closes it once the handler
                         // returns, so the save still finishes and the message below still shows
@@ -138,7 +146,7 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-                
+                MessageBox.Show("保存失败：" + ex.Message);
             }
         }
         private Softwares GetModel()
@@ -736,7 +744,8 @@ namespace PatentReport.Main
                         execResult = Add(info);
                         GetUploadFileList(info.PGUID);
                     }
-                    // Review runs only if the insert or update reported at least one affected row.
+                    // Review runs only if the insert or update reported at least one affected row;
+                    // otherwise the user is told that the save failed.
                     if (execResult > 0)
                     {
                         if (Check(info))
@@ -751,12 +760,16 @@ namespace PatentReport.Main
                             ChangeCheckState(Enums.CheckState.审核不通过, info.PGUID);
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("保存失败");
+                    }
                 }
                 else { return; }
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("审核失败：" + ex.Message);
             }
         }
 

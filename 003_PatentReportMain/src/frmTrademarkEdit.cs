@@ -254,7 +254,11 @@ namespace PatentReport.Main
                     Trademarks tm = GetModel();
                     if (btn_save.Text == "修改")
                     {
-                        Update(tm);
+                        if (Update(tm) <= 0)
+                        {
+                            MessageBox.Show("保存失败");
+                            return;
+                        }
 
                         GetUploadFileList(new Guid(btn_save.Tag.ToString()));
 
@@ -269,7 +273,11 @@ namespace PatentReport.Main
                             MessageBox.Show("已存在注册号为" + tm.TRADEMARKNO + "的信息");
                             return;
                         }
-                        Add(tm);
+                        if (Add(tm) <= 0)
+                        {
+                            MessageBox.Show("保存失败");
+                            return;
+                        }
 
                         GetUploadFileList(tm.PGUID);
 
@@ -287,8 +295,9 @@ namespace PatentReport.Main
                     return;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("保存失败：" + ex.Message);
             }
         }
 
@@ -730,7 +739,7 @@ namespace PatentReport.Main
 
                     }
                     // i is the affected row count, so nothing is checked when the save changed no
-                    // row.
+                    // row, and the user is told that the save failed.
                     if (i > 0)
                     {
                         if (Check(tm))
@@ -743,14 +752,19 @@ namespace PatentReport.Main
                             ChangeCheckState(CheckState.审核不通过, tm.PGUID);
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("保存失败");
+                    }
                 }
                 else
                 {
                     return;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("审核失败：" + ex.Message);
             }
         }
 
