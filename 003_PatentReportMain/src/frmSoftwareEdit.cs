@@ -186,7 +186,7 @@ namespace PatentReport.Main
             model.PROJECTNAME = txtPROJECTNAME.Text;
             model.PROJECTNO = txtPROJECTNO.Text;
             // Each call makes a fresh guid; in edit mode it is replaced below by the record's
-            // existing PGUID so attachments stay linked.
+            // existing PGUID so attachments stay linked, and the record keeps its CREATEDATE.
             model.PGUID=Guid.NewGuid();
             model.CHECKSTATE = Convert.ToInt32(Enums.CheckState.未审核);
             model.CREATEDATE = DateTime.Now;
@@ -196,6 +196,7 @@ namespace PatentReport.Main
                 model.ID = ((Softwares)objEdit).ID;
                 model.PGUID = new Guid(btn_save.Tag.ToString());
                 model.LEGALCODE = ((Softwares)objEdit).LEGALCODE;
+                model.CREATEDATE = ((Softwares)objEdit).CREATEDATE;
             }
             return model;
         }

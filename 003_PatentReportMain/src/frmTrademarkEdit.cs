@@ -148,13 +148,15 @@ namespace PatentReport.Main
             tm.CHECKSTATE = (int)CheckState.未审核;
             // The save button's text doubles as the edit-mode flag. The edit constructor sets it,
             // and btn_save_Click and btnCheck_Click test the same string. In edit mode the fresh
-            // GUID and LEGALCODE chosen above are replaced by the stored ones, so attachments and
-            // check state stay tied to the existing record.
+            // GUID, LEGALCODE and CREATEDATE chosen above are replaced by the stored ones, so
+            // attachments and check state stay tied to the existing record and it keeps its
+            // creation date.
             if (btn_save.Text == "修改")
             {
                 tm.ID = ((Trademarks)objEdit).ID;
                 tm.PGUID = new Guid(btn_save.Tag.ToString());
                 tm.LEGALCODE = ((Trademarks)objEdit).LEGALCODE;
+                tm.CREATEDATE = ((Trademarks)objEdit).CREATEDATE;
             }
             return tm;
         }
