@@ -417,13 +417,23 @@ namespace PatentReport.Main
                     for (int i = 0; i < fileNames.Length; i++)
                     {
                         // A typed file name can get past the dialog filter, so the extension is
-                        // checked again here. Paths already listed are skipped.
+                        // checked again here. Paths already listed are skipped, and so is a file
+                        // that does not read as an image, which would stop the rebuild below.
                         string ext = Path.GetExtension(fileNames[i]).ToLower();
                         string filename = Path.GetFileName(fileNames[i]);
                         if (ext == ".jpg" || ext == ".jpeg" || ext == ".png")
                         {
                             if (!imgList.Contains(fileNames[i]))
                             {
+                                try
+                                {
+                                    Image.FromStream(new MemoryStream(File.ReadAllBytes(fileNames[i]))).Dispose();
+                                }
+                                catch (Exception)
+                                {
+                                    MessageBox.Show("无法读取图片：" + filename);
+                                    continue;
+                                }
                                 imgList.Add(fileNames[i]);
                             }
                         }
@@ -449,8 +459,9 @@ namespace PatentReport.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -850,8 +861,9 @@ namespace PatentReport.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
