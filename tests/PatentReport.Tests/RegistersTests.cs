@@ -115,6 +115,21 @@ namespace PatentReport.Tests
             return path;
         }
 
+        /// <summary>A file of the given name in a folder of its own, beside others of the same name.</summary>
+        private static string Other(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "other");
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
+        }
+
+        /// <summary>Gives the record a creation date of its own and lists it anew, as 查询 does.</summary>
+        private static void Created(Control panel, string table)
+        {
+            Sql("update " + table + " set CREATEDATE='2020-01-02 03:04:05' where LEGALCODE='S1'");
+            Call(panel, "btn_search_Click");
+        }
+
         /// <summary>Deletes the listed record: its row, its Attachments rows and its folder go.</summary>
         private static void DeleteFirst(Control panel, string table)
         {
@@ -133,8 +148,9 @@ namespace PatentReport.Tests
         public void TrademarkIsAddedWithItsImageListedForItsUnitEditedAndDeleted()
         {
             ucframeRightTradeMark panel = Panel(new ucframeRightTradeMark());
-            string image = Path.Combine(Path.GetTempPath(), "logo.png");
-            new System.Drawing.Bitmap(4, 4).Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            string image = Path.Combine(Path.GetTempPath(), "logo.png"), image2 = Other("logo.png"), more = Other("more.png");
+            foreach (string i in new[] { image, image2, more })
+                new System.Drawing.Bitmap(4, 4).Save(i, System.Drawing.Imaging.ImageFormat.Png);
             Click<frmTrademarkEdit>(panel, "btn_new_Click", f =>
             {
                 Text(f, "txtTRADEMARKNAME", "星标");
@@ -143,6 +159,7 @@ namespace PatentReport.Tests
                 Text(f, "txtUNITNAME", "注册单位");
                 Ui.Get<ComboBox>(f, "cboTRADEMARKTYPE").SelectedValue = "90010002";
                 Ui.Get<ListView>(f, "listView1").Items.Add("logo.png").Tag = image;
+                Ui.Get<ListView>(f, "listView1").Items.Add("logo.png").Tag = image2;
             });
             Assert.Equal(new[] { "保存成功" }, Ui.Messages);
             DataRow row = Rows("select * from Trademarks where LEGALCODE='S1'").Rows[0];
@@ -150,17 +167,52 @@ namespace PatentReport.Tests
             Assert.Equal(new[] { "1", "星标", "TM-1", "申请单位", "服务商标" }, List(panel).Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(5).Select(s => s.Text));
             Assert.Single(List(panel).Items);
             Assert.True(System.IO.File.Exists(Folder("Trademarks", row["PGUID"]) + "/logo.png"));
+            Assert.True(System.IO.File.Exists(Folder("Trademarks", row["PGUID"]) + "/logo(1).png"));
+            Assert.Equal(2, Rows("select * from Attachments").Rows.Count);
 
+            // 修改 keeps the creation date; of two images picked, one that is no image is refused
+            // and the other is listed and saved.
+            Created(panel, "Trademarks");
             List(panel).Items[0].Selected = true;
-            Click<frmTrademarkEdit>(panel, "btn_modify_Click", f =>
+            string[] picks = { File("bad.png"), more };
+            int picked = 0;
+            Ui.Run(() => Call(panel, "btn_modify_Click"), f =>
             {
-                Assert.Equal("服务商标", Ui.Get<ComboBox>(f, "cboTRADEMARKTYPE").Text);
-                Text(f, "txtTRADEMARKNAME", "新星标");
+                if (f is frmTrademarkEdit)
+                {
+                    Assert.Equal("服务商标", Ui.Get<ComboBox>(f, "cboTRADEMARKTYPE").Text);
+                    Text(f, "txtTRADEMARKNAME", "新星标");
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Ui.Call(f, "btnUpload_Click");
+                        Ui.Call(f, "btnUpload_Click");
+                        Ui.Call(f, "btn_save_Click");
+                        f.DialogResult = DialogResult.Cancel;
+                    }));
+                }
+                else if (f.GetType().Name != "MessageBoxForm")
+                {
+                    object dialog = Ui.Get(f, "owner");
+                    Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = picks[picked++];
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                }
+                return DialogResult.None;
             });
-            Assert.Equal(new[] { "修改成功" }, Ui.Messages);
-            Assert.Equal("新星标", Rows("select TRADEMARKNAME from Trademarks where LEGALCODE='S1'").Rows[0][0]);
+            Assert.Equal(new[] { "无法读取图片：bad.png", "修改成功" }, Ui.Messages);
+            row = Rows("select * from Trademarks where LEGALCODE='S1'").Rows[0];
+            Assert.Equal("新星标", row["TRADEMARKNAME"]);
+            Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5), row["CREATEDATE"]);
             Assert.Equal("新星标", List(panel).Items[0].SubItems[1].Text);
-            Assert.Equal(1, Rows("select * from Attachments").Rows.Count);
+            Assert.Equal(3, Rows("select * from Attachments").Rows.Count);
+            Assert.True(System.IO.File.Exists(Folder("Trademarks", row["PGUID"]) + "/more.png"));
+
+            // A listed image that is gone from the disk fails 审核 and 保存, and the user is told.
+            foreach (string save in new[] { "btnCheck_Click", "btn_save_Click" })
+            {
+                List(panel).Items[0].Selected = true;
+                Click<frmTrademarkEdit>(panel, "btn_modify_Click", f => Ui.Get<ListView>(f, "listView1").Items.Add("gone.png").Tag = Other("gone.png"), save);
+                Assert.StartsWith(save == "btnCheck_Click" ? "审核失败：" : "保存失败：", Assert.Single(Ui.Messages));
+            }
 
             DeleteFirst(panel, "Trademarks");
         }
@@ -212,7 +264,8 @@ namespace PatentReport.Tests
         public void SoftwareIsAddedWithDocumentsEditedWithItsBackgroundShownAndDeleted()
         {
             ucframeRightSoftWare panel = Panel(new ucframeRightSoftWare());
-            string readme = File("readme.txt"), spec = File("spec.pdf");
+            string readme = File("readme.txt"), spec = File("spec.pdf"), spec2 = Other("spec.pdf");
+            System.IO.File.WriteAllText(spec2, "spec2");
             Click<frmSoftwareEdit>(panel, "btn_new_Click", f =>
             {
                 Text(f, "txtSOFTWARENAME", "管理软件");
@@ -225,13 +278,16 @@ namespace PatentReport.Tests
                 ListView files = Ui.Get<ListView>(f, "listView1");
                 files.Items.Add("readme.txt").Tag = readme;
                 files.Items.Add("spec.pdf").Tag = spec;
+                files.Items.Add("spec.pdf").Tag = spec2;
             });
             Assert.Equal(new[] { "保存成功" }, Ui.Messages);
             Assert.Equal("10052001", Rows("select BACKGROUND from Softwares where LEGALCODE='S1'").Rows[0][0]);
+            Assert.Equal("spec2", System.IO.File.ReadAllText(Folder("Softwares", Rows("select PGUID from Softwares where LEGALCODE='S1'").Rows[0][0]) + "/spec(1).pdf"));
             Assert.Equal(new[] { "管理软件", "2019SR0001", "著作权人" }, List(panel).Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(3).Select(s => s.Text));
             Assert.Equal("继受取得", List(panel).Items[0].SubItems[5].Text);
             Assert.Equal("基础科研", List(panel).Items[0].SubItems[7].Text);
 
+            Created(panel, "Softwares");
             List(panel).Items[0].Selected = true;
             Click<frmSoftwareEdit>(panel, "btn_modify_Click", f =>
             {
@@ -245,8 +301,18 @@ namespace PatentReport.Tests
             Assert.Equal(new[] { "保存成功" }, Ui.Messages);
             Assert.Equal("管理软件V2", List(panel).Items[0].SubItems[1].Text);
             Guid guid = (Guid)Rows("select PGUID from Softwares where LEGALCODE='S1'").Rows[0][0];
-            Assert.Equal(2, Rows("select * from Attachments where PGUID={" + guid + "}").Rows.Count);
+            Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5), Rows("select CREATEDATE from Softwares where LEGALCODE='S1'").Rows[0][0]);
+            Assert.Equal(3, Rows("select * from Attachments where PGUID={" + guid + "}").Rows.Count);
             Assert.True(System.IO.File.Exists(Folder("Softwares", guid) + "/spec.pdf"));
+            Assert.True(System.IO.File.Exists(Folder("Softwares", guid) + "/spec(1).pdf"));
+
+            // A listed document that is gone from the disk fails 审核 and 保存, and the user is told.
+            foreach (string save in new[] { "btnCheck_Click", "btn_save_Click" })
+            {
+                List(panel).Items[0].Selected = true;
+                Click<frmSoftwareEdit>(panel, "btn_modify_Click", f => Ui.Get<ListView>(f, "listView1").Items.Add("gone.pdf").Tag = Other("gone.pdf"), save);
+                Assert.StartsWith(save == "btnCheck_Click" ? "审核失败：" : "保存失败：", Assert.Single(Ui.Messages));
+            }
 
             DeleteFirst(panel, "Softwares");
         }
