@@ -108,7 +108,11 @@ namespace PatentReport.Main
                     // constructor, and btn_save.Tag then holds the record's PGUID.
                     if (btn_save.Text == "修改")
                     {
-                        Update(info);
+                        if (Update(info) <= 0)
+                        {
+                            MessageBox.Show("保存失败");
+                            return;
+                        }
                         GetUploadFileList(new Guid(btn_save.Tag.ToString()));
                     }
                     else
@@ -122,7 +126,11 @@ namespace PatentReport.Main
                             MessageBox.Show("已存在登记号为" + info.SOFTWARENO + "的信息");
                             return;
                         }
-                        Add(info);
+                        if (Add(info) <= 0)
+                        {
+                            MessageBox.Show("保存失败");
+                            return;
+                        }
                         GetUploadFileList(info.PGUID);
                         // For a form shown with ShowDialog this closes it once the handler
                         // returns, so the save still finishes and the message below still shows
@@ -138,7 +146,7 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-                
+                MessageBox.Show("保存失败：" + ex.Message);
             }
         }
         private Softwares GetModel()
@@ -178,7 +186,7 @@ namespace PatentReport.Main
             model.PROJECTNAME = txtPROJECTNAME.Text;
             model.PROJECTNO = txtPROJECTNO.Text;
             // Each call makes a fresh guid; in edit mode it is replaced below by the record's
-            // existing PGUID so attachments stay linked.
+            // existing PGUID so attachments stay linked, and the record keeps its CREATEDATE.
             model.PGUID=Guid.NewGuid();
             model.CHECKSTATE = Convert.ToInt32(Enums.CheckState.未审核);
             model.CREATEDATE = DateTime.Now;
@@ -188,6 +196,7 @@ namespace PatentReport.Main
                 model.ID = ((Softwares)objEdit).ID;
                 model.PGUID = new Guid(btn_save.Tag.ToString());
                 model.LEGALCODE = ((Softwares)objEdit).LEGALCODE;
+                model.CREATEDATE = ((Softwares)objEdit).CREATEDATE;
             }
             return model;
         }
@@ -308,8 +317,13 @@ namespace PatentReport.Main
                 var fileName = Path.GetFileName(sourceFile);
                 var extension = Path.GetExtension(sourceFile);
                 var destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + fileName;
-                // No overwrite is requested, so two list items with the same file name make this
-                // copy throw.
+                // No overwrite is requested, so a list item whose file name is already taken (the
+                // same name from another folder) is copied under a numbered name, spec(1).pdf.
+                for (int n = 1; File.Exists(destFile); n++)
+                {
+                    fileName = Path.GetFileNameWithoutExtension(sourceFile) + "(" + n + ")" + extension;
+                    destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + fileName;
+                }
                 File.Copy(sourceFile, destFile);
                 var attachmentModel = new Attachments();
                 attachmentModel.USERID = pub.CurrentUser.ID;
@@ -731,7 +745,8 @@ namespace PatentReport.Main
                         execResult = Add(info);
                         GetUploadFileList(info.PGUID);
                     }
-                    // Review runs only if the insert or update reported at least one affected row.
+                    // Review runs only if the insert or update reported at least one affected row;
+                    // otherwise the user is told that the save failed.
                     if (execResult > 0)
                     {
                         if (Check(info))
@@ -746,12 +761,16 @@ namespace PatentReport.Main
                             ChangeCheckState(Enums.CheckState.审核不通过, info.PGUID);
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("保存失败");
+                    }
                 }
                 else { return; }
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("审核失败：" + ex.Message);
             }
         }
 

@@ -148,13 +148,15 @@ namespace PatentReport.Main
             tm.CHECKSTATE = (int)CheckState.未审核;
             // The save button's text doubles as the edit-mode flag. The edit constructor sets it,
             // and btn_save_Click and btnCheck_Click test the same string. In edit mode the fresh
-            // GUID and LEGALCODE chosen above are replaced by the stored ones, so attachments and
-            // check state stay tied to the existing record.
+            // GUID, LEGALCODE and CREATEDATE chosen above are replaced by the stored ones, so
+            // attachments and check state stay tied to the existing record and it keeps its
+            // creation date.
             if (btn_save.Text == "修改")
             {
                 tm.ID = ((Trademarks)objEdit).ID;
                 tm.PGUID = new Guid(btn_save.Tag.ToString());
                 tm.LEGALCODE = ((Trademarks)objEdit).LEGALCODE;
+                tm.CREATEDATE = ((Trademarks)objEdit).CREATEDATE;
             }
             return tm;
         }
@@ -254,7 +256,11 @@ namespace PatentReport.Main
                     Trademarks tm = GetModel();
                     if (btn_save.Text == "修改")
                     {
-                        Update(tm);
+                        if (Update(tm) <= 0)
+                        {
+                            MessageBox.Show("保存失败");
+                            return;
+                        }
 
                         GetUploadFileList(new Guid(btn_save.Tag.ToString()));
 
@@ -269,7 +275,11 @@ namespace PatentReport.Main
                             MessageBox.Show("已存在注册号为" + tm.TRADEMARKNO + "的信息");
                             return;
                         }
-                        Add(tm);
+                        if (Add(tm) <= 0)
+                        {
+                            MessageBox.Show("保存失败");
+                            return;
+                        }
 
                         GetUploadFileList(tm.PGUID);
 
@@ -287,8 +297,9 @@ namespace PatentReport.Main
                     return;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("保存失败：" + ex.Message);
             }
         }
 
@@ -406,13 +417,23 @@ namespace PatentReport.Main
                     for (int i = 0; i < fileNames.Length; i++)
                     {
                         // A typed file name can get past the dialog filter, so the extension is
-                        // checked again here. Paths already listed are skipped.
+                        // checked again here. Paths already listed are skipped, and so is a file
+                        // that does not read as an image, which would stop the rebuild below.
                         string ext = Path.GetExtension(fileNames[i]).ToLower();
                         string filename = Path.GetFileName(fileNames[i]);
                         if (ext == ".jpg" || ext == ".jpeg" || ext == ".png")
                         {
                             if (!imgList.Contains(fileNames[i]))
                             {
+                                try
+                                {
+                                    Image.FromStream(new MemoryStream(File.ReadAllBytes(fileNames[i]))).Dispose();
+                                }
+                                catch (Exception)
+                                {
+                                    MessageBox.Show("无法读取图片：" + filename);
+                                    continue;
+                                }
                                 imgList.Add(fileNames[i]);
                             }
                         }
@@ -438,8 +459,9 @@ namespace PatentReport.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -484,8 +506,13 @@ namespace PatentReport.Main
                 string filename = Path.GetFileName(inikl);
                 string ext = Path.GetExtension(inikl);
                 string tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + filename;
-                // File.Copy does not overwrite. Two listed images with the same file name from
-                // different folders make it throw after the earlier rows were inserted.
+                // File.Copy does not overwrite, so a listed image whose file name is already taken
+                // (the same name from another folder) is copied under a numbered name, logo(1).png.
+                for (int n = 1; File.Exists(tempfilepath); n++)
+                {
+                    filename = Path.GetFileNameWithoutExtension(inikl) + "(" + n + ")" + ext;
+                    tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + filename;
+                }
                 File.Copy(inikl, tempfilepath);
                 Attachments file = new Attachments();
                 file.USERID = pub.CurrentUser.ID;
@@ -725,7 +752,7 @@ namespace PatentReport.Main
 
                     }
                     // i is the affected row count, so nothing is checked when the save changed no
-                    // row.
+                    // row, and the user is told that the save failed.
                     if (i > 0)
                     {
                         if (Check(tm))
@@ -738,14 +765,19 @@ namespace PatentReport.Main
                             ChangeCheckState(CheckState.审核不通过, tm.PGUID);
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("保存失败");
+                    }
                 }
                 else
                 {
                     return;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("审核失败：" + ex.Message);
             }
         }
 
@@ -829,8 +861,9 @@ namespace PatentReport.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
