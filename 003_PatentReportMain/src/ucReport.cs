@@ -342,7 +342,7 @@ namespace PatentReport.Main
         /// <summary>
         /// Recomputes figures from the patent tables for the units GetSelectedUnits returns, then
         /// replaces the selected unit's saved row for the chosen year and period. Any exception
-        /// ends the action in the empty catch, with no message.
+        /// ends the action with its message shown.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -370,9 +370,9 @@ namespace PatentReport.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -410,9 +410,9 @@ namespace PatentReport.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -594,7 +594,7 @@ namespace PatentReport.Main
         private void GetSelectDate()
         {
             // This throws FormatException when the year box text is not a number; every caller
-            // swallows it in its catch.
+            // shows its message in its catch.
             int y = Convert.ToInt32(this.cboYear.Text);
             switch (this.cboQuarter.SelectedIndex)
             {
@@ -806,14 +806,14 @@ namespace PatentReport.Main
                         model.d_3_2 = Convert.ToInt32(dt.Rows[0][31] is DBNull ? 0 : dt.Rows[0][31]);
                         model.d_4_1 = Convert.ToInt32(dt.Rows[0][32] is DBNull ? 0 : dt.Rows[0][32]);
                         model.d_4_2 = Convert.ToInt32(dt.Rows[0][33] is DBNull ? 0 : dt.Rows[0][33]);
-                        model.e_1_1 = Convert.ToInt32(dt.Rows[0][34] is DBNull ? 0 : dt.Rows[0][34]);
-                        model.e_1_2 = Convert.ToInt32(dt.Rows[0][35] is DBNull ? 0 : dt.Rows[0][35]);
-                        model.e_2_1 = Convert.ToInt32(dt.Rows[0][36] is DBNull ? 0 : dt.Rows[0][36]);
-                        model.e_2_2 = Convert.ToInt32(dt.Rows[0][37] is DBNull ? 0 : dt.Rows[0][37]);
-                        model.f_1_1 = Convert.ToInt32(dt.Rows[0][38] is DBNull ? 0 : dt.Rows[0][38]);
-                        model.f_1_2 = Convert.ToInt32(dt.Rows[0][39] is DBNull ? 0 : dt.Rows[0][39]);
-                        model.f_2_1 = Convert.ToInt32(dt.Rows[0][40] is DBNull ? 0 : dt.Rows[0][40]);
-                        model.f_2_2 = Convert.ToInt32(dt.Rows[0][41] is DBNull ? 0 : dt.Rows[0][41]);
+                        model.e_1_1 = Convert.ToDouble(dt.Rows[0][34] is DBNull ? 0 : dt.Rows[0][34]);
+                        model.e_1_2 = Convert.ToDouble(dt.Rows[0][35] is DBNull ? 0 : dt.Rows[0][35]);
+                        model.e_2_1 = Convert.ToDouble(dt.Rows[0][36] is DBNull ? 0 : dt.Rows[0][36]);
+                        model.e_2_2 = Convert.ToDouble(dt.Rows[0][37] is DBNull ? 0 : dt.Rows[0][37]);
+                        model.f_1_1 = Convert.ToDouble(dt.Rows[0][38] is DBNull ? 0 : dt.Rows[0][38]);
+                        model.f_1_2 = Convert.ToDouble(dt.Rows[0][39] is DBNull ? 0 : dt.Rows[0][39]);
+                        model.f_2_1 = Convert.ToDouble(dt.Rows[0][40] is DBNull ? 0 : dt.Rows[0][40]);
+                        model.f_2_2 = Convert.ToDouble(dt.Rows[0][41] is DBNull ? 0 : dt.Rows[0][41]);
                         model.a_2_xx_1 = Convert.ToInt32(dt.Rows[0][42] is DBNull ? 0 : dt.Rows[0][42]);
                         model.a_2_xx_2 = Convert.ToInt32(dt.Rows[0][43] is DBNull ? 0 : dt.Rows[0][43]);
                         model.a_2_wg_1 = Convert.ToInt32(dt.Rows[0][44] is DBNull ? 0 : dt.Rows[0][44]);
@@ -845,9 +845,9 @@ namespace PatentReport.Main
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

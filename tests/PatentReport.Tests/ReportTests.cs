@@ -137,7 +137,7 @@ namespace PatentReport.Tests
         {
             foreach (string unit in new[] { "C1", "C2" })
             {
-                reports.Add(new PatentReport.Model.Reports { legalcode = unit, ryear = "2023", rquarter = "2", a_1_1 = unit == "C1" ? 2 : 5, e_2_2 = 1.5, f_3_1 = 4, createdate = DateTime.Now });
+                reports.Add(new PatentReport.Model.Reports { legalcode = unit, ryear = "2023", rquarter = "2", a_1_1 = unit == "C1" ? 2 : 5, e_2_2 = 1.5, f_1_1 = 0.25, f_3_1 = 4, createdate = DateTime.Now });
             }
             reports.Add(new PatentReport.Model.Reports { legalcode = "C1", ryear = "2023", rquarter = "4", a_1_1 = 100, createdate = DateTime.Now });
             Ui.Run(() => Ui.Call(report, "btnCollectData_Click"), f => (string)Ui.Get(f, "msgbox_text") == "是否连同选中单位一起汇总？" ? DialogResult.No : DialogResult.None);
@@ -145,6 +145,7 @@ namespace PatentReport.Tests
             PatentReport.Model.Reports r = Saved("P");
             Assert.Equal(7, r.a_1_1);
             Assert.Equal(3.0, r.e_2_2);
+            Assert.Equal(0.5, r.f_1_1);
             Assert.Equal(8.0, r.f_3_1);
             Assert.Equal("7", Shown("apply_all_num"));
 
@@ -152,6 +153,19 @@ namespace PatentReport.Tests
             Assert.Equal(new[] { "该操作将清空“总部”当前时期的报表，且不可恢复，是否继续？", "清空成功" }, Ui.Messages);
             Assert.Null(Saved("P"));
             Assert.NotNull(Saved("C1"));
+        }
+
+        /// <summary>自动统计 and 汇总下级数据 (with the unit itself) without a year say why they stopped.</summary>
+        [Fact]
+        public void AStatisticRunOrASumWithoutAYearSaysWhyItStopped()
+        {
+            Ui.Get<ComboBox>(report, "cboYear").Text = "";
+            string why = "Input string was not in a correct format.";
+            Ui.Run(() => Ui.Call(report, "btnOK_Click"));
+            Assert.Equal(new[] { "将对“总部”本级单位数据重新统计，数据会发生变化，是否继续？", why }, Ui.Messages);
+            Ui.Run(() => Ui.Call(report, "btnCollectData_Click"), f => (string)Ui.Get(f, "msgbox_text") == "是否连同选中单位一起汇总？" ? DialogResult.Yes : DialogResult.None);
+            Assert.Equal(why, Ui.Messages.Last());
+            Assert.Equal(3, Ui.Messages.Count);
         }
     }
 }
