@@ -214,7 +214,7 @@ namespace PatentReport.Main
             }
             catch(Exception ex)
             {
-                
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -286,7 +286,7 @@ namespace PatentReport.Main
                                         patObj.PLEVEL = 0;
                                         break;
                                 }
-                                var aa = dsDict.Tables[0].Select("DICTNAME='" + dr["申请类型"].ToString() + "'");
+                                var aa = dsDict.Tables[0].Select("DICTNAME='" + dr["申请类型"].ToString().Replace("'", "''") + "'");
                                 if (aa.Length > 0)
                                 {
                                     patObj.APPLYTYPE = aa[0]["DICTNO"].ToString();
@@ -295,7 +295,7 @@ namespace PatentReport.Main
                                 {
                                     patObj.APPLYTYPE = "";
                                 }
-                                aa = dsDict.Tables[0].Select("DICTNAME='" + dr["专利类别"].ToString() + "'");
+                                aa = dsDict.Tables[0].Select("DICTNAME='" + dr["专利类别"].ToString().Replace("'", "''") + "'");
                                 if (aa.Length > 0)
                                 {
                                     patObj.PATENTTYPE = aa[0]["DICTNO"].ToString();
@@ -305,7 +305,7 @@ namespace PatentReport.Main
                                     patObj.PATENTTYPE = "";
                                 }
                                 patObj.PATENTNO = dr["专利号"].ToString();
-                                aa = dsCountry.Tables[0].Select("statename='" + dr["国别组织"].ToString() + "'");
+                                aa = dsCountry.Tables[0].Select("statename='" + dr["国别组织"].ToString().Replace("'", "''") + "'");
                                 if (aa.Length > 0)
                                 {
                                     patObj.STATENAME = aa[0]["code"].ToString();
@@ -328,7 +328,7 @@ namespace PatentReport.Main
                                 }
                                 patObj.APPLICANT = dr["申请（专利权）人"].ToString();
                                 patObj.INVENTOR = dr["发明人"].ToString();
-                                aa = dsClass.Tables[0].Select("NAME='" + dr["项目背景"].ToString() + "'");
+                                aa = dsClass.Tables[0].Select("NAME='" + dr["项目背景"].ToString().Replace("'", "''") + "'");
                                 if (aa.Length > 0)
                                 {
                                     if (aa.Length > 0)
@@ -349,7 +349,7 @@ namespace PatentReport.Main
                                     string[] arrCode = dr["应用技术领域（技术类）"].ToString().Split(',');
                                     for (int i = 0; i < arrCode.Length; i++)
                                     {
-                                        aa = dsClass.Tables[0].Select("NAME='" + arrCode[i] + "'");
+                                        aa = dsClass.Tables[0].Select("NAME='" + arrCode[i].Replace("'", "''") + "'");
                                         if (aa.Length > 0)
                                         {
                                             strName += sep + aa[0]["CODE"];
@@ -368,7 +368,7 @@ namespace PatentReport.Main
                                     string[] arrCode = dr["应用技术领域（产品类）"].ToString().Split(',');
                                     for (int i = 0; i < arrCode.Length; i++)
                                     {
-                                        aa = dsClass.Tables[0].Select("NAME='" + arrCode[i] + "'");
+                                        aa = dsClass.Tables[0].Select("NAME='" + arrCode[i].Replace("'", "''") + "'");
                                         if (aa.Length > 0)
                                         {
                                             strName += sep + aa[0]["CODE"]; 
@@ -384,7 +384,7 @@ namespace PatentReport.Main
                                 patObj.PRODUCTNAME = dr["应用型号产品名称"].ToString();
                                 patObj.APPCHILDCLASSNAME = dr["应用分系统名称"].ToString();
                                 patObj.COMPONENT = dr["元器件及配套材料名称"].ToString();
-                                aa = dsDict.Tables[0].Select("DICTNAME='" + dr["法律状态"].ToString() + "'");
+                                aa = dsDict.Tables[0].Select("DICTNAME='" + dr["法律状态"].ToString().Replace("'", "''") + "'");
                                 if (aa.Length > 0)
                                 {
                                     patObj.LEGALSTATUS = Convert.ToInt32(aa[0]["DICTNO"].ToString());

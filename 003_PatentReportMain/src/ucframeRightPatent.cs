@@ -1018,10 +1018,10 @@ namespace PatentReport.Main
                         model.PATENTNAME = item["专利名称"].ToString();
                         // The first Dictionary row whose DICTNAME equals the cell wins. No match
                         // leaves an empty code, which valid() reports as 填写不规范.
-                        var listapttype = dictlist.Tables[0].Select("DICTNAME='" + item["申请类型"].ToString() + "'");
+                        var listapttype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["申请类型"].ToString()) + "'");
                         if (listapttype.Length > 0) { model.APPLYTYPE = listapttype[0]["DICTNO"].ToString(); }
                         else { model.APPLYTYPE = ""; }
-                        var listpattype = dictlist.Tables[0].Select("DICTNAME='" + item["专利类型"].ToString() + "'");
+                        var listpattype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["专利类型"].ToString()) + "'");
                         if (listpattype.Length > 0) { model.PATENTTYPE = listpattype[0]["DICTNO"].ToString(); }
                         else { model.PATENTTYPE = ""; }
                         string plevel = item["密级"].ToString();
@@ -1053,7 +1053,7 @@ namespace PatentReport.Main
                                 break;
                         }
                         model.PATENTNO = item["专利号"].ToString();
-                        var statename = countrylist.Tables[0].Select("statename='" + item["国别组织"].ToString() + "'");
+                        var statename = countrylist.Tables[0].Select("statename='" + SqlText(item["国别组织"].ToString()) + "'");
                         if (statename.Length > 0) { model.STATENAME = statename[0]["code"].ToString(); }
                         else { model.STATENAME = ""; }
                         // Apply type 10030002 always gets country code 30020001, whatever the
@@ -1090,7 +1090,7 @@ namespace PatentReport.Main
                         model.INVENTOR = item["发明人"].ToString();
                         // Project background is matched against Classify by name. No match leaves
                         // it empty, and validation rejects it.
-                        var bgdictlist = classify.Tables[0].Select("NAME='" + item["项目背景"].ToString() + "'");
+                        var bgdictlist = classify.Tables[0].Select("NAME='" + SqlText(item["项目背景"].ToString()) + "'");
                         if (bgdictlist.Length > 0)
                         {
                             if (bgdictlist.Length > 0) { model.PROJECTBACKGROUND = bgdictlist[0]["CODE"].ToString(); }
@@ -1102,7 +1102,7 @@ namespace PatentReport.Main
                         if (item["应用技术领域（技术类）"] != null)
                         { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（技术类）"].ToString().Replace("，", ",").Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + itemm + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
                                 if (classdictlist.Length > 0)
                                 {
                                     classdictcode += js + classdictlist[0]["CODE"];
@@ -1115,7 +1115,7 @@ namespace PatentReport.Main
                         if (item["应用技术领域（产品类）"] != null)
                         { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（产品类）"].ToString().Replace("，", ",").Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + itemm + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
                                 if (classdictlist.Length > 0)
                                 {
                                     classdictcode += js + classdictlist[0]["CODE"];
@@ -1128,7 +1128,7 @@ namespace PatentReport.Main
                         model.PRODUCTNAME = item["应用型号产品名称"].ToString();
                         model.APPCHILDCLASSNAME = item["应用分系统名称"].ToString();
                         model.COMPONENT = item["元器件及配套材料名称"].ToString();
-                        var listapattype = dictlist.Tables[0].Select("DICTNAME='" + item["法律状态"].ToString() + "'");
+                        var listapattype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
                         if (listapattype.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listapattype[0]["DICTNO"].ToString()); }
                         else { model.LEGALSTATUS = 0; }
                         if (checkDate(item["法律状态变更日期"].ToString()))
@@ -1187,6 +1187,7 @@ namespace PatentReport.Main
                 if (failure > 0)
                 {
                     MessageBox.Show("数据校验失败");
+                    obj.ConnClose();
                     if (File.Exists(excelExportLog))
                     {
                         if (failure > 0)
@@ -1284,8 +1285,8 @@ namespace PatentReport.Main
                 // New, overwritten and failed counts. Failed includes rows whose insert or
                 // overwrite returned false.
                 MessageBox.Show(string.Format("导入完成，新增{0}条，覆盖{1}条,失败{2}条", gaixien, updatex, failure));
-                obj.ConnClose();
             }
+            obj.ConnClose();
         }
         /// <summary>
         /// 插入excel专利
@@ -1805,10 +1806,10 @@ namespace PatentReport.Main
                     {
                         Patents model = new Patents();
                         model.PATENTNAME = item["专利名称"].ToString();
-                        var listapttype = dictlist.Tables[0].Select("DICTNAME='" + item["申请类型"].ToString() + "'");
+                        var listapttype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["申请类型"].ToString()) + "'");
                         if (listapttype.Length > 0) { model.APPLYTYPE = listapttype[0]["DICTNO"].ToString(); }
                         else { model.APPLYTYPE = ""; }
-                        var listpattype = dictlist.Tables[0].Select("DICTNAME='" + item["专利类型"].ToString() + "'");
+                        var listpattype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["专利类型"].ToString()) + "'");
                         if (listpattype.Length > 0) { model.PATENTTYPE = listpattype[0]["DICTNO"].ToString(); }
                         else { model.PATENTTYPE = ""; }
                         string plevel = item["密级"].ToString();
@@ -1838,7 +1839,7 @@ namespace PatentReport.Main
                                 break;
                         }
                         model.PATENTNO = item["专利号"].ToString();
-                        var statename = countrylist.Tables[0].Select("statename='" + item["国别组织"].ToString() + "'");
+                        var statename = countrylist.Tables[0].Select("statename='" + SqlText(item["国别组织"].ToString()) + "'");
                         if (statename.Length > 0) { model.STATENAME = statename[0]["code"].ToString(); }
                         else { model.STATENAME = ""; }
                         if (checkDate(item["申请日期"].ToString()))
@@ -1867,7 +1868,7 @@ namespace PatentReport.Main
                         }
                         model.APPLICANT = item["申请（专利权）人"].ToString();
                         model.INVENTOR = item["发明人"].ToString();
-                        var bgdictlist = classify.Tables[0].Select("NAME='" + item["项目背景"].ToString() + "'");
+                        var bgdictlist = classify.Tables[0].Select("NAME='" + SqlText(item["项目背景"].ToString()) + "'");
                         if (bgdictlist.Length > 0)
                         {
                             if (bgdictlist.Length > 0) { model.PROJECTBACKGROUND = bgdictlist[0]["CODE"].ToString(); }
@@ -1879,7 +1880,7 @@ namespace PatentReport.Main
                         if (item["应用技术领域（技术类）"] != null)
                         { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（技术类）"].ToString().Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + itemm + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
                                 if (classdictlist.Length > 0)
                                 {
                                     classdictcode += js + classdictlist[0]["CODE"];
@@ -1892,7 +1893,7 @@ namespace PatentReport.Main
                         if (item["应用技术领域（产品类）"] != null)
                         { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（产品类）"].ToString().Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + itemm + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
                                 if (classdictlist.Length > 0)
                                 {
                                     classdictcode += js + classdictlist[0]["CODE"];
@@ -1905,7 +1906,7 @@ namespace PatentReport.Main
                         model.PRODUCTNAME = item["应用型号产品名称"].ToString();
                         model.APPCHILDCLASSNAME = item["应用分系统名称"].ToString();
                         model.COMPONENT = item["元器件及配套材料名称"].ToString();
-                        var listapattype = dictlist.Tables[0].Select("DICTNAME='" + item["法律状态"].ToString() + "'");
+                        var listapattype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
                         if (listapattype.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listapattype[0]["DICTNO"].ToString()); }
                         else { model.LEGALSTATUS = 0; }
                         if (checkDate(item["法律状态变更日期"].ToString()))
@@ -1996,7 +1997,7 @@ namespace PatentReport.Main
         }
         private void Daochu_BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            MessageBox.Show("导出成功");
+            MessageBox.Show(e.Error == null ? "导出成功" : "导出失败：" + e.Error.Message);
             // Closing the wait form ends the ShowDialog call in btnOut_Click.
             this.waitForm.Close();
         }

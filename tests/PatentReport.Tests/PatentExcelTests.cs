@@ -88,7 +88,8 @@ namespace PatentReport.Tests
                 if (f.GetType().Assembly == typeof(frmWait).Assembly) return answer(f);
                 object dialog = Ui.Get(f, "owner");
                 Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                // Posted, so that a question the dialog asks in turn (overwrite?) is answered too.
+                f.BeginInvoke(new Action(() => typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty })));
                 return DialogResult.None;
             });
         }
@@ -164,6 +165,11 @@ namespace PatentReport.Tests
             Assert.Equal(new object[] { "甲", "国内专利", "发明专利", "申请", "技术A", "背景A", "秘密", "U1" },
                 new[] { a["专利名称"], a["申请类型"], a["专利类型"], a["法律状态"], a["应用技术领域（技术类）"], a["项目背景"], a["密级"], a["法人代码"] });
             Assert.Equal(new DateTime(2020, 3, 1), DateTime.Parse((string)a["申请日期"]));
+
+            // The same file, held open by another program, cannot be written: the export says so.
+            using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                Click("btnOut_Click", file);
+            Assert.StartsWith("导出失败：", Ui.Messages.Last());
         }
 
         [Fact]
