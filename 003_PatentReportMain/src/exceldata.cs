@@ -46,9 +46,9 @@ namespace PatentReport.Main
     /// <summary>
     /// Runs any parameterized non-query, not only inserts; the Update methods and one delete use it
     /// too. Parameters are added in array order, which must match the placeholder order in sql. It
-    /// returns rows affected, or 0 on any exception, so 0 can mean either no matching row or a
-    /// failure. An OleDbParameter already in another command's collection cannot be added again, so
-    /// each caller builds fresh ones.
+    /// returns rows affected, or -1 on any exception, as ExecuteSql does, so a failure is not
+    /// taken for no matching row. An OleDbParameter already in another command's collection
+    /// cannot be added again, so each caller builds fresh ones.
     /// </summary>
     private int Insert(string sql, OleDbParameter[] paras)
     {
@@ -61,7 +61,7 @@ namespace PatentReport.Main
       }
       catch (Exception ex)
       {
-        return 0;
+        return -1;
       }
     }
 
@@ -176,7 +176,7 @@ namespace PatentReport.Main
     /// <summary>
     /// Matches on TRADEMARKNO, so every row with that number is changed and the number itself is
     /// never rewritten. BATCHID, CORPID, UNITNAME, USERID, USERNAME and OPRDATE keep their
-    /// insert-time values. Returns rows affected, or 0 when none match or on error.
+    /// insert-time values. Returns rows affected, 0 when none match, or -1 on error.
     /// </summary>
     public int TrademarkUpdate(Trademarks model)
     {
@@ -317,7 +317,7 @@ namespace PatentReport.Main
 
     /// <summary>
     /// Matches on SOFTWARENO and leaves BATCHID, CORPID, UNITNAME, USERID, USERNAME and OPRDATE as
-    /// they were inserted. Returns rows affected, or 0 when none match or on error.
+    /// they were inserted. Returns rows affected, 0 when none match, or -1 on error.
     /// </summary>
     public int SoftwareUpdate(Softwares model)
     {
@@ -446,7 +446,7 @@ namespace PatentReport.Main
 
     /// <summary>
     /// Matches on PATENTNO in IntroPatents and leaves BATCHID, CORPID, UNITNAME, USERID, USERNAME
-    /// and OPRDATE as they were inserted. Returns rows affected, or 0 when none match or on error.
+    /// and OPRDATE as they were inserted. Returns rows affected, 0 when none match, or -1 on error.
     /// </summary>
     public int IntroPatentUpdate(IntroPatents model)
     {
@@ -527,10 +527,10 @@ namespace PatentReport.Main
     }
 
     /// <summary>
-    /// Matches on PATENTNO only, not on LEGALCODE, so rows sharing a number under different legal
-    /// codes all receive the same values, LEGALCODE included. BATCHID, CORPID, UNITNAME, USERID,
+    /// Matches on PATENTNO and LEGALCODE, like existpatent(patentno, legalcode), so rows sharing
+    /// the number under other legal codes are left alone. BATCHID, CORPID, UNITNAME, USERID,
     /// USERNAME, OPRDATE, the old fields and IsStatistics are not touched and keep their
-    /// insert-time values. Returns rows affected, or 0 when none match or on error.
+    /// insert-time values. Returns rows affected, 0 when none match, or -1 on error.
     /// </summary>
     public int PatentUpdate(Patents model)
     {
@@ -570,10 +570,10 @@ namespace PatentReport.Main
       stringBuilder.Append("LEGALDATE=@LEGALDATE,");
       stringBuilder.Append("CHECKSTATE=@CHECKSTATE,");
       stringBuilder.Append("LASTMODIFYDATE=@LASTMODIFYDATE");
-      stringBuilder.Append(" where PATENTNO=@PATENTNO ");
-      // Binding is positional, so @PATENTNO comes last, matching the WHERE clause. Its size is 50,
-      // while the existpatent lookups send the number with size 255.
-      OleDbParameter[] paras = new OleDbParameter[35]
+      stringBuilder.Append(" where PATENTNO=@PATENTNO and LEGALCODE=@WHERELEGALCODE ");
+      // Binding is positional, so @PATENTNO and the legal code come last, matching the WHERE
+      // clause. The number's size is 50, while the existpatent lookups send it with size 255.
+      OleDbParameter[] paras = new OleDbParameter[36]
       {
         new OleDbParameter("@PATENTNAME", OleDbType.VarChar, 255),
         new OleDbParameter("@APPLYTYPE", OleDbType.VarChar, 255),
@@ -609,7 +609,8 @@ namespace PatentReport.Main
         new OleDbParameter("@LEGALDATE", OleDbType.Date),
         new OleDbParameter("@CHECKSTATE", OleDbType.Integer, 4),
         new OleDbParameter("@LASTMODIFYDATE", OleDbType.Date),
-        new OleDbParameter("@PATENTNO", OleDbType.VarChar, 50)
+        new OleDbParameter("@PATENTNO", OleDbType.VarChar, 50),
+        new OleDbParameter("@WHERELEGALCODE", OleDbType.VarChar, 255)
       };
       paras[0].Value = (object) model.PATENTNAME;
       paras[1].Value = (object) model.APPLYTYPE;
@@ -646,6 +647,7 @@ namespace PatentReport.Main
       paras[32].Value = (object) model.CHECKSTATE;
       paras[33].Value = (object) model.LASTMODIFYDATE;
       paras[34].Value = (object) model.PATENTNO;
+      paras[35].Value = (object) model.LEGALCODE;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -709,8 +711,8 @@ namespace PatentReport.Main
     public void DeleteExistPatent(string patentno, string legalcode)
     {
       // This try covers the whole loop, so the first exception ends the work for every remaining
-      // row. A folder that does not exist is one such exception. The database deletes go through
-      // Insert and ExecuteSql, which return a code instead of throwing.
+      // row. A patent without a folder has none to delete and does not end it. The database
+      // deletes go through Insert and ExecuteSql, which return a code instead of throwing.
       try
       {
         // The pguids are read before anything is deleted, because once the Patents rows are gone
@@ -739,7 +741,9 @@ namespace PatentReport.Main
           this.ExecuteSql("delete * from pctlaw where pguid={" + str + "}");
           // Same folder layout as the Guid overload: BaseDirectory, then Patents, then the pguid
           // text.
-          new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "Patents\\" + str.ToString()).Delete(true);
+          DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "Patents\\" + str.ToString());
+          if (folder.Exists)
+            folder.Delete(true);
         }
       }
       catch (Exception ex)
