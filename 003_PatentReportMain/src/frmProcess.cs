@@ -36,6 +36,7 @@ namespace PatentReport.Main
         int softcount = 0;
         int intropatentcount = 0;
         int trademarkcount = 0;
+        int reportcount = 0;
 
         public frmProcess()
         {
@@ -452,7 +453,10 @@ namespace PatentReport.Main
                         // the same period is deleted before the new one is added, so re-importing
                         // replaces rather than duplicates.
                         bll.ReportsBll.Delete("delete * from Reports where ryear='" + SqlEscape(rep.ryear) + "' and rquarter='" + SqlEscape(rep.rquarter) + "'  and legalcode='" + SqlEscape(rep.legalcode) + "'");
-                        bll.ReportsBll.Add(rep);
+                        if (bll.ReportsBll.Add(rep) > 0)
+                        {
+                            reportcount++;
+                        }
                     }
                     catch (Exception)
                     {
@@ -689,10 +693,10 @@ namespace PatentReport.Main
                     int trademarkSucess = GetTrademarks(trademarkxml, unzippath);
                     msg += string.Format("商标共{0};成功{1}", trademarkSucess, trademarkcount);
                 }
-                // Report totals are imported but not added to the summary message.
                 if (File.Exists(reportxml))
                 {
-                    GetReport(reportxml, unzippath);
+                    int reportSucess = GetReport(reportxml, unzippath);
+                    msg += string.Format("报表共{0};成功{1}", reportSucess, reportcount);
                 }
 
 

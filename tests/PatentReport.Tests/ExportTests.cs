@@ -67,7 +67,7 @@ namespace PatentReport.Tests
             Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Patents\\" + Pguid, true);
             Unit("S0", "-1");
             frmExport import = Run("txtImportPath", Zip, "btnImport_Click");
-            Assert.Equal(new[] { "自主专利共1;成功1软件著作权共1;成功1商标共1;成功1" }, Ui.Messages);
+            Assert.Equal(new[] { "自主专利共1;成功1软件著作权共1;成功1商标共1;成功1报表共1;成功1" }, Ui.Messages);
             Assert.Equal(3, pub.organData.Tables[0].Rows.Count);
             import.Dispose();
 
