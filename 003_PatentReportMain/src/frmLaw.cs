@@ -194,11 +194,12 @@ namespace PatentReport.Main
 
                              // The patent's LEGALSTATUS is only raised or kept, never lowered
                              // here: it is written only when the new code is at least the stored
-                             // one. patentModel is never reloaded in this form, so the comparison
-                             // uses the status the patent had when the dialog opened.
+                             // one. patentModel.LEGALSTATUS follows each status this form writes,
+                             // so a later save in the same dialog compares with the stored one.
                              if (patentModel.LEGALSTATUS <= Convert.ToInt32(cboLawStatus.SelectedValue))
                              {
                                  factory.PatentsBll.Update("update patents set LEGALSTATUS=" + Convert.ToInt32(cboLawStatus.SelectedValue) + ",LEGALDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "#  where pguid={" + model.PGUID + "}" );
+                                 patentModel.LEGALSTATUS = Convert.ToInt32(cboLawStatus.SelectedValue);
                              }
 
                         }
@@ -214,6 +215,7 @@ namespace PatentReport.Main
                         if (patentModel.LEGALSTATUS <= Convert.ToInt32(cboLawStatus.SelectedValue))
                         {
                             factory.PatentsBll.Update("update patents set LEGALSTATUS=" + Convert.ToInt32(cboLawStatus.SelectedValue) + ",LEGALDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "#  where pguid={" + model.PGUID + "}");
+                            patentModel.LEGALSTATUS = Convert.ToInt32(cboLawStatus.SelectedValue);
                         }
 
                     }
@@ -562,6 +564,7 @@ namespace PatentReport.Main
                     if (patentModel.LEGALSTATUS <= Convert.ToInt32(cboLawStatus.SelectedValue))
                     {
                         factory.PatentsBll.Update("update patents set LEGALSTATUS=" + Convert.ToInt32(cboLawStatus.SelectedValue) + ",LEGALDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "#  where pguid={" + model.PGUID + "}");
+                        patentModel.LEGALSTATUS = Convert.ToInt32(cboLawStatus.SelectedValue);
                     }
 
                     UpdatePatentDate(model.LAWSTATUS.ToString(), model.CHANGEDATE, model.PGUID);
@@ -633,6 +636,7 @@ namespace PatentReport.Main
                         // 1899-12-30 is the value this form treats as "no date". Any 1899 year is
                         // shown blank, and a blank grant date picker is saved as this value.
                         factory.PatentsBll.Update("update patents set LEGALSTATUS=" + law.LAWSTATUS + ",LEGALDATE=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "#,ACCREDITDATE=#1899-12-30#  where pguid={" + pguid + "}");
+                        patentModel.LEGALSTATUS = law.LAWSTATUS;
                     }
                     break;
                 case "10080003":
@@ -642,6 +646,7 @@ namespace PatentReport.Main
                     if (law != null)
                     {
                         factory.PatentsBll.Update("update patents set LEGALSTATUS=" + law.LAWSTATUS + ",LEGALDATE=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "#,ENDDATE=#1899-12-30#  where pguid={" + pguid + "}");
+                        patentModel.LEGALSTATUS = law.LAWSTATUS;
                     }
                     break;
                 case "10080004":
@@ -651,6 +656,7 @@ namespace PatentReport.Main
                     if (law != null)
                     {
                         factory.PatentsBll.Update("update patents set LEGALSTATUS=" + law.LAWSTATUS + ",LEGALDATE=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "#,ENDDATE=#1899-12-30#  where pguid={" + pguid + "}");
+                        patentModel.LEGALSTATUS = law.LAWSTATUS;
                     }
                     break;
                 case "10080005":
@@ -660,6 +666,7 @@ namespace PatentReport.Main
                     if (law != null)
                     {
                         factory.PatentsBll.Update("update patents set LEGALSTATUS=" + law.LAWSTATUS + ",LEGALDATE=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "#,ENDDATE=#1899-12-30#  where pguid={" + pguid + "}");
+                        patentModel.LEGALSTATUS = law.LAWSTATUS;
                     }
                     break;
 

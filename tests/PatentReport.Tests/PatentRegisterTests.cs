@@ -262,6 +262,10 @@ namespace PatentReport.Tests
                         Ui.Call(f, "btnSave_Click");
                         date.Value = new DateTime(2022, 1, 1);
                         Ui.Call(f, "btnSave_Click");
+                        // A lower status saved after it leaves the patent's status where it is.
+                        status.SelectedValue = "10080002";
+                        date.Value = new DateTime(2021, 6, 1);
+                        Ui.Call(f, "btnSave_Click");
                         shown = Ui.Get<ListView>(f, "lvLaw").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
                         f.Close();
                     }));
@@ -269,11 +273,13 @@ namespace PatentReport.Tests
                 return DialogResult.None;
             });
             Assert.Equal(new[] { "申请", "授予", "专利权终止", "申请阶段失效" }, names);
-            Assert.Equal(new[] { "专利权终止日期应在授权日期之前", "法律状态更新成功，需重新打开专利编辑界面后才会显示最新状态！" }, Ui.Messages);
+            Assert.Equal(new[] { "专利权终止日期应在授权日期之前", "当前新增法律状态已经存在，是否覆盖？", "法律状态更新成功，需重新打开专利编辑界面后才会显示最新状态！" }, Ui.Messages);
             Assert.Equal(new[] { "专利权终止", "无效", "授予", "申请" }, shown);
             Patents back = Db.SelectByObject("select * from Patents where ID=" + p.ID);
             Assert.Equal(10080004, back.LEGALSTATUS);
+            Assert.Equal(new DateTime(2022, 1, 1), back.LEGALDATE);
             Assert.Equal(new DateTime(2022, 1, 1), back.ENDDATE);
+            Assert.Equal(new DateTime(2021, 6, 1), back.ACCREDITDATE);
         }
 
         [Fact]
