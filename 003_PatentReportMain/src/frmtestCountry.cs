@@ -81,7 +81,9 @@ namespace PatentReport.Main
 
         private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string code = this.comboBox2.SelectedValue.ToString();
+            // An entry without sub-entries leaves comboBox2 empty and its SelectedValue null, which
+            // becomes an empty code, so comboBox3 is emptied too.
+            string code = Convert.ToString(this.comboBox2.SelectedValue);
             bind(code, this.comboBox3);
         }
 
