@@ -47,7 +47,8 @@ namespace PatentReport.Main
                     // Order matters: oldSummary must be added before it is widened to LongText,
                     // and the old Department rows are deleted before the row with ID 12 is
                     // inserted.
-                    bllFactory.PatentsBll.Operate(new List<string> {
+                    // Operate returns -1 when it could not commit and rolled the changes back.
+                    if (bllFactory.PatentsBll.Operate(new List<string> {
                         "alter table Reports add column a_2_xx_1 SmallInt",
                         "alter table Reports add column a_2_xx_2 SmallInt",
                         "alter table Reports add column a_2_wg_1 SmallInt",
@@ -65,15 +66,18 @@ namespace PatentReport.Main
                         "alter table Patents add column oldSummary Text",
                         "alter table Patents alter column oldSummary LongText",
                         "delete * from Department where DName in ('中国船舶工业集团有限公司','中国船舶重工集团有限公司')",
-                        "insert into Department(ID,DName,DCode,PCode) values(12,'中国船舶集团有限公司',214,2)"});
-                    // The marker is removed only after Operate returns, so the changes run once.
-                    // If Operate throws, the marker stays and the whole list is tried again on the
-                    // next start.
+                        "insert into Department(ID,DName,DCode,PCode) values(12,'中国船舶集团有限公司',214,2)"}) == -1)
+                    {
+                        throw new Exception("更改未能提交");
+                    }
+                    // The marker is removed only after Operate has committed, so the changes run
+                    // once. If Operate throws or rolls back, the user is told, the marker stays and
+                    // the whole list is tried again on the next start.
                     System.IO.File.Delete(System.IO.Directory.GetCurrentDirectory() + "\\update");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    
+                    MessageBox.Show("数据库更新失败," + ex.Message);
                 }
             }
         }

@@ -26,6 +26,20 @@ namespace PatentReport.Tests
             patents.Delete("delete * from Department where ID=12");
             TestDb.RunCheckupdate();
             Assert.Equal(1, patents.Exists("select count(*) from Department where ID=12"));
+
+            // A database that cannot be opened: the user is told and the marker stays for the next start.
+            File.Move(TestDb.File, TestDb.File + ".away");
+            try
+            {
+                Ui.Run(TestDb.RunCheckupdate);
+            }
+            finally
+            {
+                File.Move(TestDb.File + ".away", TestDb.File);
+            }
+            Assert.StartsWith("数据库更新失败,", Ui.Messages.Single());
+            Assert.True(File.Exists(Path.Combine(Directory.GetCurrentDirectory(), "update")));
+            File.Delete(Path.Combine(Directory.GetCurrentDirectory(), "update"));
         }
 
         private static frmLogin Login(string name, string password)
