@@ -86,10 +86,11 @@ namespace PatentReport.Main
 
         void m_BackgroudWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // A failure that escapes DoWork is not reported to the user, and the form stays open
+            // A failure that escapes DoWork is shown to the user, and the form stays open
             // without restarting.
             if (e.Error != null)
             {
+                MessageBox.Show("迁移失败," + e.Error.Message);
             }
             else
             {
@@ -176,14 +177,15 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-                // Errors are swallowed here, so RunWorkerCompleted normally sees no error and
-                // still reports completion and restarts.
+                // The connections are closed and the error goes on to RunWorkerCompleted, which
+                // shows it instead of reporting completion.
                 conn_new.Close();
                 // conn_old is still null when reading unit.xml fails.
                 if (conn_old != null)
                 {
                     conn_old.Close();
                 }
+                throw;
             }
         }
 

@@ -114,19 +114,31 @@ namespace PatentReport.Tests
         }
 
         /// <summary>
-        /// 历史数据迁移 on frmOrganizational opens frmHistory; its worker runs on the folder (the
-        /// completion restarts the application, so the test stops before it).
+        /// 历史数据迁移 on frmOrganizational opens frmHistory; its worker runs on the folder. A
+        /// failure goes on to the completion as BackgroundWorker hands it on, and Ui.Messages holds
+        /// what that shows (a completion without failure restarts the application, so the test
+        /// stops before it).
         /// </summary>
         private static frmHistory Migrate(frmOrganizational frm, string dir)
         {
             frmHistory history = null;
+            Exception failed = null;
             Ui.Run(() => Ui.Call(frm, "btnHistory_Click"), f =>
             {
                 history = (frmHistory)f;
                 typeof(frmHistory).GetField("folderPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(history, dir);
-                Ui.Call(history, "m_BackgroudWorker_DoWork", new DoWorkEventArgs(null));
+                try
+                {
+                    Ui.Call(history, "m_BackgroudWorker_DoWork", new DoWorkEventArgs(null));
+                }
+                catch (Exception ex)
+                {
+                    failed = ex;
+                }
                 return DialogResult.Cancel;
             });
+            if (failed != null)
+                Ui.Run(() => Ui.Call(history, "m_BackgroudWorker_RunWorkerCompleted", new RunWorkerCompletedEventArgs(null, failed, false)));
             return history;
         }
 
@@ -134,14 +146,16 @@ namespace PatentReport.Tests
         public void HistoryBringsTheUnitsPatentsAndLawRowsOfAnOldFolderIntoPatentMdb()
         {
             TestDb.Reset();
-            // A unit.xml whose root carries no parent code ends the run quietly, before the old database.
+            // A unit.xml whose root carries no parent code ends the run before the old database, and the user is told.
             string bad = OldFolder("<?xml version=\"1.0\"?><units><casec>旧单位-200</casec></units>");
             Migrate(new frmOrganizational(), bad);
+            Assert.StartsWith("迁移失败,", Ui.Messages.Single());
             Assert.Empty(Units().Rows);
             Directory.Delete(bad, true);
 
             string dir = OldFolder("<?xml version=\"1.0\" encoding=\"utf-8\"?><units-100><casec>旧单位-200</casec></units-100>");
             Assert.Equal("", Migrate(new frmOrganizational(), dir).destLegalCode);
+            Assert.Empty(Ui.Messages);
             PatentReport.BLL.Patents patents = new PatentReport.BLL.Patents();
             Assert.Equal(new[] { "200|100|旧单位" }, Rows(Units()));
             DataTable t = patents.SelectInDataSet("select PATENTNO,PATENTNAME,LEGALCODE,APPLYDATE from Patents order by PATENTNO").Tables[0];
