@@ -1296,9 +1296,10 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-                // Any failure, including a constraint violation, returns 0. Callers cannot tell a
-                // failed insert from one that affected no rows, and only ReadHistoryPatent checks
-                // the result.
+                // Any failure, including a constraint violation, is logged and returns 0. Callers
+                // cannot tell a failed insert from one that affected no rows, and only
+                // ReadHistoryPatent checks the result.
+                this.WriteLog(txtLogPath, DateTime.Now + "--Insert()--" + ex.Message);
                 return 0;
             }
         }
