@@ -540,17 +540,14 @@ namespace PatentReport.Main
                         lmodel.PGUID = guid;
                         lmodel.IMPLEMENTTYPE = ConvertInt(var["IMPLEMENTTYPE"]);
                         lmodel.LICENSEE = ConvertString(var["LICENSEE"]);
-                        // The fee passes through ConvertInt before widening to double. A numeric
-                        // fee is therefore rounded to a whole number first (1234.6 becomes
-                        // 1235.0), and a value that cannot be converted becomes 0.
-                        lmodel.LICENSEFEE = Convert.ToDouble(ConvertInt(var["LICENSEFEE"]));
+                        // The fee is taken as a double with its fraction; an empty fee becomes 0.
+                        lmodel.LICENSEFEE = var["LICENSEFEE"] is DBNull ? 0 : Convert.ToDouble(var["LICENSEFEE"]);
                         lmodel.LICENSEETYPE = "";
                         lmodel.PRODUCTIONVALUE = ConvertString(var["PRODUCTIONVALUE"]);
                         lmodel.REMARKS = "";
                         lmodel.TRANSFEREE = ConvertString(var["TRANSFEREE"]);
-                        // TRANSFERFEE also goes through ConvertInt, so any fractional part is
-                        // rounded off before it reaches the Double parameter.
-                        lmodel.TRANSFERFEE = ConvertInt(var["TRANSFERFEE"]);
+                        // TRANSFERFEE likewise keeps its fraction.
+                        lmodel.TRANSFERFEE = var["TRANSFERFEE"] is DBNull ? 0 : Convert.ToDouble(var["TRANSFERFEE"]);
                         lmodel.TRANSFERTYPE = ConvertString(var["TRANSFERTYPE"]);
                         lmodel.UNIMPLEMENTEDREASON = ConvertString(var["UNIMPLEMENTEDREASON"]);
                         // The old table has no effective date, so the row's operation date stands
@@ -648,9 +645,8 @@ namespace PatentReport.Main
                             model.STATENAME = statename.ToString();
                         model.INTRODUCETYPE = ConvertInt(var["INTROTYPE"]);
                         model.INTRODUCEDATE = ConvertDateTime(var["INTRODATE"]);
-                        // Like the licence fee, the introduction cost is rounded to a whole number
-                        // through ConvertInt before widening to double.
-                        model.INTRODUCECOST =  Convert.ToDouble(ConvertInt(var["INTROFEE"]));
+                        // Like the licence fee, the introduction cost keeps its fraction.
+                        model.INTRODUCECOST = var["INTROFEE"] is DBNull ? 0 : Convert.ToDouble(var["INTROFEE"]);
                         model.INTRODUCEREASON = ConvertString(var["INTROREASON"]);
                         if (destLegalCode != "")
                         {

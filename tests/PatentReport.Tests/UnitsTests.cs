@@ -102,7 +102,9 @@ namespace PatentReport.Tests
                 + "create table CircuitDiagram(CircuitId INTEGER,Name,RegisterNo,ApplyDate DATETIME,PlacardDate DATETIME,PlacardNo,Sort,Structure,Technology,Purpose,Obligee,Nationality,Address,OOriginator,FinishDate DATETIME,CommercialDate DATETIME,UserId INT,UserName,CorpId INT,Unitname,OprDate DATETIME,BatchId INT);"
                 + "create table INTELLECT(ID INTEGER,TITLE,CORPID INT,CREATEDATE DATETIME,CHECKUP INT,USERID INT,KEYWORD,CHECKIDEA,SORTNO INT,PROTECT INT,REMARK,BATCHID INT,ValidityPeriod DATETIME,EndValidityPeriod DATETIME,BelongTo,APPLYarea INT);"
                 + "insert into PATENT(id,PATENTNO,PATENTNAME,APPLYTYPE,PATENTTYPE,APPLYDATE,CORPID) values(1,'ZL001','旧专利一','10030001','10040001','2010-01-02 00:00:00',200),(2,'ZL002','旧专利二','10030002','10040002','2011-03-04 00:00:00',200);"
-                + "insert into LAWSTATUS(ID,PATENTID,LAWSTATUS,CHANGEDATE,DESCRIPTION) values(1,2,10080002,'2012-05-06 00:00:00','授权');";
+                + "insert into LAWSTATUS(ID,PATENTID,LAWSTATUS,CHANGEDATE,DESCRIPTION) values(1,2,10080002,'2012-05-06 00:00:00','授权');"
+                + "insert into IMPLEMENT(ID,PATENTID,IMPLEMENTTYPE,LICENSEFEE,TRANSFERFEE) values(1,2,10060003,1234.6,0.5);"
+                + "insert into INTROPATENT(ID,PATENTNO,PATENTNAME,APPLYTYPE,PATENTTYPE,INTROFEE,CORPID) values(1,'YJ001','引进专利一',10030001,10040001,3.75,200);";
             ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "\"" + Path.Combine(dir, "Template", "patent2.mdb") + "\"") { UseShellExecute = false, RedirectStandardInput = true };
             using (Process p = Process.Start(psi))
             {
@@ -161,6 +163,9 @@ namespace PatentReport.Tests
             DataTable t = patents.SelectInDataSet("select PATENTNO,PATENTNAME,LEGALCODE,APPLYDATE from Patents order by PATENTNO").Tables[0];
             Assert.Equal(new[] { "ZL001|旧专利一|200|2010-01-02", "ZL002|旧专利二|200|2011-03-04" }, t.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1] + "|" + r[2] + "|" + ((DateTime)r[3]).ToString("yyyy-MM-dd")));
             Assert.Equal(new[] { "ZL002|10080002|授权" }, Rows(patents.SelectInDataSet("select p.PATENTNO,l.LAWSTATUS,l.DESCRIPTION from Laws l, Patents p where l.PGUID=p.PGUID").Tables[0]));
+            // Fees keep their fractions.
+            Assert.Equal(new[] { "ZL002|1234.6|0.5" }, Rows(patents.SelectInDataSet("select p.PATENTNO,i.LICENSEFEE,i.TRANSFERFEE from Implements i, Patents p where i.PGUID=p.PGUID").Tables[0]));
+            Assert.Equal(3.75, patents.Select("select INTRODUCECOST from IntroPatents where PATENTNO='YJ001'"));
 
             // The migrated units hang under the code of unit.xml's root: the top unit registered with it takes them in.
             frmOrganizational frm = new frmOrganizational();
