@@ -145,9 +145,8 @@ namespace PatentReport.Main
 
                 conn_old = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + mdbPath);
 
-                // When this file is missing nothing else is copied. The run still completes
-                // without an error, so the success message and restart still follow, and any units
-                // from unit.xml remain imported.
+                // When this file is missing nothing else is copied, and the run fails with that
+                // message instead of completing; any units from unit.xml remain imported.
                 if (File.Exists(mdbPath))
                 {
                     // Both connections must stay open for the whole run, because SelectInDataSet,
@@ -173,6 +172,10 @@ namespace PatentReport.Main
 
                     conn_new.Close();
                     conn_old.Close();
+                }
+                else
+                {
+                    throw new FileNotFoundException("未找到" + mdbPath);
                 }
             }
             catch (Exception ex)
