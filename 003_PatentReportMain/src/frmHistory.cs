@@ -54,6 +54,9 @@ namespace PatentReport.Main
         {
             try
             {
+                // A folder chosen while a run is still going is not taken: the runs would share
+                // conn_new and conn_old.
+                if (m_BackgroudWorker != null && m_BackgroudWorker.IsBusy) return;
                 FolderBrowserDialog dialog = new FolderBrowserDialog();
 
                 if (dialog.ShowDialog() == DialogResult.OK)
@@ -64,8 +67,7 @@ namespace PatentReport.Main
                     ucTextBox1.Text = folderPath;
                     pictureBox1.Visible = true;
                     // A new worker is created for each folder chosen. The handlers reference this
-                    // form's shared connections, so two runs started back to back would share
-                    // conn_new and conn_old.
+                    // form's shared connections, so only one run goes at a time.
                     m_BackgroudWorker = new System.ComponentModel.BackgroundWorker();
 
                     m_BackgroudWorker.WorkerReportsProgress = true;
