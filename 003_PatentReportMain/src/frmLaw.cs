@@ -579,7 +579,7 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
