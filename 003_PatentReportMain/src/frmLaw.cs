@@ -474,7 +474,7 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
