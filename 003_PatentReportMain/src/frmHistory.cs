@@ -54,6 +54,9 @@ namespace PatentReport.Main
         {
             try
             {
+                // A folder chosen while a run is still going is not taken: the runs would share
+                // conn_new and conn_old.
+                if (m_BackgroudWorker != null && m_BackgroudWorker.IsBusy) return;
                 FolderBrowserDialog dialog = new FolderBrowserDialog();
 
                 if (dialog.ShowDialog() == DialogResult.OK)
@@ -64,8 +67,7 @@ namespace PatentReport.Main
                     ucTextBox1.Text = folderPath;
                     pictureBox1.Visible = true;
                     // A new worker is created for each folder chosen. The handlers reference this
-                    // form's shared connections, so two runs started back to back would share
-                    // conn_new and conn_old.
+                    // form's shared connections, so only one run goes at a time.
                     m_BackgroudWorker = new System.ComponentModel.BackgroundWorker();
 
                     m_BackgroudWorker.WorkerReportsProgress = true;
@@ -86,10 +88,11 @@ namespace PatentReport.Main
 
         void m_BackgroudWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            // A failure that escapes DoWork is not reported to the user, and the form stays open
+            // A failure that escapes DoWork is shown to the user, and the form stays open
             // without restarting.
             if (e.Error != null)
             {
+                MessageBox.Show("迁移失败," + e.Error.Message);
             }
             else
             {
@@ -144,9 +147,8 @@ namespace PatentReport.Main
 
                 conn_old = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + mdbPath);
 
-                // When this file is missing nothing else is copied. The run still completes
-                // without an error, so the success message and restart still follow, and any units
-                // from unit.xml remain imported.
+                // When this file is missing nothing else is copied, and the run fails with that
+                // message instead of completing; any units from unit.xml remain imported.
                 if (File.Exists(mdbPath))
                 {
                     // Both connections must stay open for the whole run, because SelectInDataSet,
@@ -173,17 +175,22 @@ namespace PatentReport.Main
                     conn_new.Close();
                     conn_old.Close();
                 }
+                else
+                {
+                    throw new FileNotFoundException("未找到" + mdbPath);
+                }
             }
             catch (Exception ex)
             {
-                // Errors are swallowed here, so RunWorkerCompleted normally sees no error and
-                // still reports completion and restarts.
+                // The connections are closed and the error goes on to RunWorkerCompleted, which
+                // shows it instead of reporting completion.
                 conn_new.Close();
                 // conn_old is still null when reading unit.xml fails.
                 if (conn_old != null)
                 {
                     conn_old.Close();
                 }
+                throw;
             }
         }
 
@@ -538,17 +545,14 @@ namespace PatentReport.Main
                         lmodel.PGUID = guid;
                         lmodel.IMPLEMENTTYPE = ConvertInt(var["IMPLEMENTTYPE"]);
                         lmodel.LICENSEE = ConvertString(var["LICENSEE"]);
-                        // The fee passes through ConvertInt before widening to double. A numeric
-                        // fee is therefore rounded to a whole number first (1234.6 becomes
-                        // 1235.0), and a value that cannot be converted becomes 0.
-                        lmodel.LICENSEFEE = Convert.ToDouble(ConvertInt(var["LICENSEFEE"]));
+                        // The fee is taken as a double with its fraction; an empty fee becomes 0.
+                        lmodel.LICENSEFEE = var["LICENSEFEE"] is DBNull ? 0 : Convert.ToDouble(var["LICENSEFEE"]);
                         lmodel.LICENSEETYPE = "";
                         lmodel.PRODUCTIONVALUE = ConvertString(var["PRODUCTIONVALUE"]);
                         lmodel.REMARKS = "";
                         lmodel.TRANSFEREE = ConvertString(var["TRANSFEREE"]);
-                        // TRANSFERFEE also goes through ConvertInt, so any fractional part is
-                        // rounded off before it reaches the Double parameter.
-                        lmodel.TRANSFERFEE = ConvertInt(var["TRANSFERFEE"]);
+                        // TRANSFERFEE likewise keeps its fraction.
+                        lmodel.TRANSFERFEE = var["TRANSFERFEE"] is DBNull ? 0 : Convert.ToDouble(var["TRANSFERFEE"]);
                         lmodel.TRANSFERTYPE = ConvertString(var["TRANSFERTYPE"]);
                         lmodel.UNIMPLEMENTEDREASON = ConvertString(var["UNIMPLEMENTEDREASON"]);
                         // The old table has no effective date, so the row's operation date stands
@@ -646,9 +650,8 @@ namespace PatentReport.Main
                             model.STATENAME = statename.ToString();
                         model.INTRODUCETYPE = ConvertInt(var["INTROTYPE"]);
                         model.INTRODUCEDATE = ConvertDateTime(var["INTRODATE"]);
-                        // Like the licence fee, the introduction cost is rounded to a whole number
-                        // through ConvertInt before widening to double.
-                        model.INTRODUCECOST =  Convert.ToDouble(ConvertInt(var["INTROFEE"]));
+                        // Like the licence fee, the introduction cost keeps its fraction.
+                        model.INTRODUCECOST = var["INTROFEE"] is DBNull ? 0 : Convert.ToDouble(var["INTROFEE"]);
                         model.INTRODUCEREASON = ConvertString(var["INTROREASON"]);
                         if (destLegalCode != "")
                         {
@@ -1294,9 +1297,10 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-                // Any failure, including a constraint violation, returns 0. Callers cannot tell a
-                // failed insert from one that affected no rows, and only ReadHistoryPatent checks
-                // the result.
+                // Any failure, including a constraint violation, is logged and returns 0. Callers
+                // cannot tell a failed insert from one that affected no rows, and only
+                // ReadHistoryPatent checks the result.
+                this.WriteLog(txtLogPath, DateTime.Now + "--Insert()--" + ex.Message);
                 return 0;
             }
         }
