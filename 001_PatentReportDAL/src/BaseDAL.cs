@@ -351,7 +351,7 @@ namespace PatentReport.DAL
                             }
                         }
                         trans.Commit();
-                        return result > sql.Count ? 3 : 0;
+                        return result >= sql.Count ? 3 : 0;
                     }
                     catch (System.Data.Common.DbException ex)
                     {
@@ -826,6 +826,10 @@ namespace PatentReport.DAL
                         }
                     }
 
+                }
+                if (Id == Guid.Empty && Idnum <= 0)
+                {
+                    return sql;
                 }
                 string result = strSql.ToString().Trim(ch) + "where 1=1 ";
                 if (Id != Guid.Empty)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using PatentReport.BLL;
 using Xunit;
 
@@ -52,6 +53,21 @@ namespace PatentReport.Tests
             Assert.Equal(0, laws.Exists("select count(*) from laws where pguid={" + Guid.NewGuid() + "}"));
             Assert.Equal(1, laws.Delete("delete *" + where));
             Assert.Equal(0, laws.Exists("select count(*)" + where));
+        }
+
+        [Fact]
+        public void UpdateBuiltFromAnEntityWithoutKeyChangesNoRowAndBatchDeleteReportsSuccess()
+        {
+            TestDb.Reset();
+            Laws laws = new Laws();
+            Guid g = Guid.NewGuid();
+            for (int s = 1; s <= 2; s++)
+                Assert.Equal(1, laws.Add(new Model.Laws { PGUID = g, LAWSTATUS = s, CHANGEDATE = DateTime.Today, DESCRIPTION = "" }));
+            string sql = new PatentReport.DAL.Laws().GetSqlByUpdateData("update Laws set ", new { DESCRIPTION = "改" });
+            Assert.Equal(-1, laws.Update(sql));
+            Assert.Equal(0, laws.Exists("select count(*) from laws where DESCRIPTION='改'"));
+            Assert.Equal(3, laws.Deletes(new List<string> { "delete * from laws where lawstatus=1", "delete * from laws where lawstatus=2" }));
+            Assert.Equal(0, laws.Exists("select count(*) from laws where pguid={" + g + "}"));
         }
     }
 }
