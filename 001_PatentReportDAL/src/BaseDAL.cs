@@ -883,11 +883,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 1);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 2 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 1);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 2 + day);
                             }
                         }
                         return new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day - 2);
@@ -896,11 +896,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 2);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 3 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 2);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 3 + day);
                             }
                         }
                         return new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day - 3);
@@ -909,11 +909,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 3);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 4 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 3);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 4 + day);
                             }
 
                         }
@@ -923,11 +923,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 4);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 5 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 4);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 5 + day);
                             }
                         }
                         return new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day - 5);
@@ -936,11 +936,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 5);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 6 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 5);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 6 + day);
                             }
                         }
                         return new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day - 6);
