@@ -26,7 +26,7 @@ namespace PatentReport.DAL
             return System.Activator.CreateInstance<T1>();
         }
 
-        private static readonly string connectionString = ConfigurationManager.ConnectionStrings["PRS.Properties.Settings.Database1ConnectionString"].ToString();
+        private static readonly string connectionString = ConfigurationManager.ConnectionStrings["PRS.Properties.Settings.Database1ConnectionString"]?.ToString();
 
         /// <summary>
         /// 原始链接
@@ -831,7 +831,7 @@ namespace PatentReport.DAL
                 {
                     return sql;
                 }
-                string result = strSql.ToString().Trim(ch) + "where 1=1 ";
+                string result = strSql.ToString().Trim(ch) + " where 1=1 ";
                 if (Id != Guid.Empty)
                 {
                     result = result + "and " + idStr + "='" + Id + "'";
