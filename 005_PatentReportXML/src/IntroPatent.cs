@@ -8,9 +8,9 @@ using System.IO;
 namespace PatentReport.XML
 {
     /// <summary>
-    /// Builds one XML report of imported patents under a ReportedData root. The document and the
-    /// success and failure counters are instance fields, and execute does not reset them, so the
-    /// counts cover every record this instance has handled.
+    /// Builds one XML report of imported patents under a ReportedData root. The success and failure
+    /// counters are instance fields, and execute does not reset them, so the counts cover every
+    /// record this instance has handled.
     /// </summary>
     public class IntroPatent
     {
@@ -141,6 +141,8 @@ namespace PatentReport.XML
             e.failCount = failCount;
             //写入xml文件
             OnExportValueChanged(e);
+            // What an earlier execute left in the document is cleared first.
+            xmlDoc.RemoveAll();
             xmlDoc.AppendChild(xmldecl);
             xmlDoc.AppendChild(root);
             xmlDoc.Save(savePath);

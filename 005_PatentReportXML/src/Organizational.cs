@@ -111,6 +111,8 @@ namespace PatentReport.XML
             e.successCount_fj = successCount_fj;
             //写入xml文件
             OnExportValueChanged(e);
+            // What an earlier Write or Read left in the document is cleared first.
+            xmlDoc.RemoveAll();
             // The declaration is appended before the root because an XmlDocument accepts it only
             // as its first node.
             xmlDoc.AppendChild(xmldecl);

@@ -213,6 +213,8 @@ namespace PatentReport.XML
         event_fj.exportType = "PATENT";
         OnExportValueChanged(event_fj);
 
+        // What an earlier execute left in the document is cleared first.
+        xmlDoc.RemoveAll();
         // The declaration must be the document's first node, so it is appended before the root.
         xmlDoc.AppendChild(xmldecl);
         xmlDoc.AppendChild(root);//将根节点绑定在文档中

@@ -61,8 +61,8 @@ namespace PatentReport.XML
         }
 
         /// <summary>
-        /// Call this once per instance. A second call would append a second declaration and root to
-        /// the same xmlDoc, which XmlDocument rejects.
+        /// xmlDoc is cleared before the declaration and root are appended, since XmlDocument
+        /// accepts only one of each, so the instance can be called again.
         /// </summary>
         public void execute(IList<PatentReport.Model.Reports> list, string savePath, int progressNum)
         {
@@ -127,6 +127,8 @@ namespace PatentReport.XML
                 }
             }
 
+            // What an earlier execute left in the document is cleared first.
+            xmlDoc.RemoveAll();
             // The declaration must precede the root element, so it is appended first.
             xmlDoc.AppendChild(xmldecl);//增加节点
             xmlDoc.AppendChild(root);//增加节点

@@ -73,8 +73,8 @@ namespace PatentReport.XML
         }
 
         /// <summary>
-        /// Call this once per instance. The declaration and root are appended to the same xmlDoc,
-        /// and XmlDocument accepts only one of each, so a second call throws.
+        /// xmlDoc is cleared before the declaration and root are appended, since XmlDocument
+        /// accepts only one of each, so the instance can be called again.
         /// </summary>
         public void execute(IList<PatentReport.Model.Softwares> list, string savePath, int progressNum)
         {
@@ -146,6 +146,8 @@ namespace PatentReport.XML
             e1.failCount = this.failCount;
             OnExportValueChanged(e1);
 
+            // What an earlier execute left in the document is cleared first.
+            xmlDoc.RemoveAll();
             // The declaration is appended first because it must come before the root element.
             xmlDoc.AppendChild(xmldecl);//增加节点
             xmlDoc.AppendChild(root);//增加节点

@@ -8,8 +8,8 @@ using System.Xml;
 namespace PatentReport.XML
 {
     /// <summary>
-    /// Builds one XML report of trademarks. The counters and the document belong to the instance,
-    /// so they accumulate across calls to execute on the same object.
+    /// Builds one XML report of trademarks. The counters belong to the instance, so they
+    /// accumulate across calls to execute on the same object.
     /// </summary>
     public class Trademark
     {
@@ -138,6 +138,8 @@ namespace PatentReport.XML
             args1.failCount = failCount;
             OnExportValueChanged(args1);
 
+            // What an earlier execute left in the document is cleared first.
+            xmlDoc.RemoveAll();
             // The declaration is appended before the root so that it is the document's first
             // child.
             xmlDoc.AppendChild(xdec);
