@@ -74,7 +74,7 @@ namespace PatentReport.XML
                     XmlNode county = CreateNode("county", model.COUNTY);
                     XmlNode patentdepartment = CreateNode("patentdepartment", model.PATENTDEPARTMENT);
                     XmlNode patentPICnode = CreateNode("patentPIC", model.PATENTDEPARTMENTPERSON);
-                    XmlNode plegalcode = CreateNode("plegalcode", model.PLEGALCODE.ToString());
+                    XmlNode plegalcode = CreateNode("plegalcode", model.PLEGALCODE);
 
 
                     node.AppendChild(legalcode);

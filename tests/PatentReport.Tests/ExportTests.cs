@@ -98,6 +98,7 @@ namespace PatentReport.Tests
             TestDb.Reset();
             Unit("A1", "-1");
             Unit("B2", "A1");
+            Unit("C3", null);
             Guid soft = Guid.NewGuid();
             Bll.TrademarksBll.Add(new M.Trademarks { PGUID = Guid.NewGuid(), TRADEMARKNO = "T1", LEGALCODE = "A1" });
             Bll.SoftwaresBll.Add(new M.Softwares { PGUID = soft, SOFTWARENO = "S1", LEGALCODE = "B2" });
@@ -114,6 +115,7 @@ namespace PatentReport.Tests
             Dictionary<string, string> files = Entries(Zip);
             Assert.Equal(new[] { "XmlData/Organizational.xml", "XmlData/SoftData.xml" }, files.Keys.OrderBy(k => k));
             Assert.DoesNotContain("<legalcode>A1<", files["XmlData/Organizational.xml"]);
+            Assert.Contains("<legalcode>C3<", files["XmlData/Organizational.xml"]);
             Assert.Contains("<registerno>S1<", files["XmlData/SoftData.xml"]);
 
             Run("txtExportPath", Zip, "btnExport_Click", f => { onlyB2(f); Ui.Get<CheckBox>(f, "chkSoftware").Checked = false; }).Dispose();
