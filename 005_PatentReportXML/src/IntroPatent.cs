@@ -9,8 +9,8 @@ namespace PatentReport.XML
 {
     /// <summary>
     /// Builds one XML report of imported patents under a ReportedData root. The success and failure
-    /// counters are instance fields, and execute does not reset them, so the counts cover every
-    /// record this instance has handled.
+    /// counters are instance fields, set back to 0 at the start of each execute, so the counts
+    /// cover the records of that call.
     /// </summary>
     public class IntroPatent
     {
@@ -71,6 +71,7 @@ namespace PatentReport.XML
             xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "yes");
             XmlNode root = CreateNode("ReportedData", "");
             int num = progressNum;
+            successCount = 0; failCount = 0; successCount_fj = 0;
             foreach (var model in list)
             {
                 // A record reaches root only after all its children are built, so a failure drops

@@ -53,6 +53,7 @@ namespace PatentReport.XML
             xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "yes");
             XmlNode root = CreateNode("ReportedData", "");
             int num = 1;
+            successCount = 0; failCount = 0;
             foreach (var model in list)
             {
                 try

@@ -11,8 +11,8 @@ namespace PatentReport.XML
 {
     /// <summary>
     /// Builds one XML report from a list of patents, reading the related rows for each patent from
-    /// the local Jet database. The counters below are instance fields, so a second execute on the
-    /// same instance reports totals that include the first run.
+    /// the local Jet database. The counters below are instance fields, set back to 0 at the start
+    /// of each execute, so each run reports its own totals.
     /// </summary>
     public class Patent
     {
@@ -100,6 +100,7 @@ namespace PatentReport.XML
             XmlDeclaration xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "yes");
         XmlNode root = CreateNode("ReportedData", "");//创建一个根节点（一级）
         int tempValue = progressNum;
+        successCount = 0; failCount = 0; successCount_fj = 0;
         ConnOpen();
         foreach (Patents model in list)
         {

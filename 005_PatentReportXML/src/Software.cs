@@ -84,6 +84,7 @@ namespace PatentReport.XML
             // Progress continues from progressNum. With progressNum 5 and three records,
             // ValueChanged reports 5, 6 and 7.
             int i = progressNum;
+            successCount = 0; failCount = 0; successCount_fj = 0;
             foreach (PatentReport.Model.Softwares item in list)
             {
                 try

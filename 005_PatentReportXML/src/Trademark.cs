@@ -8,8 +8,8 @@ using System.Xml;
 namespace PatentReport.XML
 {
     /// <summary>
-    /// Builds one XML report of trademarks. The counters belong to the instance, so they
-    /// accumulate across calls to execute on the same object.
+    /// Builds one XML report of trademarks. The counters belong to the instance and are set back
+    /// to 0 at the start of each execute.
     /// </summary>
     public class Trademark
     {
@@ -67,6 +67,7 @@ namespace PatentReport.XML
             // Progress starts at progressNum and advances once per record, whether it failed or
             // not. For example, progressNum 10 with three records reports 10, 11 and 12.
             int index = progressNum;
+            successCount = 0; failCount = 0; successCount_fj = 0;
 
             foreach (PatentReport.Model.Trademarks item in list)
             {
