@@ -141,12 +141,12 @@ namespace PatentReport.XML
             e.successCount_fj = successCount_fj;
             e.failCount = failCount;
             //写入xml文件
-            OnExportValueChanged(e);
             // What an earlier execute left in the document is cleared first.
             xmlDoc.RemoveAll();
             xmlDoc.AppendChild(xmldecl);
             xmlDoc.AppendChild(root);
             xmlDoc.Save(savePath);
+            OnExportValueChanged(e);
 
         }
         /// <summary>

@@ -111,7 +111,6 @@ namespace PatentReport.XML
             e.failCount = failCount;
             e.successCount_fj = successCount_fj;
             //写入xml文件
-            OnExportValueChanged(e);
             // What an earlier Write or Read left in the document is cleared first.
             xmlDoc.RemoveAll();
             // The declaration is appended before the root because an XmlDocument accepts it only
@@ -119,6 +118,7 @@ namespace PatentReport.XML
             xmlDoc.AppendChild(xmldecl);
             xmlDoc.AppendChild(root);
             xmlDoc.Save(savePath);
+            OnExportValueChanged(e);
         }
         /// <summary>
         /// 创建节点

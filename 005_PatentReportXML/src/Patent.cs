@@ -212,7 +212,6 @@ namespace PatentReport.XML
         event_fj.successCount_fj = successCount_fj;
         event_fj.failCount = failCount;
         event_fj.exportType = "PATENT";
-        OnExportValueChanged(event_fj);
 
         // What an earlier execute left in the document is cleared first.
         xmlDoc.RemoveAll();
@@ -221,6 +220,7 @@ namespace PatentReport.XML
         xmlDoc.AppendChild(root);//将根节点绑定在文档中
         // Save overwrites any existing file at savePath.
         xmlDoc.Save(savePath);
+        OnExportValueChanged(event_fj);
     }
         /// <summary>
         /// Lists each attachment's type and path, and copies the file when flag is set. The braces

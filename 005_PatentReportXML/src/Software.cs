@@ -138,14 +138,13 @@ namespace PatentReport.XML
                 }
             }
 
-            // The counts are raised before Save, so listeners get them even if writing the file
-            // later throws.
+            // The counts are raised after Save, so listeners get none when writing the file
+            // throws.
             ExportEventArgs e1 = new ExportEventArgs();
             e1.exportType = "SOFTWARE";
             e1.successCount = this.successCount;
             e1.successCount_fj = this.successCount_fj;
             e1.failCount = this.failCount;
-            OnExportValueChanged(e1);
 
             // What an earlier execute left in the document is cleared first.
             xmlDoc.RemoveAll();
@@ -155,6 +154,7 @@ namespace PatentReport.XML
 
 
             xmlDoc.Save(savePath);
+            OnExportValueChanged(e1);
         }
 
         /// <summary>

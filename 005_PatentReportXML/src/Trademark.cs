@@ -130,14 +130,13 @@ namespace PatentReport.XML
                 OnValueChanged(args);
             }
 
-            // The counts are raised before the file is written, so listeners receive them even if
-            // Save then throws.
+            // The counts are raised after the file is written, so listeners receive none when
+            // Save throws.
             ExportEventArgs args1 = new ExportEventArgs();
             args1.exportType = "TRADEMARK";
             args1.successCount = successCount;
             args1.successCount_fj = successCount_fj;
             args1.failCount = failCount;
-            OnExportValueChanged(args1);
 
             // What an earlier execute left in the document is cleared first.
             xmlDoc.RemoveAll();
@@ -146,6 +145,7 @@ namespace PatentReport.XML
             xmlDoc.AppendChild(xdec);
             xmlDoc.AppendChild(root);
             xmlDoc.Save(savePath);
+            OnExportValueChanged(args1);
         }
         //附件
         private XmlNode CreateAttachment(Guid pguid)
