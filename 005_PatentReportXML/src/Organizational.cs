@@ -184,7 +184,8 @@ namespace PatentReport.XML
 
         /// <summary>
         /// Inserts units whose legal code is not yet stored and skips the rest. A record that
-        /// throws is skipped with no count. Only progress events are raised, no ExportValueChanged.
+        /// throws ends the call with that exception, for the caller to show. Only progress events
+        /// are raised, no ExportValueChanged.
         /// </summary>
         public void Export(List<PatentReport.Model.Organizationals> list)
         {
@@ -216,6 +217,7 @@ namespace PatentReport.XML
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 finally
                 {
