@@ -26,7 +26,7 @@ namespace PatentReport.DAL
             return System.Activator.CreateInstance<T1>();
         }
 
-        private static readonly string connectionString = ConfigurationManager.ConnectionStrings["PRS.Properties.Settings.Database1ConnectionString"].ToString();
+        private static readonly string connectionString = ConfigurationManager.ConnectionStrings["PRS.Properties.Settings.Database1ConnectionString"]?.ToString();
 
         /// <summary>
         /// 原始链接
@@ -351,7 +351,7 @@ namespace PatentReport.DAL
                             }
                         }
                         trans.Commit();
-                        return result > sql.Count ? 3 : 0;
+                        return result >= sql.Count ? 3 : 0;
                     }
                     catch (System.Data.Common.DbException ex)
                     {
@@ -827,7 +827,11 @@ namespace PatentReport.DAL
                     }
 
                 }
-                string result = strSql.ToString().Trim(ch) + "where 1=1 ";
+                if (Id == Guid.Empty && Idnum <= 0)
+                {
+                    return sql;
+                }
+                string result = strSql.ToString().Trim(ch) + " where 1=1 ";
                 if (Id != Guid.Empty)
                 {
                     result = result + "and " + idStr + "='" + Id + "'";
@@ -879,11 +883,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 1);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 2 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 1);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 2 + day);
                             }
                         }
                         return new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day - 2);
@@ -892,11 +896,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 2);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 3 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 2);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 3 + day);
                             }
                         }
                         return new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day - 3);
@@ -905,11 +909,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 3);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 4 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 3);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 4 + day);
                             }
 
                         }
@@ -919,11 +923,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 4);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 5 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 4);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 5 + day);
                             }
                         }
                         return new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day - 5);
@@ -932,11 +936,11 @@ namespace PatentReport.DAL
                         {
                             if (month != 1)
                             {
-                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 5);
+                                return new DateTime(DateTime.Now.Year, DateTime.Now.Month - 1, DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month - 1) - 6 + day);
                             }
                             else
                             {
-                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 5);
+                                return new DateTime(DateTime.Now.Year - 1, 12, DateTime.DaysInMonth(DateTime.Now.Year, 12) - 6 + day);
                             }
                         }
                         return new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day - 6);

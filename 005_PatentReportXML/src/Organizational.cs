@@ -53,6 +53,7 @@ namespace PatentReport.XML
             xmldecl = xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "yes");
             XmlNode root = CreateNode("ReportedData", "");
             int num = 1;
+            successCount = 0; failCount = 0;
             foreach (var model in list)
             {
                 try
@@ -74,7 +75,7 @@ namespace PatentReport.XML
                     XmlNode county = CreateNode("county", model.COUNTY);
                     XmlNode patentdepartment = CreateNode("patentdepartment", model.PATENTDEPARTMENT);
                     XmlNode patentPICnode = CreateNode("patentPIC", model.PATENTDEPARTMENTPERSON);
-                    XmlNode plegalcode = CreateNode("plegalcode", model.PLEGALCODE.ToString());
+                    XmlNode plegalcode = CreateNode("plegalcode", model.PLEGALCODE);
 
 
                     node.AppendChild(legalcode);
@@ -110,12 +111,14 @@ namespace PatentReport.XML
             e.failCount = failCount;
             e.successCount_fj = successCount_fj;
             //写入xml文件
-            OnExportValueChanged(e);
+            // What an earlier Write or Read left in the document is cleared first.
+            xmlDoc.RemoveAll();
             // The declaration is appended before the root because an XmlDocument accepts it only
             // as its first node.
             xmlDoc.AppendChild(xmldecl);
             xmlDoc.AppendChild(root);
             xmlDoc.Save(savePath);
+            OnExportValueChanged(e);
         }
         /// <summary>
         /// 创建节点
@@ -181,7 +184,8 @@ namespace PatentReport.XML
 
         /// <summary>
         /// Inserts units whose legal code is not yet stored and skips the rest. A record that
-        /// throws is skipped with no count. Only progress events are raised, no ExportValueChanged.
+        /// throws ends the call with that exception, for the caller to show. Only progress events
+        /// are raised, no ExportValueChanged.
         /// </summary>
         public void Export(List<PatentReport.Model.Organizationals> list)
         {
@@ -213,6 +217,7 @@ namespace PatentReport.XML
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 finally
                 {

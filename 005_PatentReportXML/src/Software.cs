@@ -73,8 +73,8 @@ namespace PatentReport.XML
         }
 
         /// <summary>
-        /// Call this once per instance. The declaration and root are appended to the same xmlDoc,
-        /// and XmlDocument accepts only one of each, so a second call throws.
+        /// xmlDoc is cleared before the declaration and root are appended, since XmlDocument
+        /// accepts only one of each, so the instance can be called again.
         /// </summary>
         public void execute(IList<PatentReport.Model.Softwares> list, string savePath, int progressNum)
         {
@@ -84,6 +84,7 @@ namespace PatentReport.XML
             // Progress continues from progressNum. With progressNum 5 and three records,
             // ValueChanged reports 5, 6 and 7.
             int i = progressNum;
+            successCount = 0; failCount = 0; successCount_fj = 0;
             foreach (PatentReport.Model.Softwares item in list)
             {
                 try
@@ -137,21 +138,23 @@ namespace PatentReport.XML
                 }
             }
 
-            // The counts are raised before Save, so listeners get them even if writing the file
-            // later throws.
+            // The counts are raised after Save, so listeners get none when writing the file
+            // throws.
             ExportEventArgs e1 = new ExportEventArgs();
             e1.exportType = "SOFTWARE";
             e1.successCount = this.successCount;
             e1.successCount_fj = this.successCount_fj;
             e1.failCount = this.failCount;
-            OnExportValueChanged(e1);
 
+            // What an earlier execute left in the document is cleared first.
+            xmlDoc.RemoveAll();
             // The declaration is appended first because it must come before the root element.
             xmlDoc.AppendChild(xmldecl);//增加节点
             xmlDoc.AppendChild(root);//增加节点
 
 
             xmlDoc.Save(savePath);
+            OnExportValueChanged(e1);
         }
 
         /// <summary>

@@ -8,8 +8,8 @@ using System.Xml;
 namespace PatentReport.XML
 {
     /// <summary>
-    /// Builds one XML report of trademarks. The counters and the document belong to the instance,
-    /// so they accumulate across calls to execute on the same object.
+    /// Builds one XML report of trademarks. The counters belong to the instance and are set back
+    /// to 0 at the start of each execute.
     /// </summary>
     public class Trademark
     {
@@ -67,6 +67,7 @@ namespace PatentReport.XML
             // Progress starts at progressNum and advances once per record, whether it failed or
             // not. For example, progressNum 10 with three records reports 10, 11 and 12.
             int index = progressNum;
+            successCount = 0; failCount = 0; successCount_fj = 0;
 
             foreach (PatentReport.Model.Trademarks item in list)
             {
@@ -129,20 +130,22 @@ namespace PatentReport.XML
                 OnValueChanged(args);
             }
 
-            // The counts are raised before the file is written, so listeners receive them even if
-            // Save then throws.
+            // The counts are raised after the file is written, so listeners receive none when
+            // Save throws.
             ExportEventArgs args1 = new ExportEventArgs();
             args1.exportType = "TRADEMARK";
             args1.successCount = successCount;
             args1.successCount_fj = successCount_fj;
             args1.failCount = failCount;
-            OnExportValueChanged(args1);
 
+            // What an earlier execute left in the document is cleared first.
+            xmlDoc.RemoveAll();
             // The declaration is appended before the root so that it is the document's first
             // child.
             xmlDoc.AppendChild(xdec);
             xmlDoc.AppendChild(root);
             xmlDoc.Save(savePath);
+            OnExportValueChanged(args1);
         }
         //附件
         private XmlNode CreateAttachment(Guid pguid)
