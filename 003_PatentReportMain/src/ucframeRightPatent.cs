@@ -1962,6 +1962,10 @@ namespace PatentReport.Main
                 }
 
             }
+            else
+            {
+                obj.ConnClose();
+            }
         }
         /// <summary>
         /// 导出Excel
