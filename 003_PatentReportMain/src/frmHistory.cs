@@ -545,14 +545,14 @@ namespace PatentReport.Main
                         lmodel.PGUID = guid;
                         lmodel.IMPLEMENTTYPE = ConvertInt(var["IMPLEMENTTYPE"]);
                         lmodel.LICENSEE = ConvertString(var["LICENSEE"]);
-                        // The fee is taken as a double with its fraction; an empty fee becomes 0.
-                        lmodel.LICENSEFEE = var["LICENSEFEE"] is DBNull ? 0 : Convert.ToDouble(var["LICENSEFEE"]);
+                        // The fee keeps its fraction; an empty or unreadable fee becomes 0, as in ConvertInt.
+                        lmodel.LICENSEFEE = ConvertDouble(var["LICENSEFEE"]);
                         lmodel.LICENSEETYPE = "";
                         lmodel.PRODUCTIONVALUE = ConvertString(var["PRODUCTIONVALUE"]);
                         lmodel.REMARKS = "";
                         lmodel.TRANSFEREE = ConvertString(var["TRANSFEREE"]);
                         // TRANSFERFEE likewise keeps its fraction.
-                        lmodel.TRANSFERFEE = var["TRANSFERFEE"] is DBNull ? 0 : Convert.ToDouble(var["TRANSFERFEE"]);
+                        lmodel.TRANSFERFEE = ConvertDouble(var["TRANSFERFEE"]);
                         lmodel.TRANSFERTYPE = ConvertString(var["TRANSFERTYPE"]);
                         lmodel.UNIMPLEMENTEDREASON = ConvertString(var["UNIMPLEMENTEDREASON"]);
                         // The old table has no effective date, so the row's operation date stands
@@ -651,7 +651,7 @@ namespace PatentReport.Main
                         model.INTRODUCETYPE = ConvertInt(var["INTROTYPE"]);
                         model.INTRODUCEDATE = ConvertDateTime(var["INTRODATE"]);
                         // Like the licence fee, the introduction cost keeps its fraction.
-                        model.INTRODUCECOST = var["INTROFEE"] is DBNull ? 0 : Convert.ToDouble(var["INTROFEE"]);
+                        model.INTRODUCECOST = ConvertDouble(var["INTROFEE"]);
                         model.INTRODUCEREASON = ConvertString(var["INTROREASON"]);
                         if (destLegalCode != "")
                         {
@@ -1371,6 +1371,25 @@ namespace PatentReport.Main
                     return 0;
                 }
                 return Convert.ToInt32(obj);
+            }
+            catch (Exception ex)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Like ConvertInt, but the value keeps its fraction.
+        /// </summary>
+        private double ConvertDouble(object obj)
+        {
+            try
+            {
+                if (obj is DBNull || obj.ToString() == "")
+                {
+                    return 0;
+                }
+                return Convert.ToDouble(obj);
             }
             catch (Exception ex)
             {
