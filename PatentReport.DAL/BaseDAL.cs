@@ -777,10 +777,10 @@ namespace PatentReport.DAL
         /// <returns></returns>
         public virtual string GetSqlByUpdateData<T1>(string sql, T1 _t)
         {
-            string idStr = "";
-            string idInt = "";
-            Guid Id = new Guid();
-            int Idnum = int.MinValue;
+            string idName = "";
+            string codeName = "";
+            Guid idValue = new Guid();
+            int codeValue = int.MinValue;
             char[] ch = new char[] { ' ', ',' };
             StringBuilder strSql = new StringBuilder(sql);
             try
@@ -816,29 +816,29 @@ namespace PatentReport.DAL
                     {
                         if (p.Name.IndexOf("_ID") > 0)
                         {
-                            idStr = p.Name;
-                            Id = (Guid)p.GetValue(_t, null);
+                            idName = p.Name;
+                            idValue = (Guid)p.GetValue(_t, null);
                         }
                         else
                         {
-                            idInt = p.Name;
-                            Idnum = (int)p.GetValue(_t, null);
+                            codeName = p.Name;
+                            codeValue = (int)p.GetValue(_t, null);
                         }
                     }
 
                 }
-                if (Id == Guid.Empty && Idnum <= 0)
+                if (idValue == Guid.Empty && codeValue <= 0)
                 {
                     return sql;
                 }
                 string result = strSql.ToString().Trim(ch) + " where 1=1 ";
-                if (Id != Guid.Empty)
+                if (idValue != Guid.Empty)
                 {
-                    result = result + "and " + idStr + "='" + Id + "'";
+                    result = result + "and " + idName + "='" + idValue + "'";
                 }
-                if (Idnum > 0)
+                if (codeValue > 0)
                 {
-                    result = result + "and " + idInt + "=" + Idnum;
+                    result = result + "and " + codeName + "=" + codeValue;
                 }
                 return result;
             }
