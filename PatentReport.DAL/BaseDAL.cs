@@ -445,8 +445,7 @@ namespace PatentReport.DAL
                     try
                     {
                         cn.Open();
-                        object result = command.ExecuteScalar();
-                        return result;
+                        return command.ExecuteScalar();
                     }
                     catch (System.Data.Common.DbException dbException)
                     {
@@ -478,8 +477,7 @@ namespace PatentReport.DAL
                     {
                         cn.Open();
                         command.Prepare();
-                        object result = command.ExecuteScalar();
-                        return result;
+                        return command.ExecuteScalar();
                     }
                     catch (System.Data.Common.DbException dbException)
                     {
