@@ -89,7 +89,7 @@ namespace PatentReport.Utility
 			}
 			catch (Exception ee)
 			{
-				MessageBox.Show("操作失败-----------" + ee.Message.ToString());
+				MessageBox.Show("操作失败-----------" + ee.Message);
 				desc = "创建目录失败，" + ee.ToString();
 				return false;
 			}
@@ -137,7 +137,7 @@ namespace PatentReport.Utility
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 
 				}
 
@@ -180,7 +180,7 @@ namespace PatentReport.Utility
 			}
 			catch (Exception ee)
 			{
-				MessageBox.Show("操作失败-----------" + ee.Message.ToString());
+				MessageBox.Show("操作失败-----------" + ee.Message);
 				desc = "创建目录失败，" + ee.ToString();
 				return false;
 			}
@@ -230,7 +230,7 @@ namespace PatentReport.Utility
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 
 				}
 
@@ -341,7 +341,7 @@ namespace PatentReport.Utility
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 					code = "001";
 					desc = "压缩文件失败，" + e.ToString();
 					return;
@@ -418,7 +418,7 @@ namespace PatentReport.Utility
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 					code = "001";
 					desc = "压缩文件失败，" + e.ToString();
 					return;
@@ -463,7 +463,7 @@ namespace PatentReport.Utility
 			catch (Exception ee)
 			{
 
-				MessageBox.Show("操作失败-----------" + ee.Message.ToString());
+				MessageBox.Show("操作失败-----------" + ee.Message);
 				throw ee;
 			}
 			ZipStream.Finish();
@@ -499,7 +499,7 @@ namespace PatentReport.Utility
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 					code = "0002";
 					desc = "解压文件失败" + e.ToString();
 					return false;
@@ -535,7 +535,7 @@ namespace PatentReport.Utility
 							}
 							catch (Exception e)
 							{
-								MessageBox.Show("操作失败-----------" + e.Message.ToString());
+								MessageBox.Show("操作失败-----------" + e.Message);
 								code = "0002";
 								desc = "解压文件失败" + e.ToString();
 								return false;
