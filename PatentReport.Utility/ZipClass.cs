@@ -128,10 +128,10 @@ namespace PatentReport.Utility
 				// IsFinished is true only if Finish was reached. A file failure caught inside
 				// ZipFileMain still reaches Finish, so Completed fires even when the call returns
 				// false.
-				bool flag = false;
+				bool isFinished = false;
 				try
 				{
-					flag = zos.IsFinished;
+					isFinished = zos.IsFinished;
 					zos.Flush();
 					zos.Close();
 				}
@@ -143,7 +143,7 @@ namespace PatentReport.Utility
 
 				finally
 				{
-					if (flag)
+					if (isFinished)
 					{
 						if (ZipCompletedProcess != null)
 							ZipCompletedProcess(new EventArgs());
@@ -221,10 +221,10 @@ namespace PatentReport.Utility
 			}
 			finally
 			{
-				bool flag = false;
+				bool isFinished = false;
 				try
 				{
-					flag = zos.IsFinished;
+					isFinished = zos.IsFinished;
 					zos.Flush();
 					zos.Close();
 				}
@@ -236,7 +236,7 @@ namespace PatentReport.Utility
 
 				finally
 				{
-					if (flag)
+					if (isFinished)
 					{
 						if (ZipCompletedProcess != null)
 							ZipCompletedProcess(new EventArgs());
