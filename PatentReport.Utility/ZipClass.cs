@@ -104,7 +104,7 @@ namespace PatentReport.Utility
 				int filecount = 0;
 				// The whole tree is counted first so ZipBeforeProcess listeners know the total
 				// before any progress events.
-				filecount = SetTotalFilesNum(pathname);
+				filecount = CountFiles(pathname);
 				BeforeZipEvent e = new BeforeZipEvent();
 				e.Filecount = filecount;
 				if (ZipBeforeProcess != null)
@@ -193,7 +193,7 @@ namespace PatentReport.Utility
 				crc = new Crc32();
 
 				int filecount = 0;
-				filecount = SetTotalFilesNum(pathname);
+				filecount = CountFiles(pathname);
 				BeforeZipEvent e = new BeforeZipEvent();
 				e.Filecount = filecount;
 				if (ZipBeforeProcess != null)
@@ -255,19 +255,19 @@ namespace PatentReport.Utility
 		/// 统计文件夹（含所有子文件夹）中的文件总数
 		/// </summary>
 		/// <param name="path">源文件路径</param>
-		private int SetTotalFilesNum(string path)
+		private int CountFiles(string path)
 		{
-			int num = 0;
-			string[] s = System.IO.Directory.GetDirectories(path);
-			foreach (string d in s)
+			int total = 0;
+			string[] dirs = System.IO.Directory.GetDirectories(path);
+			foreach (string dir in dirs)
 			{
-				num += SetTotalFilesNum(d);
+				total += CountFiles(dir);
 			}
 
-			string[] d2 = System.IO.Directory.GetFiles(path);
-			num += d2.Length;
+			string[] files = System.IO.Directory.GetFiles(path);
+			total += files.Length;
 
-			return num;
+			return total;
 		}
 
 		/// <summary>
