@@ -101,10 +101,9 @@ namespace PatentReport.Utility
 				zos.SetLevel(6);
 				crc = new Crc32();
 
-				int filecount = 0;
 				// The whole tree is counted first so ZipBeforeProcess listeners know the total
 				// before any progress events.
-				filecount = CountFiles(pathname);
+				int filecount = CountFiles(pathname);
 				BeforeZipEvent e = new BeforeZipEvent();
 				e.Filecount = filecount;
 				if (ZipBeforeProcess != null)
@@ -192,8 +191,7 @@ namespace PatentReport.Utility
 				zos.SetLevel(6);
 				crc = new Crc32();
 
-				int filecount = 0;
-				filecount = CountFiles(pathname);
+				int filecount = CountFiles(pathname);
 				BeforeZipEvent e = new BeforeZipEvent();
 				e.Filecount = filecount;
 				if (ZipBeforeProcess != null)
