@@ -276,58 +276,58 @@ namespace PatentReport.Utility
 		{
 
 			//取得路径下的所有文件夹，将所有文件夹做为参数递归调用
-			string[] s = System.IO.Directory.GetDirectories(path);
+			string[] dirs = System.IO.Directory.GetDirectories(path);
 
-			foreach (string d in s)
+			foreach (string dir in dirs)
 			{
-				ZipFileMain(d);
+				ZipFileMain(dir);
 			}
 			//取得文件夹下的所有文件做为参数调用文件
-			string[] s1 = System.IO.Directory.GetFiles(path);
+			string[] files = System.IO.Directory.GetFiles(path);
 
-			foreach (string i in s1)
+			foreach (string file in files)
 			{
 				try
 				{
-					System.IO.FileStream fs = System.IO.File.OpenRead(i);
+					System.IO.FileStream fs = System.IO.File.OpenRead(file);
 					try
 					{
 						//压缩包属性赋值
-						long size1 = fs.Length;
-						long size = size1;
+						long fileSize = fs.Length;
+						long remaining = fileSize;
 						double count = 0;
 						// Replace removes every occurrence of PathName, not just the leading one.
-						string fileName = i.Replace(PathName, "");
+						string fileName = file.Replace(PathName, "");
 						ZipEntry ent = new ZipEntry(fileName);
 						// The entry time is the packing time, not the file's own time.
 						ent.DateTime = System.DateTime.Now;
-						ent.Size = size1;
+						ent.Size = fileSize;
 						//将文件写到压缩文件里
 						zos.PutNextEntry(ent);
 
 						do
 						{
 							//如果原始文件大于1024byte则取1024byte做为一个压缩文件
-							long num = size > 1024 ? 1024 : size;
+							long blockSize = remaining > 1024 ? 1024 : remaining;
 							// The running byte total drives the progress percentage. A 2500-byte
 							// file reports 41, 82, then 100.
-							count += num;
+							count += blockSize;
 
-							byte[] bytes = new byte[num];
+							byte[] bytes = new byte[blockSize];
 							fs.Read(bytes, 0, bytes.Length);
 							zos.Write(bytes, 0, bytes.Length);
 
-							size -= num;
+							remaining -= blockSize;
 							ZipFileEvent e = new ZipFileEvent();
 							// An empty file still runs the loop once and writes an empty entry.
 							// Process stays 0 to avoid dividing by zero.
-							if (size1 != 0)
-								e.Process = Convert.ToInt32(count / size1 * 100);
+							if (fileSize != 0)
+								e.Process = Convert.ToInt32(count / fileSize * 100);
 							e.Filename = fileName;
 							if (FileZipProcess != null)
 								FileZipProcess(e);
 
-						} while (size > 0);
+						} while (remaining > 0);
 						if (FileCompleteProcess != null)
 							FileCompleteProcess(new ZipFileEvent(fileName));
 					}
@@ -355,40 +355,40 @@ namespace PatentReport.Utility
 		{
 
 			//取得路径下的所有文件夹，将所有文件夹做为参数递归调用
-			string[] s = System.IO.Directory.GetDirectories(path);
+			string[] dirs = System.IO.Directory.GetDirectories(path);
 
-			foreach (string d in s)
+			foreach (string dir in dirs)
 			{
-				ZipFileMain(d,isEncode);
+				ZipFileMain(dir,isEncode);
 			}
 			//取得文件夹下的所有文件做为参数调用文件
-			string[] s1 = System.IO.Directory.GetFiles(path);
+			string[] files = System.IO.Directory.GetFiles(path);
 
-			foreach (string i in s1)
+			foreach (string file in files)
 			{
 				try
 				{
-					System.IO.FileStream fs = System.IO.File.OpenRead(i);
+					System.IO.FileStream fs = System.IO.File.OpenRead(file);
 					try
 					{
 						//压缩包属性赋值
-						long size1 = fs.Length;
-						long size = size1;
+						long fileSize = fs.Length;
+						long remaining = fileSize;
 						double count = 0;
-						string fileName = i.Replace(PathName, "");
+						string fileName = file.Replace(PathName, "");
 						ZipEntry ent = new ZipEntry(fileName);
 						ent.DateTime = System.DateTime.Now;
-						ent.Size = size1;
+						ent.Size = fileSize;
 						//将文件写到压缩文件里
 						zos.PutNextEntry(ent);
 
 						do
 						{
 							//如果原始文件大于1024byte则取1024byte做为一个压缩文件
-							long num = size > 1024 ? 1024 : size;
-							count += num;
+							long blockSize = remaining > 1024 ? 1024 : remaining;
+							count += blockSize;
 
-							byte[] bytes = new byte[num];
+							byte[] bytes = new byte[blockSize];
 							fs.Read(bytes, 0, bytes.Length);
 							if (isEncode)
 							{
@@ -396,15 +396,15 @@ namespace PatentReport.Utility
 							}
 							zos.Write(bytes, 0, bytes.Length);
 
-							size -= num;
+							remaining -= blockSize;
 							ZipFileEvent e = new ZipFileEvent();
-							if (size1 != 0)
-								e.Process = Convert.ToInt32(count / size1 * 100);
+							if (fileSize != 0)
+								e.Process = Convert.ToInt32(count / fileSize * 100);
 							e.Filename = fileName;
 							if (FileZipProcess != null)
 								FileZipProcess(e);
 
-						} while (size > 0);
+						} while (remaining > 0);
 						if (FileCompleteProcess != null)
 							FileCompleteProcess(new ZipFileEvent(fileName));
 					}
