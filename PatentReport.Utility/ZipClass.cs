@@ -437,11 +437,11 @@ namespace PatentReport.Utility
 			}
 
 			System.IO.FileStream StreamToZip = new System.IO.FileStream(FileToZip, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-			System.IO.FileStream ZipFile = System.IO.File.Create(ZipedFile);
-			ZipOutputStream ZipStream = new ZipOutputStream(ZipFile);
+			System.IO.FileStream ZipFileStream = System.IO.File.Create(ZipedFile);
+			ZipOutputStream ZipStream = new ZipOutputStream(ZipFileStream);
 			// The entry name is fixed, whatever the source file is called.
-			ZipEntry ZipEntry = new ZipEntry("ZippedFile");
-			ZipStream.PutNextEntry(ZipEntry);
+			ZipEntry entry = new ZipEntry("ZippedFile");
+			ZipStream.PutNextEntry(entry);
 
 			ZipStream.SetLevel(CompressionLevel);
 			byte[] buffer = new byte[BlockSize];
