@@ -25,17 +25,17 @@ namespace PatentReport.Utility
             xmlDoc.AppendChild(dec);
 
             //创建<ReportedData>节点
-            XmlNode WorkflowNode = xmlDoc.CreateElement("ReportedData");
+            XmlNode rootNode = xmlDoc.CreateElement("ReportedData");
             // An XmlDocument allows only one root element, so every Patent is appended under this
             // node. An empty list still produces the declaration and an empty ReportedData.
-            xmlDoc.AppendChild(WorkflowNode);
+            xmlDoc.AppendChild(rootNode);
 
 
-            foreach (var task in list)
+            foreach (var exportItem in list)
             {
                 // PatentsList holds a single Patents record for this item. The laws, attachments,
                 // implements and decrypts come from the item's own lists.
-                Patents model = task.PatentsList;
+                Patents model = exportItem.PatentsList;
                 //添加<Patent>数据,CreateNode创建一个节点，用来创建node节点 
                 XmlNode patent = xmlDoc.CreateNode(XmlNodeType.Element, "Patent", null);
                 // Each value's text comes from its type's default ToString(), so number and date
@@ -127,7 +127,7 @@ namespace PatentReport.Utility
                 var pn5 = CreateNode(xmlDoc, patent, "material", "");
 
                 //法律状态
-                foreach (Laws item in task.LawsList)
+                foreach (Laws item in exportItem.LawsList)
                 {
                     var legalstatusdata = CreateNode(xmlDoc, patent, "legalstatusdata", "");
                     CreateNode(xmlDoc, legalstatusdata, "legalstatus", item.LAWSTATUS.ToString());
@@ -175,10 +175,10 @@ namespace PatentReport.Utility
                     string n = item;
                     // One publicdata is written per comma-separated part of BULLETINNO, and its
                     // children are always empty.
-                    var agency = CreateNode(xmlDoc, patent, "publicdata", "");
-                    CreateNode(xmlDoc, agency, "number", "");
-                    CreateNode(xmlDoc, agency, "date", "");
-                    CreateNode(xmlDoc, agency, "kindcode", "");
+                    var publicdata = CreateNode(xmlDoc, patent, "publicdata", "");
+                    CreateNode(xmlDoc, publicdata, "number", "");
+                    CreateNode(xmlDoc, publicdata, "date", "");
+                    CreateNode(xmlDoc, publicdata, "kindcode", "");
                 }
 
 
@@ -189,7 +189,7 @@ namespace PatentReport.Utility
                 seqnum = 1;
                 // Attachment seq counts from 1 in list order. An empty list writes no attachment
                 // elements.
-                foreach (var item in task.AttachmentsList)
+                foreach (var item in exportItem.AttachmentsList)
                 {
                     var attachment = CreateNode(xmlDoc, patent, "attachment", "");
                     CreateNode(xmlDoc, attachment, "type", item.ATTACHMENTTYPE);
@@ -202,7 +202,7 @@ namespace PatentReport.Utility
 
                 //实施情况
                 seqnum = 1;
-                foreach (var item in task.ImplementsList)
+                foreach (var item in exportItem.ImplementsList)
                 {
                     // Implementdate is always written empty. Every other child comes from the
                     // record in list order, and seq numbers each entry.
@@ -224,7 +224,7 @@ namespace PatentReport.Utility
 
 
                 //专利解密
-                foreach (var item in task.DecryptsList)
+                foreach (var item in exportItem.DecryptsList)
                 {
                     // Decrypt entries carry no seq and are written in list order.
                     var decrypt = CreateNode(xmlDoc, patent, "decrypt", "");
@@ -245,7 +245,7 @@ namespace PatentReport.Utility
 
                 // The Patent is attached only after all its children are built. Child order within
                 // Patent follows the order of the CreateNode calls above.
-                WorkflowNode.AppendChild(patent);
+                rootNode.AppendChild(patent);
             }
 
             try
