@@ -57,11 +57,10 @@ namespace PatentReport.Utility
                 // with seq 1 and 2. A null field throws NullReferenceException.
                 foreach (var item in model.APPLICANT.Split(','))
                 {
-                    string n = item;
                     // Children are written in the order name, seq, province, city, address.
                     // Province, city and address are always empty.
                     var applicantdata = CreateNode(xmlDoc, patent, "applicantdata", "");
-                    CreateNode(xmlDoc, applicantdata, "name", n);
+                    CreateNode(xmlDoc, applicantdata, "name", item);
                     CreateNode(xmlDoc, applicantdata, "seq", seqnum.ToString());
                     CreateNode(xmlDoc, applicantdata, "province", "");
                     CreateNode(xmlDoc, applicantdata, "city", "");
@@ -73,9 +72,8 @@ namespace PatentReport.Utility
                 seqnum = 1;
                 foreach (var item in model.INVENTOR.Split(','))
                 {
-                    string n = item;
                     var originatordata = CreateNode(xmlDoc, patent, "originatordata", "");
-                    CreateNode(xmlDoc, originatordata, "name", n);
+                    CreateNode(xmlDoc, originatordata, "name", item);
                     CreateNode(xmlDoc, originatordata, "seq", seqnum.ToString());
                     CreateNode(xmlDoc, originatordata, "province", "");
                     CreateNode(xmlDoc, originatordata, "city", "");
@@ -87,9 +85,8 @@ namespace PatentReport.Utility
                 seqnum = 1;
                 foreach (var item in model.PROJECTBACKGROUND.Split(','))
                 {
-                    string n = item;
                     var programmesource = CreateNode(xmlDoc, patent, "background", "");
-                    CreateNode(xmlDoc, programmesource, "number",n);
+                    CreateNode(xmlDoc, programmesource, "number",item);
                     CreateNode(xmlDoc, programmesource, "seq", seqnum.ToString());
                     seqnum++;
                 }
@@ -103,9 +100,8 @@ namespace PatentReport.Utility
                 seqnum = 1;
                 foreach (var item in model.APPTECHNOLOGY.Split(','))
                 {
-                    string n = item;
                     var tech = CreateNode(xmlDoc, patent, "science", "");
-                    CreateNode(xmlDoc, tech, "number", n);
+                    CreateNode(xmlDoc, tech, "number", item);
                     CreateNode(xmlDoc, tech, "seq", seqnum.ToString());
                     seqnum++;
                 }
@@ -114,9 +110,8 @@ namespace PatentReport.Utility
                 seqnum = 1;
                 foreach (var item in model.APPPRODUCT.Split(','))
                 {
-                    string n = item;
                     var products = CreateNode(xmlDoc, patent, "product", "");
-                    CreateNode(xmlDoc, products, "number", n);
+                    CreateNode(xmlDoc, products, "number", item);
                     CreateNode(xmlDoc, products, "seq", seqnum.ToString());
                     seqnum++;
                 }
@@ -146,9 +141,8 @@ namespace PatentReport.Utility
                 // values repeat between applicants and co-applicants.
                 foreach (var item in model.COAPPLICANT.Split(','))
                 {
-                    string n = item;
                     var applicantdata = CreateNode(xmlDoc, patent, "applicantdata", "");
-                    CreateNode(xmlDoc, applicantdata, "name", n);
+                    CreateNode(xmlDoc, applicantdata, "name", item);
                     CreateNode(xmlDoc, applicantdata, "seq", seqnum.ToString());
                     CreateNode(xmlDoc, applicantdata, "province", "");
                     CreateNode(xmlDoc, applicantdata, "city", "");
@@ -158,7 +152,6 @@ namespace PatentReport.Utility
                 //优先权
                 foreach (var item in model.PRIORITY.Split(','))
                 {
-                    string n = item;
                     // One prioritydata is written per comma-separated part of PRIORITY, and its
                     // children are always empty.
                     var prioritydata = CreateNode(xmlDoc, patent, "prioritydata", "");
@@ -172,7 +165,6 @@ namespace PatentReport.Utility
 
                 foreach (var item in model.BULLETINNO.Split(','))
                 {
-                    string n = item;
                     // One publicdata is written per comma-separated part of BULLETINNO, and its
                     // children are always empty.
                     var publicdata = CreateNode(xmlDoc, patent, "publicdata", "");
