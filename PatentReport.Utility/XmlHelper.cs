@@ -91,9 +91,9 @@ namespace PatentReport.Utility
                     seqnum++;
                 }
                 // These elements are always written with no content, so every Patent carries them.
-                var pn = CreateNode(xmlDoc, patent, "backgrounddepartment", "");
-                var na = CreateNode(xmlDoc, patent, "backgroundname", "");
-                var b = CreateNode(xmlDoc, patent, "backgroundnumber", "");
+                CreateNode(xmlDoc, patent, "backgrounddepartment", "");
+                CreateNode(xmlDoc, patent, "backgroundname", "");
+                CreateNode(xmlDoc, patent, "backgroundnumber", "");
 
 
                 // 应用技术
@@ -117,9 +117,9 @@ namespace PatentReport.Utility
                 }
 
                 //主要技术指标
-                var pn3 = CreateNode(xmlDoc, patent, "model", "");
-                var pn4 = CreateNode(xmlDoc, patent, "subsystem", "");
-                var pn5 = CreateNode(xmlDoc, patent, "material", "");
+                CreateNode(xmlDoc, patent, "model", "");
+                CreateNode(xmlDoc, patent, "subsystem", "");
+                CreateNode(xmlDoc, patent, "material", "");
 
                 //法律状态
                 foreach (Laws item in exportItem.LawsList)
@@ -131,8 +131,8 @@ namespace PatentReport.Utility
                 }
 
                 //大类号、小类号
-                var pn6 = CreateNode(xmlDoc, patent, "mainclassifycode", "");
-                var pn7 = CreateNode(xmlDoc, patent, "childclassifycode", "");
+                CreateNode(xmlDoc, patent, "mainclassifycode", "");
+                CreateNode(xmlDoc, patent, "childclassifycode", "");
 
 
                 //共同申请人
@@ -161,7 +161,7 @@ namespace PatentReport.Utility
                 }
 
 
-                var pn9 = CreateNode(xmlDoc, patent, "agency", "");
+                CreateNode(xmlDoc, patent, "agency", "");
 
                 foreach (var item in model.BULLETINNO.Split(','))
                 {
@@ -175,7 +175,7 @@ namespace PatentReport.Utility
 
 
                 //全文说明书、全文附图
-                var pn12 = CreateNode(xmlDoc, patent, "caption", "");
+                CreateNode(xmlDoc, patent, "caption", "");
 
                 //附件
                 seqnum = 1;
@@ -229,11 +229,11 @@ namespace PatentReport.Utility
                 }
 
 
-                var pn19 = CreateNode(xmlDoc, patent, "group", "");
-                var pn20 = CreateNode(xmlDoc, patent, "industry", "");
+                CreateNode(xmlDoc, patent, "group", "");
+                CreateNode(xmlDoc, patent, "industry", "");
                 // This adds one more, empty "science" element after those written from
                 // APPTECHNOLOGY.
-                var pn21 = CreateNode(xmlDoc, patent, "science", "");
+                CreateNode(xmlDoc, patent, "science", "");
 
                 // The Patent is attached only after all its children are built. Child order within
                 // Patent follows the order of the CreateNode calls above.
