@@ -15,8 +15,8 @@ namespace PatentReport.Utility
     public class ReadExcel
     {
         #region//字段
-        private string FileName;
-        private string FilsPath;
+        private string SourcePath;
+        private string CsvFileName;
         /// <summary>
         /// Execl disposes the connection, command and adapter in its finally block.
         /// </summary>
@@ -32,7 +32,7 @@ namespace PatentReport.Utility
         public ReadExcel(string Path)
         {
             // For Excel, Path is the workbook file itself.
-            FileName = Path;
+            SourcePath = Path;
         }
         /// <summary>
         /// 构造函数
@@ -43,8 +43,8 @@ namespace PatentReport.Utility
         {
             // For CSV, Path is the folder, which the Jet text driver opens as the database, and
             // Files is the file name, which is queried as a table.
-            FileName = Path;
-            FilsPath = Files;
+            SourcePath = Path;
+            CsvFileName = Files;
         }
         #endregion
         #region  Execl
@@ -55,7 +55,7 @@ namespace PatentReport.Utility
         {
             DataSet ds = new DataSet();
             //ACE.OLEDB.12.0;
-            OleCon.ConnectionString = @"provider=Microsoft.Ace.OLEDB.12.0; Data Source=" + FileName + ";Extended Properties='Excel 12.0;HDR=Yes;IMEX=1;'";
+            OleCon.ConnectionString = @"provider=Microsoft.Ace.OLEDB.12.0; Data Source=" + SourcePath + ";Extended Properties='Excel 12.0;HDR=Yes;IMEX=1;'";
             // Open runs outside the try, so a failure to open propagates to the caller.
             OleCon.Open();
             // Only the sheet named Sheet1 is read.
@@ -90,10 +90,10 @@ namespace PatentReport.Utility
         {
             DataSet ds = new DataSet();
             //OleDb.4.0;
-            OleCon.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + FileName + ";Extended Properties='Text;FMT=Delimited;HDR=YES;'";
+            OleCon.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + SourcePath + ";Extended Properties='Text;FMT=Delimited;HDR=YES;'";
             OleCon.Open();
             OleCmd.Connection = OleCon;
-            OleCmd.CommandText = "select * From " + FilsPath;
+            OleCmd.CommandText = "select * From " + CsvFileName;
             OleDa.SelectCommand = OleCmd;
             try
             {
