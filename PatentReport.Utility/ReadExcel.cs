@@ -132,12 +132,12 @@ namespace PatentReport.Utility
             StringBuilder sb = new StringBuilder();
             StringBuilder strline = new StringBuilder();
             int i = 0;
-            StreamWriter srite = null;
+            StreamWriter writer = null;
             try
             {
                 // The file is written in GB2312, so characters outside that code page cannot be
                 // represented as they are.
-                srite = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
+                writer = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
                 for (i = 0; i <= dt.Columns.Count - 1; i++)
                 {
                     sb.Append(dt.Columns[i].ColumnName);
@@ -146,7 +146,7 @@ namespace PatentReport.Utility
                 // This drops the trailing comma. A table with zero columns leaves the builder
                 // empty, and Remove then throws.
                 sb.Remove(sb.Length - 1, 1);
-                srite.WriteLine(sb);
+                writer.WriteLine(sb);
                 foreach (DataRow dr in dt.Rows)
                 {
                     strline.Remove(0, strline.Length);
@@ -161,14 +161,14 @@ namespace PatentReport.Utility
                         strline.Append(",");
                     }
                     strline.Remove(strline.Length - 1, 1);
-                    srite.WriteLine(strline);
+                    writer.WriteLine(strline);
                 }
-                srite.Close();
+                writer.Close();
             }
             catch (Exception ex)
             {
                 // Callers receive a plain Exception carrying only the original message.
-                if (srite != null) srite.Close();
+                if (writer != null) writer.Close();
                 throw new Exception(ex.Message);
             }
             // Opens the written file with the program registered for .csv.
