@@ -17,7 +17,7 @@ namespace PatentReport.Utility
         /// <summary>
         /// Combobox控件数组
         /// </summary>
-        ComboBox[] s = new ComboBox[3];
+        ComboBox[] comboBoxes = new ComboBox[3];
 
         /// <summary>
         /// Combobox控件初始化
@@ -29,9 +29,9 @@ namespace PatentReport.Utility
         {
             // Index 0 is province, 1 is city and 2 is county. Change and Select rely on this
             // order.
-            s[0] = cboProvince;
-            s[1] = cboCity;
-            s[2] = cboArea;
+            comboBoxes[0] = cboProvince;
+            comboBoxes[1] = cboCity;
+            comboBoxes[2] = cboArea;
         }
 
         /// <summary>
@@ -41,8 +41,8 @@ namespace PatentReport.Utility
         {
             // Only province and city changes cascade downward. AdministrativeareaData must be set
             // before this call, because Change(0) reads it to fill the province list.
-            s[0].SelectedIndexChanged += (sender, e) => Change(1);
-            s[1].SelectedIndexChanged += (sender, e) => Change(2);
+            comboBoxes[0].SelectedIndexChanged += (sender, e) => Change(1);
+            comboBoxes[1].SelectedIndexChanged += (sender, e) => Change(2);
             Change(0);
 
         }
@@ -60,9 +60,9 @@ namespace PatentReport.Utility
                 // Order matters. Setting the province raises its SelectedIndexChanged, which
                 // rebinds the city list, so the city can only be set afterwards; the same holds
                 // for the county. Exceptions are swallowed.
-                s[0].SelectedValue = province;
-                s[1].SelectedValue = city;
-                s[2].SelectedValue = county;
+                comboBoxes[0].SelectedValue = province;
+                comboBoxes[1].SelectedValue = city;
+                comboBoxes[2].SelectedValue = county;
             }
             catch (Exception)
             {
@@ -76,8 +76,8 @@ namespace PatentReport.Utility
         {
             try
             {
-                s[index].DisplayMember = "NAME";
-                s[index].ValueMember = "CODE";
+                comboBoxes[index].DisplayMember = "NAME";
+                comboBoxes[index].ValueMember = "CODE";
                 DataView sb = new DataView(AdministrativeareaData.Tables[0]);
                 if (index == 0)
                 {
@@ -87,11 +87,11 @@ namespace PatentReport.Utility
                 }
                 if (index > 0)
                 {
-                    sb.RowFilter = @"[PCODE]= '" + s[index - 1].SelectedValue + "'";
+                    sb.RowFilter = @"[PCODE]= '" + comboBoxes[index - 1].SelectedValue + "'";
                 }
                 // Rebinding DataSource changes this box's selection, which fires its handler and
                 // refreshes the next level in turn.
-                s[index].DataSource = sb;
+                comboBoxes[index].DataSource = sb;
             }
             catch (Exception)
             {
