@@ -78,20 +78,20 @@ namespace PatentReport.Utility
             {
                 comboBoxes[index].DisplayMember = "NAME";
                 comboBoxes[index].ValueMember = "CODE";
-                DataView sb = new DataView(AdministrativeareaData.Tables[0]);
+                DataView view = new DataView(AdministrativeareaData.Tables[0]);
                 if (index == 0)
                 {
                     // Top-level rows have PCODE '0'. Lower levels keep the rows whose PCODE equals
                     // the parent box's selected CODE.
-                    sb.RowFilter = @"[PCODE]='0'";
+                    view.RowFilter = @"[PCODE]='0'";
                 }
                 if (index > 0)
                 {
-                    sb.RowFilter = @"[PCODE]= '" + comboBoxes[index - 1].SelectedValue + "'";
+                    view.RowFilter = @"[PCODE]= '" + comboBoxes[index - 1].SelectedValue + "'";
                 }
                 // Rebinding DataSource changes this box's selection, which fires its handler and
                 // refreshes the next level in turn.
-                comboBoxes[index].DataSource = sb;
+                comboBoxes[index].DataSource = view;
             }
             catch (Exception)
             {
