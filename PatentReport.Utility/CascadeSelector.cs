@@ -94,31 +94,31 @@ namespace PatentReport.Utility
             }
             return index;
         }
-        void Change(int v)
+        void Change(int level)
         {
-            string str = "0";
-            for (int i = 0; i < v; i++)
+            string code = "0";
+            for (int i = 0; i < level; i++)
             {
                 // Subtracting 1 converts a combo index to an array index. Selecting the label at
                 // index 0 therefore yields -1.
-                str += "_" + (comboBoxes[i].SelectedIndex - 1);
+                code += "_" + (comboBoxes[i].SelectedIndex - 1);
             }
-            comboBoxes[v].Items.Clear();
-            comboBoxes[v].Items.Add(optionLabels[v]);
+            comboBoxes[level].Items.Clear();
+            comboBoxes[level].Items.Add(optionLabels[level]);
             // A lower level is filled only when its parent has a real selection. Otherwise it
             // holds just the label.
-            if ((v > 0 && comboBoxes[v - 1].SelectedIndex > 0) || v == 0)
+            if ((level > 0 && comboBoxes[level - 1].SelectedIndex > 0) || level == 0)
             {
-                var li = Items.Find(d => d.Code == str);
+                var li = Items.Find(d => d.Code == code);
                 if (li != null)
                 {
                     string[] arr = li.Addr;
-                    comboBoxes[v].Items.AddRange(arr);
+                    comboBoxes[level].Items.AddRange(arr);
                 }
             }
             // Items.Clear left SelectedIndex at -1, so setting 0 always fires
             // SelectedIndexChanged, which clears the level below.
-            if (v >= 0) comboBoxes[v].SelectedIndex = 0;
+            if (level >= 0) comboBoxes[level].SelectedIndex = 0;
         }
 
     }
