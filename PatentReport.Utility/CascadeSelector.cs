@@ -83,8 +83,7 @@ namespace PatentReport.Utility
             // Linear search using ordinal string equality. It returns the first match, or -1 when
             // there is none.
             int index = -1;
-            int objLength = list.Length;
-            for (int q = 0; q < objLength; q++)
+            for (int q = 0; q < list.Length; q++)
             {
                 if (key == list[q])
                 {
@@ -109,11 +108,10 @@ namespace PatentReport.Utility
             // holds just the label.
             if ((level > 0 && comboBoxes[level - 1].SelectedIndex > 0) || level == 0)
             {
-                var li = Items.Find(d => d.Code == code);
-                if (li != null)
+                var region = Items.Find(d => d.Code == code);
+                if (region != null)
                 {
-                    string[] arr = li.Addr;
-                    comboBoxes[level].Items.AddRange(arr);
+                    comboBoxes[level].Items.AddRange(region.Addr);
                 }
             }
             // Items.Clear left SelectedIndex at -1, so setting 0 always fires
