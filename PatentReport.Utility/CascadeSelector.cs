@@ -83,8 +83,7 @@ namespace PatentReport.Utility
             // Linear search using ordinal string equality. It returns the first match, or -1 when
             // there is none.
             int index = -1;
-            int objLength = list.Length;
-            for (int q = 0; q < objLength; q++)
+            for (int q = 0; q < list.Length; q++)
             {
                 if (key == list[q])
                 {
@@ -94,31 +93,30 @@ namespace PatentReport.Utility
             }
             return index;
         }
-        void Change(int v)
+        void Change(int level)
         {
-            string str = "0";
-            for (int i = 0; i < v; i++)
+            string code = "0";
+            for (int i = 0; i < level; i++)
             {
                 // Subtracting 1 converts a combo index to an array index. Selecting the label at
                 // index 0 therefore yields -1.
-                str += "_" + (comboBoxes[i].SelectedIndex - 1);
+                code += "_" + (comboBoxes[i].SelectedIndex - 1);
             }
-            comboBoxes[v].Items.Clear();
-            comboBoxes[v].Items.Add(optionLabels[v]);
+            comboBoxes[level].Items.Clear();
+            comboBoxes[level].Items.Add(optionLabels[level]);
             // A lower level is filled only when its parent has a real selection. Otherwise it
             // holds just the label.
-            if ((v > 0 && comboBoxes[v - 1].SelectedIndex > 0) || v == 0)
+            if ((level > 0 && comboBoxes[level - 1].SelectedIndex > 0) || level == 0)
             {
-                var li = Items.Find(d => d.Code == str);
-                if (li != null)
+                var region = Items.Find(d => d.Code == code);
+                if (region != null)
                 {
-                    string[] arr = li.Addr;
-                    comboBoxes[v].Items.AddRange(arr);
+                    comboBoxes[level].Items.AddRange(region.Addr);
                 }
             }
             // Items.Clear left SelectedIndex at -1, so setting 0 always fires
             // SelectedIndexChanged, which clears the level below.
-            if (v >= 0) comboBoxes[v].SelectedIndex = 0;
+            if (level >= 0) comboBoxes[level].SelectedIndex = 0;
         }
 
     }

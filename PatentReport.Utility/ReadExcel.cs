@@ -15,8 +15,8 @@ namespace PatentReport.Utility
     public class ReadExcel
     {
         #region//字段
-        private string FileName;
-        private string FilsPath;
+        private string SourcePath;
+        private string CsvFileName;
         /// <summary>
         /// Execl disposes the connection, command and adapter in its finally block.
         /// </summary>
@@ -32,7 +32,7 @@ namespace PatentReport.Utility
         public ReadExcel(string Path)
         {
             // For Excel, Path is the workbook file itself.
-            FileName = Path;
+            SourcePath = Path;
         }
         /// <summary>
         /// 构造函数
@@ -43,8 +43,8 @@ namespace PatentReport.Utility
         {
             // For CSV, Path is the folder, which the Jet text driver opens as the database, and
             // Files is the file name, which is queried as a table.
-            FileName = Path;
-            FilsPath = Files;
+            SourcePath = Path;
+            CsvFileName = Files;
         }
         #endregion
         #region  Execl
@@ -55,7 +55,7 @@ namespace PatentReport.Utility
         {
             DataSet ds = new DataSet();
             //ACE.OLEDB.12.0;
-            OleCon.ConnectionString = @"provider=Microsoft.Ace.OLEDB.12.0; Data Source=" + FileName + ";Extended Properties='Excel 12.0;HDR=Yes;IMEX=1;'";
+            OleCon.ConnectionString = @"provider=Microsoft.Ace.OLEDB.12.0; Data Source=" + SourcePath + ";Extended Properties='Excel 12.0;HDR=Yes;IMEX=1;'";
             // Open runs outside the try, so a failure to open propagates to the caller.
             OleCon.Open();
             // Only the sheet named Sheet1 is read.
@@ -90,10 +90,10 @@ namespace PatentReport.Utility
         {
             DataSet ds = new DataSet();
             //OleDb.4.0;
-            OleCon.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + FileName + ";Extended Properties='Text;FMT=Delimited;HDR=YES;'";
+            OleCon.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + SourcePath + ";Extended Properties='Text;FMT=Delimited;HDR=YES;'";
             OleCon.Open();
             OleCmd.Connection = OleCon;
-            OleCmd.CommandText = "select * From " + FilsPath;
+            OleCmd.CommandText = "select * From " + CsvFileName;
             OleDa.SelectCommand = OleCmd;
             try
             {
@@ -132,12 +132,12 @@ namespace PatentReport.Utility
             StringBuilder sb = new StringBuilder();
             StringBuilder strline = new StringBuilder();
             int i = 0;
-            StreamWriter srite = null;
+            StreamWriter writer = null;
             try
             {
                 // The file is written in GB2312, so characters outside that code page cannot be
                 // represented as they are.
-                srite = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
+                writer = new StreamWriter(new FileStream(filePath, FileMode.CreateNew), Encoding.GetEncoding("GB2312"));
                 for (i = 0; i <= dt.Columns.Count - 1; i++)
                 {
                     sb.Append(dt.Columns[i].ColumnName);
@@ -146,7 +146,7 @@ namespace PatentReport.Utility
                 // This drops the trailing comma. A table with zero columns leaves the builder
                 // empty, and Remove then throws.
                 sb.Remove(sb.Length - 1, 1);
-                srite.WriteLine(sb);
+                writer.WriteLine(sb);
                 foreach (DataRow dr in dt.Rows)
                 {
                     strline.Remove(0, strline.Length);
@@ -161,14 +161,14 @@ namespace PatentReport.Utility
                         strline.Append(",");
                     }
                     strline.Remove(strline.Length - 1, 1);
-                    srite.WriteLine(strline);
+                    writer.WriteLine(strline);
                 }
-                srite.Close();
+                writer.Close();
             }
             catch (Exception ex)
             {
                 // Callers receive a plain Exception carrying only the original message.
-                if (srite != null) srite.Close();
+                if (writer != null) writer.Close();
                 throw new Exception(ex.Message);
             }
             // Opens the written file with the program registered for .csv.

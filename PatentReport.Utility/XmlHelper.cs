@@ -25,17 +25,17 @@ namespace PatentReport.Utility
             xmlDoc.AppendChild(dec);
 
             //创建<ReportedData>节点
-            XmlNode WorkflowNode = xmlDoc.CreateElement("ReportedData");
+            XmlNode rootNode = xmlDoc.CreateElement("ReportedData");
             // An XmlDocument allows only one root element, so every Patent is appended under this
             // node. An empty list still produces the declaration and an empty ReportedData.
-            xmlDoc.AppendChild(WorkflowNode);
+            xmlDoc.AppendChild(rootNode);
 
 
-            foreach (var task in list)
+            foreach (var exportItem in list)
             {
                 // PatentsList holds a single Patents record for this item. The laws, attachments,
                 // implements and decrypts come from the item's own lists.
-                Patents model = task.PatentsList;
+                Patents model = exportItem.PatentsList;
                 //添加<Patent>数据,CreateNode创建一个节点，用来创建node节点 
                 XmlNode patent = xmlDoc.CreateNode(XmlNodeType.Element, "Patent", null);
                 // Each value's text comes from its type's default ToString(), so number and date
@@ -57,11 +57,10 @@ namespace PatentReport.Utility
                 // with seq 1 and 2. A null field throws NullReferenceException.
                 foreach (var item in model.APPLICANT.Split(','))
                 {
-                    string n = item;
                     // Children are written in the order name, seq, province, city, address.
                     // Province, city and address are always empty.
                     var applicantdata = CreateNode(xmlDoc, patent, "applicantdata", "");
-                    CreateNode(xmlDoc, applicantdata, "name", n);
+                    CreateNode(xmlDoc, applicantdata, "name", item);
                     CreateNode(xmlDoc, applicantdata, "seq", seqnum.ToString());
                     CreateNode(xmlDoc, applicantdata, "province", "");
                     CreateNode(xmlDoc, applicantdata, "city", "");
@@ -73,9 +72,8 @@ namespace PatentReport.Utility
                 seqnum = 1;
                 foreach (var item in model.INVENTOR.Split(','))
                 {
-                    string n = item;
                     var originatordata = CreateNode(xmlDoc, patent, "originatordata", "");
-                    CreateNode(xmlDoc, originatordata, "name", n);
+                    CreateNode(xmlDoc, originatordata, "name", item);
                     CreateNode(xmlDoc, originatordata, "seq", seqnum.ToString());
                     CreateNode(xmlDoc, originatordata, "province", "");
                     CreateNode(xmlDoc, originatordata, "city", "");
@@ -87,25 +85,23 @@ namespace PatentReport.Utility
                 seqnum = 1;
                 foreach (var item in model.PROJECTBACKGROUND.Split(','))
                 {
-                    string n = item;
                     var programmesource = CreateNode(xmlDoc, patent, "background", "");
-                    CreateNode(xmlDoc, programmesource, "number",n);
+                    CreateNode(xmlDoc, programmesource, "number",item);
                     CreateNode(xmlDoc, programmesource, "seq", seqnum.ToString());
                     seqnum++;
                 }
                 // These elements are always written with no content, so every Patent carries them.
-                var pn = CreateNode(xmlDoc, patent, "backgrounddepartment", "");
-                var na = CreateNode(xmlDoc, patent, "backgroundname", "");
-                var b = CreateNode(xmlDoc, patent, "backgroundnumber", "");
+                CreateNode(xmlDoc, patent, "backgrounddepartment", "");
+                CreateNode(xmlDoc, patent, "backgroundname", "");
+                CreateNode(xmlDoc, patent, "backgroundnumber", "");
 
 
                 // 应用技术
                 seqnum = 1;
                 foreach (var item in model.APPTECHNOLOGY.Split(','))
                 {
-                    string n = item;
                     var tech = CreateNode(xmlDoc, patent, "science", "");
-                    CreateNode(xmlDoc, tech, "number", n);
+                    CreateNode(xmlDoc, tech, "number", item);
                     CreateNode(xmlDoc, tech, "seq", seqnum.ToString());
                     seqnum++;
                 }
@@ -114,20 +110,19 @@ namespace PatentReport.Utility
                 seqnum = 1;
                 foreach (var item in model.APPPRODUCT.Split(','))
                 {
-                    string n = item;
                     var products = CreateNode(xmlDoc, patent, "product", "");
-                    CreateNode(xmlDoc, products, "number", n);
+                    CreateNode(xmlDoc, products, "number", item);
                     CreateNode(xmlDoc, products, "seq", seqnum.ToString());
                     seqnum++;
                 }
 
                 //主要技术指标
-                var pn3 = CreateNode(xmlDoc, patent, "model", "");
-                var pn4 = CreateNode(xmlDoc, patent, "subsystem", "");
-                var pn5 = CreateNode(xmlDoc, patent, "material", "");
+                CreateNode(xmlDoc, patent, "model", "");
+                CreateNode(xmlDoc, patent, "subsystem", "");
+                CreateNode(xmlDoc, patent, "material", "");
 
                 //法律状态
-                foreach (Laws item in task.LawsList)
+                foreach (Laws item in exportItem.LawsList)
                 {
                     var legalstatusdata = CreateNode(xmlDoc, patent, "legalstatusdata", "");
                     CreateNode(xmlDoc, legalstatusdata, "legalstatus", item.LAWSTATUS.ToString());
@@ -136,8 +131,8 @@ namespace PatentReport.Utility
                 }
 
                 //大类号、小类号
-                var pn6 = CreateNode(xmlDoc, patent, "mainclassifycode", "");
-                var pn7 = CreateNode(xmlDoc, patent, "childclassifycode", "");
+                CreateNode(xmlDoc, patent, "mainclassifycode", "");
+                CreateNode(xmlDoc, patent, "childclassifycode", "");
 
 
                 //共同申请人
@@ -146,9 +141,8 @@ namespace PatentReport.Utility
                 // values repeat between applicants and co-applicants.
                 foreach (var item in model.COAPPLICANT.Split(','))
                 {
-                    string n = item;
                     var applicantdata = CreateNode(xmlDoc, patent, "applicantdata", "");
-                    CreateNode(xmlDoc, applicantdata, "name", n);
+                    CreateNode(xmlDoc, applicantdata, "name", item);
                     CreateNode(xmlDoc, applicantdata, "seq", seqnum.ToString());
                     CreateNode(xmlDoc, applicantdata, "province", "");
                     CreateNode(xmlDoc, applicantdata, "city", "");
@@ -158,7 +152,6 @@ namespace PatentReport.Utility
                 //优先权
                 foreach (var item in model.PRIORITY.Split(','))
                 {
-                    string n = item;
                     // One prioritydata is written per comma-separated part of PRIORITY, and its
                     // children are always empty.
                     var prioritydata = CreateNode(xmlDoc, patent, "prioritydata", "");
@@ -168,28 +161,27 @@ namespace PatentReport.Utility
                 }
 
 
-                var pn9 = CreateNode(xmlDoc, patent, "agency", "");
+                CreateNode(xmlDoc, patent, "agency", "");
 
                 foreach (var item in model.BULLETINNO.Split(','))
                 {
-                    string n = item;
                     // One publicdata is written per comma-separated part of BULLETINNO, and its
                     // children are always empty.
-                    var agency = CreateNode(xmlDoc, patent, "publicdata", "");
-                    CreateNode(xmlDoc, agency, "number", "");
-                    CreateNode(xmlDoc, agency, "date", "");
-                    CreateNode(xmlDoc, agency, "kindcode", "");
+                    var publicdata = CreateNode(xmlDoc, patent, "publicdata", "");
+                    CreateNode(xmlDoc, publicdata, "number", "");
+                    CreateNode(xmlDoc, publicdata, "date", "");
+                    CreateNode(xmlDoc, publicdata, "kindcode", "");
                 }
 
 
                 //全文说明书、全文附图
-                var pn12 = CreateNode(xmlDoc, patent, "caption", "");
+                CreateNode(xmlDoc, patent, "caption", "");
 
                 //附件
                 seqnum = 1;
                 // Attachment seq counts from 1 in list order. An empty list writes no attachment
                 // elements.
-                foreach (var item in task.AttachmentsList)
+                foreach (var item in exportItem.AttachmentsList)
                 {
                     var attachment = CreateNode(xmlDoc, patent, "attachment", "");
                     CreateNode(xmlDoc, attachment, "type", item.ATTACHMENTTYPE);
@@ -202,7 +194,7 @@ namespace PatentReport.Utility
 
                 //实施情况
                 seqnum = 1;
-                foreach (var item in task.ImplementsList)
+                foreach (var item in exportItem.ImplementsList)
                 {
                     // Implementdate is always written empty. Every other child comes from the
                     // record in list order, and seq numbers each entry.
@@ -224,7 +216,7 @@ namespace PatentReport.Utility
 
 
                 //专利解密
-                foreach (var item in task.DecryptsList)
+                foreach (var item in exportItem.DecryptsList)
                 {
                     // Decrypt entries carry no seq and are written in list order.
                     var decrypt = CreateNode(xmlDoc, patent, "decrypt", "");
@@ -237,15 +229,15 @@ namespace PatentReport.Utility
                 }
 
 
-                var pn19 = CreateNode(xmlDoc, patent, "group", "");
-                var pn20 = CreateNode(xmlDoc, patent, "industry", "");
+                CreateNode(xmlDoc, patent, "group", "");
+                CreateNode(xmlDoc, patent, "industry", "");
                 // This adds one more, empty "science" element after those written from
                 // APPTECHNOLOGY.
-                var pn21 = CreateNode(xmlDoc, patent, "science", "");
+                CreateNode(xmlDoc, patent, "science", "");
 
                 // The Patent is attached only after all its children are built. Child order within
                 // Patent follows the order of the CreateNode calls above.
-                WorkflowNode.AppendChild(patent);
+                rootNode.AppendChild(patent);
             }
 
             try

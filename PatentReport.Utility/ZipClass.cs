@@ -89,7 +89,7 @@ namespace PatentReport.Utility
 			}
 			catch (Exception ee)
 			{
-				MessageBox.Show("操作失败-----------" + ee.Message.ToString());
+				MessageBox.Show("操作失败-----------" + ee.Message);
 				desc = "创建目录失败，" + ee.ToString();
 				return false;
 			}
@@ -101,10 +101,9 @@ namespace PatentReport.Utility
 				zos.SetLevel(6);
 				crc = new Crc32();
 
-				int filecount = 0;
 				// The whole tree is counted first so ZipBeforeProcess listeners know the total
 				// before any progress events.
-				filecount = SetTotalFilesNum(pathname);
+				int filecount = CountFiles(pathname);
 				BeforeZipEvent e = new BeforeZipEvent();
 				e.Filecount = filecount;
 				if (ZipBeforeProcess != null)
@@ -128,22 +127,22 @@ namespace PatentReport.Utility
 				// IsFinished is true only if Finish was reached. A file failure caught inside
 				// ZipFileMain still reaches Finish, so Completed fires even when the call returns
 				// false.
-				bool flag = false;
+				bool isFinished = false;
 				try
 				{
-					flag = zos.IsFinished;
+					isFinished = zos.IsFinished;
 					zos.Flush();
 					zos.Close();
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 
 				}
 
 				finally
 				{
-					if (flag)
+					if (isFinished)
 					{
 						if (ZipCompletedProcess != null)
 							ZipCompletedProcess(new EventArgs());
@@ -180,7 +179,7 @@ namespace PatentReport.Utility
 			}
 			catch (Exception ee)
 			{
-				MessageBox.Show("操作失败-----------" + ee.Message.ToString());
+				MessageBox.Show("操作失败-----------" + ee.Message);
 				desc = "创建目录失败，" + ee.ToString();
 				return false;
 			}
@@ -192,8 +191,7 @@ namespace PatentReport.Utility
 				zos.SetLevel(6);
 				crc = new Crc32();
 
-				int filecount = 0;
-				filecount = SetTotalFilesNum(pathname);
+				int filecount = CountFiles(pathname);
 				BeforeZipEvent e = new BeforeZipEvent();
 				e.Filecount = filecount;
 				if (ZipBeforeProcess != null)
@@ -221,22 +219,22 @@ namespace PatentReport.Utility
 			}
 			finally
 			{
-				bool flag = false;
+				bool isFinished = false;
 				try
 				{
-					flag = zos.IsFinished;
+					isFinished = zos.IsFinished;
 					zos.Flush();
 					zos.Close();
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 
 				}
 
 				finally
 				{
-					if (flag)
+					if (isFinished)
 					{
 						if (ZipCompletedProcess != null)
 							ZipCompletedProcess(new EventArgs());
@@ -255,19 +253,19 @@ namespace PatentReport.Utility
 		/// 统计文件夹（含所有子文件夹）中的文件总数
 		/// </summary>
 		/// <param name="path">源文件路径</param>
-		private int SetTotalFilesNum(string path)
+		private int CountFiles(string path)
 		{
-			int num = 0;
-			string[] s = System.IO.Directory.GetDirectories(path);
-			foreach (string d in s)
+			int total = 0;
+			string[] dirs = System.IO.Directory.GetDirectories(path);
+			foreach (string dir in dirs)
 			{
-				num += SetTotalFilesNum(d);
+				total += CountFiles(dir);
 			}
 
-			string[] d2 = System.IO.Directory.GetFiles(path);
-			num += d2.Length;
+			string[] files = System.IO.Directory.GetFiles(path);
+			total += files.Length;
 
-			return num;
+			return total;
 		}
 
 		/// <summary>
@@ -278,58 +276,58 @@ namespace PatentReport.Utility
 		{
 
 			//取得路径下的所有文件夹，将所有文件夹做为参数递归调用
-			string[] s = System.IO.Directory.GetDirectories(path);
+			string[] dirs = System.IO.Directory.GetDirectories(path);
 
-			foreach (string d in s)
+			foreach (string dir in dirs)
 			{
-				ZipFileMain(d);
+				ZipFileMain(dir);
 			}
 			//取得文件夹下的所有文件做为参数调用文件
-			string[] s1 = System.IO.Directory.GetFiles(path);
+			string[] files = System.IO.Directory.GetFiles(path);
 
-			foreach (string i in s1)
+			foreach (string file in files)
 			{
 				try
 				{
-					System.IO.FileStream fs = System.IO.File.OpenRead(i);
+					System.IO.FileStream fs = System.IO.File.OpenRead(file);
 					try
 					{
 						//压缩包属性赋值
-						long size1 = fs.Length;
-						long size = size1;
+						long fileSize = fs.Length;
+						long remaining = fileSize;
 						double count = 0;
 						// Replace removes every occurrence of PathName, not just the leading one.
-						string fileName = i.Replace(PathName, "");
+						string fileName = file.Replace(PathName, "");
 						ZipEntry ent = new ZipEntry(fileName);
 						// The entry time is the packing time, not the file's own time.
 						ent.DateTime = System.DateTime.Now;
-						ent.Size = size1;
+						ent.Size = fileSize;
 						//将文件写到压缩文件里
 						zos.PutNextEntry(ent);
 
 						do
 						{
 							//如果原始文件大于1024byte则取1024byte做为一个压缩文件
-							long num = size > 1024 ? 1024 : size;
+							long blockSize = remaining > 1024 ? 1024 : remaining;
 							// The running byte total drives the progress percentage. A 2500-byte
 							// file reports 41, 82, then 100.
-							count += num;
+							count += blockSize;
 
-							byte[] bytes = new byte[num];
+							byte[] bytes = new byte[blockSize];
 							fs.Read(bytes, 0, bytes.Length);
 							zos.Write(bytes, 0, bytes.Length);
 
-							size -= num;
+							remaining -= blockSize;
 							ZipFileEvent e = new ZipFileEvent();
 							// An empty file still runs the loop once and writes an empty entry.
 							// Process stays 0 to avoid dividing by zero.
-							if (size1 != 0)
-								e.Process = Convert.ToInt32(count / size1 * 100);
+							if (fileSize != 0)
+								e.Process = Convert.ToInt32(count / fileSize * 100);
 							e.Filename = fileName;
 							if (FileZipProcess != null)
 								FileZipProcess(e);
 
-						} while (size > 0);
+						} while (remaining > 0);
 						if (FileCompleteProcess != null)
 							FileCompleteProcess(new ZipFileEvent(fileName));
 					}
@@ -341,7 +339,7 @@ namespace PatentReport.Utility
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 					code = "001";
 					desc = "压缩文件失败，" + e.ToString();
 					return;
@@ -357,40 +355,40 @@ namespace PatentReport.Utility
 		{
 
 			//取得路径下的所有文件夹，将所有文件夹做为参数递归调用
-			string[] s = System.IO.Directory.GetDirectories(path);
+			string[] dirs = System.IO.Directory.GetDirectories(path);
 
-			foreach (string d in s)
+			foreach (string dir in dirs)
 			{
-				ZipFileMain(d,isEncode);
+				ZipFileMain(dir,isEncode);
 			}
 			//取得文件夹下的所有文件做为参数调用文件
-			string[] s1 = System.IO.Directory.GetFiles(path);
+			string[] files = System.IO.Directory.GetFiles(path);
 
-			foreach (string i in s1)
+			foreach (string file in files)
 			{
 				try
 				{
-					System.IO.FileStream fs = System.IO.File.OpenRead(i);
+					System.IO.FileStream fs = System.IO.File.OpenRead(file);
 					try
 					{
 						//压缩包属性赋值
-						long size1 = fs.Length;
-						long size = size1;
+						long fileSize = fs.Length;
+						long remaining = fileSize;
 						double count = 0;
-						string fileName = i.Replace(PathName, "");
+						string fileName = file.Replace(PathName, "");
 						ZipEntry ent = new ZipEntry(fileName);
 						ent.DateTime = System.DateTime.Now;
-						ent.Size = size1;
+						ent.Size = fileSize;
 						//将文件写到压缩文件里
 						zos.PutNextEntry(ent);
 
 						do
 						{
 							//如果原始文件大于1024byte则取1024byte做为一个压缩文件
-							long num = size > 1024 ? 1024 : size;
-							count += num;
+							long blockSize = remaining > 1024 ? 1024 : remaining;
+							count += blockSize;
 
-							byte[] bytes = new byte[num];
+							byte[] bytes = new byte[blockSize];
 							fs.Read(bytes, 0, bytes.Length);
 							if (isEncode)
 							{
@@ -398,15 +396,15 @@ namespace PatentReport.Utility
 							}
 							zos.Write(bytes, 0, bytes.Length);
 
-							size -= num;
+							remaining -= blockSize;
 							ZipFileEvent e = new ZipFileEvent();
-							if (size1 != 0)
-								e.Process = Convert.ToInt32(count / size1 * 100);
+							if (fileSize != 0)
+								e.Process = Convert.ToInt32(count / fileSize * 100);
 							e.Filename = fileName;
 							if (FileZipProcess != null)
 								FileZipProcess(e);
 
-						} while (size > 0);
+						} while (remaining > 0);
 						if (FileCompleteProcess != null)
 							FileCompleteProcess(new ZipFileEvent(fileName));
 					}
@@ -418,7 +416,7 @@ namespace PatentReport.Utility
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 					code = "001";
 					desc = "压缩文件失败，" + e.ToString();
 					return;
@@ -439,11 +437,11 @@ namespace PatentReport.Utility
 			}
 
 			System.IO.FileStream StreamToZip = new System.IO.FileStream(FileToZip, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-			System.IO.FileStream ZipFile = System.IO.File.Create(ZipedFile);
-			ZipOutputStream ZipStream = new ZipOutputStream(ZipFile);
+			System.IO.FileStream ZipFileStream = System.IO.File.Create(ZipedFile);
+			ZipOutputStream ZipStream = new ZipOutputStream(ZipFileStream);
 			// The entry name is fixed, whatever the source file is called.
-			ZipEntry ZipEntry = new ZipEntry("ZippedFile");
-			ZipStream.PutNextEntry(ZipEntry);
+			ZipEntry entry = new ZipEntry("ZippedFile");
+			ZipStream.PutNextEntry(entry);
 
 			ZipStream.SetLevel(CompressionLevel);
 			byte[] buffer = new byte[BlockSize];
@@ -463,7 +461,7 @@ namespace PatentReport.Utility
 			catch (Exception ee)
 			{
 
-				MessageBox.Show("操作失败-----------" + ee.Message.ToString());
+				MessageBox.Show("操作失败-----------" + ee.Message);
 				throw ee;
 			}
 			ZipStream.Finish();
@@ -499,7 +497,7 @@ namespace PatentReport.Utility
 				}
 				catch (Exception e)
 				{
-					MessageBox.Show("操作失败-----------" + e.Message.ToString());
+					MessageBox.Show("操作失败-----------" + e.Message);
 					code = "0002";
 					desc = "解压文件失败" + e.ToString();
 					return false;
@@ -535,7 +533,7 @@ namespace PatentReport.Utility
 							}
 							catch (Exception e)
 							{
-								MessageBox.Show("操作失败-----------" + e.Message.ToString());
+								MessageBox.Show("操作失败-----------" + e.Message);
 								code = "0002";
 								desc = "解压文件失败" + e.ToString();
 								return false;
