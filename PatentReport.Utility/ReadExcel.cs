@@ -18,7 +18,7 @@ namespace PatentReport.Utility
         private string SourcePath;
         private string CsvFileName;
         /// <summary>
-        /// Execl disposes the connection, command and adapter in its finally block.
+        /// Excel disposes the connection, command and adapter in its finally block.
         /// </summary>
         OleDbConnection OleCon = new OleDbConnection();
         OleDbCommand OleCmd = new OleDbCommand();
@@ -28,7 +28,7 @@ namespace PatentReport.Utility
         /// <summary>
         /// 构造函数
         /// </summary>
-        /// <param name="Path">Execl文件路径</param>
+        /// <param name="Path">Excel文件路径</param>
         public ReadExcel(string Path)
         {
             // For Excel, Path is the workbook file itself.
@@ -47,11 +47,11 @@ namespace PatentReport.Utility
             CsvFileName = Files;
         }
         #endregion
-        #region  Execl
+        #region  Excel
         /// <summary>
-        /// 读取Execl文件
+        /// 读取Excel文件
         /// </summary>
-        public DataSet Execl()
+        public DataSet Excel()
         {
             DataSet ds = new DataSet();
             //ACE.OLEDB.12.0;
@@ -65,7 +65,7 @@ namespace PatentReport.Utility
             try
             {
                 // A Fill error is passed on to the caller like the failure to open.
-                OleDa.Fill(ds, "Execl");
+                OleDa.Fill(ds, "Excel");
                 return ds;
             }
             catch (Exception ex)
