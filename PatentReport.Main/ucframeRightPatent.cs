@@ -95,13 +95,12 @@ namespace PatentReport.Main
             {
                 sqlstr = InitializeSearchCondition(true);
             }
-            int totalRows = 0;
-            int totalpages = 0;
-            DateTime a = DateTime.Now;
+            int pageCount = 0;
+            int recordCount = 0;
             // PageIndex starts at 1 and PageSize is 100, both set in the designer. The pager is
-            // redrawn from totalpages before the list is filled.
-            IList<Patents> records = bll.PatentsBll.SelectByPage("Patents", pager1.PageSize, pager1.PageIndex, sqlstr, out totalpages,out totalRows);
-            this.pager1.DrawControl(totalpages);
+            // redrawn from recordCount before the list is filled.
+            IList<Patents> records = bll.PatentsBll.SelectByPage("Patents", pager1.PageSize, pager1.PageIndex, sqlstr, out recordCount,out pageCount);
+            this.pager1.DrawControl(recordCount);
             // The list is cleared before the null check, so an empty result shows no rows.
             this.listView1.Items.Clear();
 
@@ -115,7 +114,6 @@ namespace PatentReport.Main
             // Numbering restarts at 1 on every page, so it is a position on the page, not in the
             // whole result.
             int i = 1;
-            a = DateTime.Now;
 
             // The lookup dictionaries are fetched once per page rather than once per row.
             Dictionary<string, string> dictTech = pub.GETTECHNOLOGY();
