@@ -136,7 +136,7 @@ namespace PatentReport.Main
                 {
                     try
                     {
-                        value.SubItems.Add(dictD[record.APPLYTYPE].ToString());//申请类型
+                        value.SubItems.Add(dictD[record.APPLYTYPE]);//申请类型
                     }
                     catch (Exception)
                     {
@@ -152,7 +152,7 @@ namespace PatentReport.Main
                 {
                     try
                     {
-                        value.SubItems.Add(dictD[record.PATENTTYPE].ToString());//专利类型
+                        value.SubItems.Add(dictD[record.PATENTTYPE]);//专利类型
                     }
                     catch (Exception)
                     {
@@ -208,7 +208,7 @@ namespace PatentReport.Main
                 {
                     try
                     {
-                        value.SubItems.Add(dictD[record.LEGALSTATUS.ToString()].ToString());//法律状态
+                        value.SubItems.Add(dictD[record.LEGALSTATUS.ToString()]);//法律状态
                     }
                     catch (Exception)
                     {
@@ -228,7 +228,7 @@ namespace PatentReport.Main
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item].ToString());//应用技术领域（技术类）
+                            sb.Append(js + dictTech[item]);//应用技术领域（技术类）
                             js = ",";
                         }
                         catch (Exception)
@@ -248,7 +248,7 @@ namespace PatentReport.Main
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item].ToString());//项目背景
+                            sb.Append(js + dictTech[item]);//项目背景
                             js = ",";
                         }
                         catch (Exception)
@@ -267,7 +267,7 @@ namespace PatentReport.Main
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item].ToString());//应用技术领域（产品类）
+                            sb.Append(js + dictTech[item]);//应用技术领域（产品类）
                             js = ",";
                         }
                         catch (Exception)
