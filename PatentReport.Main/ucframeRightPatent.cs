@@ -118,7 +118,7 @@ namespace PatentReport.Main
             // The lookup dictionaries are fetched once per page rather than once per row.
             Dictionary<string, string> dictTech = pub.GETTECHNOLOGY();
             Dictionary<string, string> dictD = pub.GETDICTIONARY();
-            Dictionary<string, string> stateanmedict = pub.GETSTATENAME();
+            Dictionary<string, string> stateNameDict = pub.GETSTATENAME();
             foreach (Patents record in records)
             {
                 // Sub-items must be added in the exact order of listView1's 20 columns. Each
@@ -171,7 +171,7 @@ namespace PatentReport.Main
                 }
                 else
                 {
-                    value.SubItems.Add(stateanmedict[record.STATENAME]);//国别
+                    value.SubItems.Add(stateNameDict[record.STATENAME]);//国别
                 }
                 // Year 1899 is the marker the import writes for blank dates; it shows blank.
                 if (record.APPLYDATE.Year == 1899)//申请日期
