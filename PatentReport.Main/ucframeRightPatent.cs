@@ -304,13 +304,12 @@ namespace PatentReport.Main
                 // All actions on the list read the record back from Tag, so every item must carry
                 // its Patents object.
                 value.Tag = record;
-                // States 0 and 2 are shown red. By cboCheckState's item order these are 未审核 and
-                // 审核不通过.
-                if (record.CHECKSTATE == 0)
+                // Unreviewed and rejected records are shown red.
+                if (record.CHECKSTATE == (int)Enums.CheckState.未审核)
                 {
                     value.BackColor = Color.Red;
                 }
-                else if (record.CHECKSTATE == 2)
+                else if (record.CHECKSTATE == (int)Enums.CheckState.审核不通过)
                 {
                     value.BackColor = Color.Red;
                 }
@@ -1150,8 +1149,8 @@ namespace PatentReport.Main
                         // stays in memory only. updateExcel reads the stored PGUID back by patent
                         // number and writes the law rows against that one.
                         model.PGUID = Guid.NewGuid();
-                        // Imported rows start unreviewed (0), which the list shows in red.
-                        model.CHECKSTATE = 0;
+                        // Imported rows start unreviewed, which the list shows in red.
+                        model.CHECKSTATE = (int)Enums.CheckState.未审核;
                         model.CUSTOMIZEDDATA = "";
 
 
@@ -1924,7 +1923,7 @@ namespace PatentReport.Main
                         model.CAPTION = item["说明"].ToString();
                         model.LEGALCODE = Dalru_legalcode;
                         model.PGUID = Guid.NewGuid();
-                        model.CHECKSTATE = 0;
+                        model.CHECKSTATE = (int)Enums.CheckState.未审核;
                         model.CUSTOMIZEDDATA = "";
                         List<string> list = valid(model);
                         if (list.Count > 0)
