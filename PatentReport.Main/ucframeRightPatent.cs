@@ -994,17 +994,15 @@ namespace PatentReport.Main
             DataSet dictlist = bllfactory.DictionaryBll.SelectInDataSet("select * from Dictionary");
             DataSet countrylist = bllfactory.CountryBll.SelectInDataSet("select * from Country");
             var dict = pub.GETDICTIONARY();
-            exceldata obj = new exceldata();
+            exceldata excel = new exceldata();
             // This connection serves the duplicate checks below. Inserts and updates open their
             // own connections.
-            obj.ConnOpen();
+            excel.ConnOpen();
             if (myDataSet.Tables[0].Rows.Count > 0)
             {
-                int total = myDataSet.Tables[0].Rows.Count; //总计条数
-                int gaixien = 0;//成功         
+                int added = 0;//成功         
                 int failure = 0;//失败  
-                int updatex = 0;//覆盖
-                int fanhuiindex = 1;//单位返回值状态
+                int overwritten = 0;//覆盖
                 List<Patents> patentList = new List<Patents>();//符合规则的专利集合
                 #region 数据格式校验和构造对象
                 foreach (DataRow item in myDataSet.Tables[0].Rows)
@@ -1184,7 +1182,7 @@ namespace PatentReport.Main
                 if (failure > 0)
                 {
                     MessageBox.Show("数据校验失败");
-                    obj.ConnClose();
+                    excel.ConnClose();
                     if (File.Exists(excelExportLog))
                     {
                         if (failure > 0)
@@ -1195,23 +1193,23 @@ namespace PatentReport.Main
                     }
                     return;
                 }
-                List<Patents> listNweIn = new List<Patents>();
-                List<Patents> listRepate = new List<Patents>();
+                List<Patents> newPatents = new List<Patents>();
+                List<Patents> repeatedPatents = new List<Patents>();
                 foreach (Patents item in patentList)
                 {
                     Patents model = item;
                     // Existence is checked by patent number only.
-                    if (obj.existpatent(model.PATENTNO))
+                    if (excel.existpatent(model.PATENTNO))
                     {
-                        listRepate.Add(model);
+                        repeatedPatents.Add(model);
                     }
                     else
                     {
-                        listNweIn.Add(model);
+                        newPatents.Add(model);
                     }
                 }
                 #region 新建专利
-                foreach (Patents item in listNweIn)
+                foreach (Patents item in newPatents)
                 {
                     Patents model = item;
                     bool status = insertExcel(model);
@@ -1223,17 +1221,17 @@ namespace PatentReport.Main
                     }
                     else
                     {
-                        gaixien++;
+                        added++;
                     }
                 }
                 #endregion
                 #region 更新专利
                 // Numbers already stored are listed so the user can choose which to overwrite.
-                if (listRepate.Count > 0)
+                if (repeatedPatents.Count > 0)
                 {
                     frmRepeate frm = new frmRepeate(1);
                     List<string> repeateList = new List<string>();
-                    foreach (Patents item in listRepate)
+                    foreach (Patents item in repeatedPatents)
                     {
                         Patents model = item;
                         repeateList.Add(model.PATENTNO);
@@ -1241,16 +1239,16 @@ namespace PatentReport.Main
                     frm.repeateNo = repeateList;
                     // Shown through the control's own thread: under Mono a dialog that the worker thread
                     // owns takes no input.
-                    DialogResult flag = (DialogResult)this.Invoke(new Func<DialogResult>(frm.ShowDialog));
+                    DialogResult result = (DialogResult)this.Invoke(new Func<DialogResult>(frm.ShowDialog));
                     // Yes overwrites every duplicate.
-                    if (flag == DialogResult.Yes)
+                    if (result == DialogResult.Yes)
                     {
-                        foreach (Patents item in listRepate)
+                        foreach (Patents item in repeatedPatents)
                         {
                             Patents model = item;
                             try
                             {
-                                if (updateExcel(model)) { updatex++; } else { failure++; }//统计成功数据
+                                if (updateExcel(model)) { overwritten++; } else { failure++; }//统计成功数据
                             }
                             catch (Exception)
                             {
@@ -1258,16 +1256,16 @@ namespace PatentReport.Main
                             }
                         }
                     }
-                    else if (flag == DialogResult.No)
+                    else if (result == DialogResult.No)
                     {
-                        foreach (Patents item in listRepate)
+                        foreach (Patents item in repeatedPatents)
                         {
                             Patents model = item;
                             if (frm.selectedPatentNoList.Contains(model.PATENTNO))
                             {
                                 try
                                 {
-                                    if (updateExcel(model)) { updatex++; } else { failure++; }//统计成功数据
+                                    if (updateExcel(model)) { overwritten++; } else { failure++; }//统计成功数据
                                 }
                                 catch (Exception)
                                 {
@@ -1281,9 +1279,9 @@ namespace PatentReport.Main
                 #endregion
                 // New, overwritten and failed counts. Failed includes rows whose insert or
                 // overwrite returned false.
-                MessageBox.Show(string.Format("导入完成，新增{0}条，覆盖{1}条,失败{2}条", gaixien, updatex, failure));
+                MessageBox.Show(string.Format("导入完成，新增{0}条，覆盖{1}条,失败{2}条", added, overwritten, failure));
             }
-            obj.ConnClose();
+            excel.ConnClose();
         }
         /// <summary>
         /// 插入excel专利
