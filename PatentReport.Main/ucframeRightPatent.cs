@@ -1195,9 +1195,8 @@ namespace PatentReport.Main
                 }
                 List<Patents> newPatents = new List<Patents>();
                 List<Patents> repeatedPatents = new List<Patents>();
-                foreach (Patents item in patentList)
+                foreach (Patents model in patentList)
                 {
-                    Patents model = item;
                     // Existence is checked by patent number only.
                     if (excel.existpatent(model.PATENTNO))
                     {
@@ -1209,9 +1208,8 @@ namespace PatentReport.Main
                     }
                 }
                 #region 新建专利
-                foreach (Patents item in newPatents)
+                foreach (Patents model in newPatents)
                 {
-                    Patents model = item;
                     bool status = insertExcel(model);
                     if (!status)
                     {
@@ -1231,9 +1229,8 @@ namespace PatentReport.Main
                 {
                     frmRepeate frm = new frmRepeate(1);
                     List<string> repeateList = new List<string>();
-                    foreach (Patents item in repeatedPatents)
+                    foreach (Patents model in repeatedPatents)
                     {
-                        Patents model = item;
                         repeateList.Add(model.PATENTNO);
                     }
                     frm.repeateNo = repeateList;
@@ -1243,9 +1240,8 @@ namespace PatentReport.Main
                     // Yes overwrites every duplicate.
                     if (result == DialogResult.Yes)
                     {
-                        foreach (Patents item in repeatedPatents)
+                        foreach (Patents model in repeatedPatents)
                         {
-                            Patents model = item;
                             try
                             {
                                 if (updateExcel(model)) { overwritten++; } else { failure++; }//统计成功数据
@@ -1258,9 +1254,8 @@ namespace PatentReport.Main
                     }
                     else if (result == DialogResult.No)
                     {
-                        foreach (Patents item in repeatedPatents)
+                        foreach (Patents model in repeatedPatents)
                         {
-                            Patents model = item;
                             if (frm.selectedPatentNoList.Contains(model.PATENTNO))
                             {
                                 try
