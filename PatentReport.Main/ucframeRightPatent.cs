@@ -25,7 +25,7 @@ namespace PatentReport.Main
         /// Import inputs handed from btnIn_Click to the worker, set before RunWorkerAsync.
         /// </summary>
         private BackgroundWorker Daoru_BackgroundWorker;
-        private string Dalru_legalcode;
+        private string Daoru_legalcode;
         private string Daoru_filepath;
         private frmWait waitForm;
         /// <summary>
@@ -914,7 +914,7 @@ namespace PatentReport.Main
                     // update-only import (DoWork2).
                     if (type == 1)
                     {
-                        Dalru_legalcode = legalcode;
+                        Daoru_legalcode = legalcode;
                         Daoru_filepath = fileDialog.FileName;
                         // A fresh worker is created per run. Its inputs travel through the Daoru_
                         // fields, set here on the UI thread.
@@ -933,7 +933,7 @@ namespace PatentReport.Main
                     }
                     else
                     {
-                        Dalru_legalcode = legalcode;
+                        Daoru_legalcode = legalcode;
                         Daoru_filepath = fileDialog.FileName;
                         Daoru_BackgroundWorker = new BackgroundWorker();           // 实例化后台操作对象
                         Daoru_BackgroundWorker.WorkerReportsProgress = true; // 设置可以通告进度
@@ -1142,7 +1142,7 @@ namespace PatentReport.Main
                         model.BULLETINNO = item["公开（公告）号"].ToString();
                         model.CAPTION = item["说明"].ToString();
                         // Every row goes to the unit picked in the tree, whatever the sheet says.
-                        model.LEGALCODE = Dalru_legalcode;
+                        model.LEGALCODE = Daoru_legalcode;
                         // When this row later overwrites an existing patent, this fresh PGUID
                         // stays in memory only. updateExcel reads the stored PGUID back by patent
                         // number and writes the law rows against that one.
@@ -1914,7 +1914,7 @@ namespace PatentReport.Main
                         model.AGENCY = item["代理机构"].ToString();
                         model.BULLETINNO = item["公开（公告）号"].ToString();
                         model.CAPTION = item["说明"].ToString();
-                        model.LEGALCODE = Dalru_legalcode;
+                        model.LEGALCODE = Daoru_legalcode;
                         model.PGUID = Guid.NewGuid();
                         model.CHECKSTATE = (int)Enums.CheckState.未审核;
                         model.CUSTOMIZEDDATA = "";
