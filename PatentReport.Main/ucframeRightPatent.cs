@@ -1123,8 +1123,8 @@ namespace PatentReport.Main
                         model.PRODUCTNAME = item["应用型号产品名称"].ToString();
                         model.APPCHILDCLASSNAME = item["应用分系统名称"].ToString();
                         model.COMPONENT = item["元器件及配套材料名称"].ToString();
-                        var listapattype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
-                        if (listapattype.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listapattype[0]["DICTNO"].ToString()); }
+                        var listlawstatus = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
+                        if (listlawstatus.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listlawstatus[0]["DICTNO"].ToString()); }
                         else { model.LEGALSTATUS = 0; }
                         if (checkDate(item["法律状态变更日期"].ToString()))
                         {
@@ -1896,8 +1896,8 @@ namespace PatentReport.Main
                         model.PRODUCTNAME = item["应用型号产品名称"].ToString();
                         model.APPCHILDCLASSNAME = item["应用分系统名称"].ToString();
                         model.COMPONENT = item["元器件及配套材料名称"].ToString();
-                        var listapattype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
-                        if (listapattype.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listapattype[0]["DICTNO"].ToString()); }
+                        var listlawstatus = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
+                        if (listlawstatus.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listlawstatus[0]["DICTNO"].ToString()); }
                         else { model.LEGALSTATUS = 0; }
                         if (checkDate(item["法律状态变更日期"].ToString()))
                         {
