@@ -1288,14 +1288,14 @@ namespace PatentReport.Main
             // Writes one new patent and its law history on a connection of its own, closed in
             // finally. Any exception returns false, and the caller counts the row as failed.
             BLLFactory bll = new BLLFactory();
-            exceldata obj = new exceldata();
-            obj.ConnOpen();
+            exceldata excel = new exceldata();
+            excel.ConnOpen();
             try
             {
-                int value = obj.PatentInsert(model);
+                int value = excel.PatentInsert(model);
                 if (value > 0)
                 {
-                    Laws obj0;
+                    Laws law;
                     // Each known date becomes one law-history row: apply date with 10080001, grant
                     // date with 10080002, end date with one of 10080003..10080005. Marker dates
                     // add no row.
@@ -1309,13 +1309,13 @@ namespace PatentReport.Main
                             bll.LawsBll.Delete("delete * from laws where pguid={" + model.PGUID.ToString() + "} and lawstatus=10080001");
                         }
 
-                        obj0 = new Laws();
-                        obj0.CHANGEDATE = model.APPLYDATE;
-                        obj0.LAWSTATUS = 10080001;
-                        obj0.DESCRIPTION = "";
-                        obj0.PGUID = model.PGUID;
-                        obj0.USERID = 0;
-                        obj.LawInsert(obj0);
+                        law = new Laws();
+                        law.CHANGEDATE = model.APPLYDATE;
+                        law.LAWSTATUS = 10080001;
+                        law.DESCRIPTION = "";
+                        law.PGUID = model.PGUID;
+                        law.USERID = 0;
+                        excel.LawInsert(law);
                         #endregion
                     }
                     if (model.ACCREDITDATE != Convert.ToDateTime("1899-12-30"))
@@ -1326,13 +1326,13 @@ namespace PatentReport.Main
                             bll.LawsBll.Delete("delete * from laws where pguid={" + model.PGUID.ToString() + "} and lawstatus=10080002");
                         }
 
-                        obj0 = new Laws();
-                        obj0.CHANGEDATE = model.ACCREDITDATE;
-                        obj0.LAWSTATUS = 10080002;
-                        obj0.DESCRIPTION = "";
-                        obj0.PGUID = model.PGUID;
-                        obj0.USERID = 0;
-                        obj.LawInsert(obj0);
+                        law = new Laws();
+                        law.CHANGEDATE = model.ACCREDITDATE;
+                        law.LAWSTATUS = 10080002;
+                        law.DESCRIPTION = "";
+                        law.PGUID = model.PGUID;
+                        law.USERID = 0;
+                        excel.LawInsert(law);
                         #endregion
                     }
                     if (model.ENDDATE != Convert.ToDateTime("1899-12-30"))
@@ -1343,22 +1343,22 @@ namespace PatentReport.Main
                             bll.LawsBll.Delete("delete * from laws where pguid={" + model.PGUID.ToString() + "} and lawstatus in(10080003,10080004,10080005)");
                         }
 
-                        obj0 = new Laws();
-                        obj0.CHANGEDATE = model.ENDDATE;
+                        law = new Laws();
+                        law.CHANGEDATE = model.ENDDATE;
                         // The end-date row takes the current status when it is 10080004 or
                         // 10080005, and 10080003 otherwise.
                         if (model.LEGALSTATUS == 10080004 || model.LEGALSTATUS == 10080005)
                         {
-                            obj0.LAWSTATUS = model.LEGALSTATUS;
+                            law.LAWSTATUS = model.LEGALSTATUS;
                         }
                         else
                         {
-                            obj0.LAWSTATUS = 10080003;
+                            law.LAWSTATUS = 10080003;
                         }
-                        obj0.DESCRIPTION = "";
-                        obj0.PGUID = model.PGUID;
-                        obj0.USERID = 0;
-                        obj.LawInsert(obj0);
+                        law.DESCRIPTION = "";
+                        law.PGUID = model.PGUID;
+                        law.USERID = 0;
+                        excel.LawInsert(law);
                         #endregion
                     }
                     // When the current status is 10080003, 10080004 or 10080005, one more row
@@ -1368,22 +1368,22 @@ namespace PatentReport.Main
                         || model.LEGALSTATUS == 10080005)
                     {
                         #region 法律状态
-                        obj0 = new Laws();
+                        law = new Laws();
                         // Year 1899 means no change date was given, so the row falls back to the
                         // end date.
                         if (model.LEGALDATE.Year != 1899)
                         {
-                            obj0.CHANGEDATE = model.LEGALDATE;
+                            law.CHANGEDATE = model.LEGALDATE;
                         }
                         else
                         {
-                            obj0.CHANGEDATE = model.ENDDATE;
+                            law.CHANGEDATE = model.ENDDATE;
                         }
-                        obj0.LAWSTATUS = model.LEGALSTATUS;
-                        obj0.DESCRIPTION = "";
-                        obj0.PGUID = model.PGUID;
-                        obj0.USERID = 0;
-                        obj.LawInsert(obj0);
+                        law.LAWSTATUS = model.LEGALSTATUS;
+                        law.DESCRIPTION = "";
+                        law.PGUID = model.PGUID;
+                        law.USERID = 0;
+                        excel.LawInsert(law);
                         #endregion
                     }
                     return true;
@@ -1396,7 +1396,7 @@ namespace PatentReport.Main
             }
             finally
             {
-                obj.ConnClose();
+                excel.ConnClose();
             }
         }
         /// <summary>
@@ -1408,8 +1408,8 @@ namespace PatentReport.Main
         {
             // Overwrites the stored patent with the same number from one sheet row and rebuilds
             // its law history. Returns false on any exception.
-            exceldata obj = new exceldata();
-            obj.ConnOpen();
+            exceldata excel = new exceldata();
+            excel.ConnOpen();
             try
             {
                 StringBuilder sb = new StringBuilder();
@@ -1544,12 +1544,12 @@ namespace PatentReport.Main
                 // The update is keyed on patent number, not ID, so every stored row sharing that
                 // number is overwritten at once.
                 sb.Append(" where patentno='" + SqlText(model.PATENTNO) + "'");
-                obj.ExecuteSql(sb.ToString());
+                excel.ExecuteSql(sb.ToString());
                 BLLFactory bll = new BLLFactory();
                 object pguid = bll.PatentsBll.Select("select pguid from patents where patentno='" + SqlText(model.PATENTNO) + "'");
                 #region 法律状态
                 int value;
-                Laws obj0;
+                Laws law;
                 if (model.APPLYDATE != Convert.ToDateTime("1899-12-30"))
                 {
                     if (bll.LawsBll.Exists("select count(*) from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080001") == 1)
@@ -1557,14 +1557,14 @@ namespace PatentReport.Main
                         value = bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080001");
                     }
 
-                    obj0 = new Laws();
-                    obj0.CHANGEDATE = model.APPLYDATE;
-                    obj0.LAWSTATUS = 10080001;
-                    obj0.DESCRIPTION = "";
+                    law = new Laws();
+                    law.CHANGEDATE = model.APPLYDATE;
+                    law.LAWSTATUS = 10080001;
+                    law.DESCRIPTION = "";
                     Guid gg = new Guid(pguid.ToString());
-                    obj0.PGUID = gg;
-                    obj0.USERID = 0;
-                    obj.LawInsert(obj0);
+                    law.PGUID = gg;
+                    law.USERID = 0;
+                    excel.LawInsert(law);
                 }
                 else
                 {
@@ -1579,14 +1579,14 @@ namespace PatentReport.Main
                         bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080002");
                     }
 
-                    obj0 = new Laws();
-                    obj0.CHANGEDATE = model.ACCREDITDATE;
-                    obj0.LAWSTATUS = 10080002;
-                    obj0.DESCRIPTION = "";
+                    law = new Laws();
+                    law.CHANGEDATE = model.ACCREDITDATE;
+                    law.LAWSTATUS = 10080002;
+                    law.DESCRIPTION = "";
                     Guid gg = new Guid(pguid.ToString());
-                    obj0.PGUID = gg;
-                    obj0.USERID = 0;
-                    obj.LawInsert(obj0);
+                    law.PGUID = gg;
+                    law.USERID = 0;
+                    excel.LawInsert(law);
                 }
                 else
                 {
@@ -1618,21 +1618,21 @@ namespace PatentReport.Main
                     {
                         bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=" + model.LEGALSTATUS);
                     }
-                    obj0 = new Laws();
+                    law = new Laws();
                     if (model.LEGALDATE.Year != 1899)
                     {
-                        obj0.CHANGEDATE = model.LEGALDATE;
+                        law.CHANGEDATE = model.LEGALDATE;
                     }
                     else
                     {
-                        obj0.CHANGEDATE = model.ENDDATE;
+                        law.CHANGEDATE = model.ENDDATE;
                     }
-                    obj0.LAWSTATUS = model.LEGALSTATUS;
-                    obj0.DESCRIPTION = "";
+                    law.LAWSTATUS = model.LEGALSTATUS;
+                    law.DESCRIPTION = "";
                     Guid gg = new Guid(pguid.ToString());
-                    obj0.PGUID = gg;
-                    obj0.USERID = 0;
-                    obj.LawInsert(obj0);
+                    law.PGUID = gg;
+                    law.USERID = 0;
+                    excel.LawInsert(law);
                     #endregion
                 }
                 #endregion
@@ -1644,7 +1644,7 @@ namespace PatentReport.Main
             }
             finally
             {
-                obj.ConnClose();
+                excel.ConnClose();
             }
         }
         /// <summary>
