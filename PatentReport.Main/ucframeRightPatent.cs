@@ -1292,8 +1292,7 @@ namespace PatentReport.Main
             excel.ConnOpen();
             try
             {
-                int value = excel.PatentInsert(model);
-                if (value > 0)
+                if (excel.PatentInsert(model) > 0)
                 {
                     Laws law;
                     // Each known date becomes one law-history row: apply date with 10080001, grant
@@ -1548,21 +1547,19 @@ namespace PatentReport.Main
                 BLLFactory bll = new BLLFactory();
                 object pguid = bll.PatentsBll.Select("select pguid from patents where patentno='" + SqlText(model.PATENTNO) + "'");
                 #region 法律状态
-                int value;
                 Laws law;
                 if (model.APPLYDATE != Convert.ToDateTime("1899-12-30"))
                 {
                     if (bll.LawsBll.Exists("select count(*) from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080001") == 1)
                     {
-                        value = bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080001");
+                        bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080001");
                     }
 
                     law = new Laws();
                     law.CHANGEDATE = model.APPLYDATE;
                     law.LAWSTATUS = 10080001;
                     law.DESCRIPTION = "";
-                    Guid gg = new Guid(pguid.ToString());
-                    law.PGUID = gg;
+                    law.PGUID = new Guid(pguid.ToString());
                     law.USERID = 0;
                     excel.LawInsert(law);
                 }
@@ -1583,8 +1580,7 @@ namespace PatentReport.Main
                     law.CHANGEDATE = model.ACCREDITDATE;
                     law.LAWSTATUS = 10080002;
                     law.DESCRIPTION = "";
-                    Guid gg = new Guid(pguid.ToString());
-                    law.PGUID = gg;
+                    law.PGUID = new Guid(pguid.ToString());
                     law.USERID = 0;
                     excel.LawInsert(law);
                 }
@@ -1629,8 +1625,7 @@ namespace PatentReport.Main
                     }
                     law.LAWSTATUS = model.LEGALSTATUS;
                     law.DESCRIPTION = "";
-                    Guid gg = new Guid(pguid.ToString());
-                    law.PGUID = gg;
+                    law.PGUID = new Guid(pguid.ToString());
                     law.USERID = 0;
                     excel.LawInsert(law);
                     #endregion
