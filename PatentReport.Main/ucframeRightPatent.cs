@@ -1777,12 +1777,11 @@ namespace PatentReport.Main
             DataSet classify = bllfactory.ClassifyBll.SelectInDataSet("select * from Classify");
             DataSet dictlist = bllfactory.DictionaryBll.SelectInDataSet("select * from Dictionary");
             DataSet countrylist = bllfactory.CountryBll.SelectInDataSet("select * from Country");
-            exceldata obj = new exceldata();
-            obj.ConnOpen();
+            exceldata excel = new exceldata();
+            excel.ConnOpen();
             if (myDataSet.Tables[0].Rows.Count > 0)
             {
-                int total = myDataSet.Tables[0].Rows.Count; //总计条数
-                int gaixien = 0;//成功         
+                int updated = 0;//成功         
                 int failure = 0;//失败  
                 #region 数据格式校验和构造对象
                 foreach (DataRow item in myDataSet.Tables[0].Rows)
@@ -1924,7 +1923,7 @@ namespace PatentReport.Main
                             failure++;//统计失败数据
                         }
                         if (updateExcel(model))
-                            gaixien++;
+                            updated++;
                         else
                         {
                             failure++;//统计失败数据
@@ -1938,8 +1937,8 @@ namespace PatentReport.Main
                     }
                 }
                 #endregion
-                MessageBox.Show(string.Format("更新完成，成功{0}条，失败{1}条", gaixien, failure));
-                obj.ConnClose();
+                MessageBox.Show(string.Format("更新完成，成功{0}条，失败{1}条", updated, failure));
+                excel.ConnClose();
                 // The log is opened only if something was written to it during this run.
                 if (File.Exists(excelExportLog))
                 {
@@ -1949,7 +1948,7 @@ namespace PatentReport.Main
             }
             else
             {
-                obj.ConnClose();
+                excel.ConnClose();
             }
         }
         /// <summary>
