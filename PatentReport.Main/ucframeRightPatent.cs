@@ -2037,7 +2037,7 @@ namespace PatentReport.Main
             DataSet ds = bll.PatentsBll.SelectInDataSet(sb.ToString());
             // Codes are resolved against Classify, the same table the import matches names in, so
             // names round-trip.
-            var dict = bll.DictionaryBll.SelectInDataSet("select * from Classify");
+            var classify = bll.DictionaryBll.SelectInDataSet("select * from Classify");
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 // The empty-date marker reads back through CStr as a bare "0:00:00". Those cells
@@ -2060,40 +2060,40 @@ namespace PatentReport.Main
                 }
                 if (dr["应用技术领域（技术类）"] != null)
                 {
-                    string sstr = ""; string spjf = "";
-                    foreach (var itemm in dr["应用技术领域（技术类）"].ToString().Split(','))
+                    string names = ""; string separator = "";
+                    foreach (var code in dr["应用技术领域（技术类）"].ToString().Split(','))
                     {
-                        if (itemm != "")
+                        if (code != "")
                         {
                             // Codes are compared as text. Empty pieces, such as those from a
                             // trailing comma, are skipped.
-                            DataRow[] datarow = dict.Tables[0].Select("CODE='" + itemm + "'");
+                            DataRow[] datarow = classify.Tables[0].Select("CODE='" + code + "'");
                             if (datarow.Length > 0)
                             {
-                                sstr = sstr + spjf + datarow[0]["NAME"].ToString();
-                                spjf = ",";
+                                names = names + separator + datarow[0]["NAME"].ToString();
+                                separator = ",";
                             }
                         }
                     }
-                    dr["应用技术领域（技术类）"] = sstr;
+                    dr["应用技术领域（技术类）"] = names;
                 }
                 if (dr["应用技术领域（产品类）"] != null)
                 {
-                    string sstr = "";
-                    string spjf = "";
-                    foreach (var itemm in dr["应用技术领域（产品类）"].ToString().Split(','))
+                    string names = "";
+                    string separator = "";
+                    foreach (var code in dr["应用技术领域（产品类）"].ToString().Split(','))
                     {
-                        if (itemm != "")
+                        if (code != "")
                         {
-                            DataRow[] datarow = dict.Tables[0].Select("CODE='" + itemm + "'");
+                            DataRow[] datarow = classify.Tables[0].Select("CODE='" + code + "'");
                             if (datarow.Length > 0)
                             {
-                                sstr = sstr + spjf + datarow[0]["NAME"].ToString();
-                                spjf = ",";
+                                names = names + separator + datarow[0]["NAME"].ToString();
+                                separator = ",";
                             }
                         }
                     }
-                    dr["应用技术领域（产品类）"] = sstr;
+                    dr["应用技术领域（产品类）"] = names;
                 }
                 // This uses the same 0..3 mapping as the list, cboLevel and the import.
                 if (dr["密级"] != null)
