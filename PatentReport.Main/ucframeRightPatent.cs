@@ -218,18 +218,18 @@ namespace PatentReport.Main
                 }
 
                 StringBuilder sb = new StringBuilder();
-                string js = "";
+                string separator = "";
                 if (record.APPTECHNOLOGY != "" && record.APPTECHNOLOGY != null)
                 {
                     // Stored codes are comma separated. Codes missing from dictTech are skipped,
-                    // and js puts a separator only between found names. For example, "A,B,Z" with
+                    // and a separator goes only between found names. For example, "A,B,Z" with
                     // Z unknown shows "nameA,nameB".
                     foreach (var item in record.APPTECHNOLOGY.Split(','))
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item]);//应用技术领域（技术类）
-                            js = ",";
+                            sb.Append(separator + dictTech[item]);//应用技术领域（技术类）
+                            separator = ",";
                         }
                         catch (Exception)
                         {
@@ -240,7 +240,7 @@ namespace PatentReport.Main
                 }
                 value.SubItems.Add(sb.ToString());
                 sb = new StringBuilder();
-                js = "";
+                separator = "";
                 // Project background codes are looked up in the same technology dictionary.
                 if (record.PROJECTBACKGROUND != "" && record.PROJECTBACKGROUND != null)
                 {
@@ -248,8 +248,8 @@ namespace PatentReport.Main
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item]);//项目背景
-                            js = ",";
+                            sb.Append(separator + dictTech[item]);//项目背景
+                            separator = ",";
                         }
                         catch (Exception)
                         {
@@ -260,15 +260,15 @@ namespace PatentReport.Main
                 }
                 value.SubItems.Add(sb.ToString());
                 sb = new StringBuilder();
-                js = "";
+                separator = "";
                 if (record.APPPRODUCT != "" && record.APPPRODUCT != null)
                 {
                     foreach (var item in record.APPPRODUCT.Split(','))
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item]);//应用技术领域（产品类）
-                            js = ",";
+                            sb.Append(separator + dictTech[item]);//应用技术领域（产品类）
+                            separator = ",";
                         }
                         catch (Exception)
                         {
@@ -1095,26 +1095,26 @@ namespace PatentReport.Main
                         model.PROJECTNO = item["项目编号"].ToString();
                         model.PROJECTNAME = item["项目名称"].ToString();
                         if (item["应用技术领域（技术类）"] != null)
-                        { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（技术类）"].ToString().Replace("，", ",").Split(','))
+                        { string classdictcode = ""; string separator = ""; foreach (var name in item["应用技术领域（技术类）"].ToString().Replace("，", ",").Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(name) + "'");
                                 if (classdictlist.Length > 0)
                                 {
-                                    classdictcode += js + classdictlist[0]["CODE"];
-                                    js = ",";
+                                    classdictcode += separator + classdictlist[0]["CODE"];
+                                    separator = ",";
                                 }
                             }
                             model.APPTECHNOLOGY = classdictcode;
                         }
                         else { model.APPTECHNOLOGY = ""; }
                         if (item["应用技术领域（产品类）"] != null)
-                        { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（产品类）"].ToString().Replace("，", ",").Split(','))
+                        { string classdictcode = ""; string separator = ""; foreach (var name in item["应用技术领域（产品类）"].ToString().Replace("，", ",").Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(name) + "'");
                                 if (classdictlist.Length > 0)
                                 {
-                                    classdictcode += js + classdictlist[0]["CODE"];
-                                    js = ",";
+                                    classdictcode += separator + classdictlist[0]["CODE"];
+                                    separator = ",";
                                 }
                             }
                             model.APPPRODUCT = classdictcode;
@@ -1862,26 +1862,26 @@ namespace PatentReport.Main
                         model.PROJECTNO = item["项目编号"].ToString();
                         model.PROJECTNAME = item["项目名称"].ToString();
                         if (item["应用技术领域（技术类）"] != null)
-                        { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（技术类）"].ToString().Split(','))
+                        { string classdictcode = ""; string separator = ""; foreach (var name in item["应用技术领域（技术类）"].ToString().Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(name) + "'");
                                 if (classdictlist.Length > 0)
                                 {
-                                    classdictcode += js + classdictlist[0]["CODE"];
-                                    js = ",";
+                                    classdictcode += separator + classdictlist[0]["CODE"];
+                                    separator = ",";
                                 }
                             }
                             model.APPTECHNOLOGY = classdictcode;
                         }
                         else { model.APPTECHNOLOGY = ""; }
                         if (item["应用技术领域（产品类）"] != null)
-                        { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（产品类）"].ToString().Split(','))
+                        { string classdictcode = ""; string separator = ""; foreach (var name in item["应用技术领域（产品类）"].ToString().Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(name) + "'");
                                 if (classdictlist.Length > 0)
                                 {
-                                    classdictcode += js + classdictlist[0]["CODE"];
-                                    js = ",";
+                                    classdictcode += separator + classdictlist[0]["CODE"];
+                                    separator = ",";
                                 }
                             }
                             model.APPPRODUCT = classdictcode;
