@@ -794,10 +794,10 @@ namespace PatentReport.Main
                 BLLFactory bll = new BLLFactory();
                 // Returns "" when the code is not found or the lookup fails.
                 string sql = "select ID,statename,code,pcode from Country where code='" + SqlText(code) + "'";
-                Model.Country report = bll.CountryBll.SelectByObject(sql);
-                if (report != null)
+                Model.Country country = bll.CountryBll.SelectByObject(sql);
+                if (country != null)
                 {
-                    return report.statename;
+                    return country.statename;
                 }
                 return "";
             }
@@ -822,9 +822,9 @@ namespace PatentReport.Main
                         return;
                     }
                     // Only the first selected record is changed.
-                    Patents obj = (Patents)listView1.SelectedItems[0].Tag;
+                    Patents patent = (Patents)listView1.SelectedItems[0].Tag;
                     // IsStatistics 1 marks the patent as excluded from statistics.
-                    string sql = "update patents set IsStatistics=1 where id=" + obj.ID;
+                    string sql = "update patents set IsStatistics=1 where id=" + patent.ID;
                     BLLFactory bll = new BLLFactory();
                     int value = bll.PatentsBll.Updates(new List<string>() { sql });
                     if (value > 0)
@@ -847,9 +847,9 @@ namespace PatentReport.Main
                         MessageBox.Show("请选择操作项");
                         return;
                     }
-                    Patents obj = (Patents)listView1.SelectedItems[0].Tag;
+                    Patents patent = (Patents)listView1.SelectedItems[0].Tag;
                     // IsStatistics 0 counts the patent again.
-                    string sql = "update patents set IsStatistics=0 where id=" + obj.ID;
+                    string sql = "update patents set IsStatistics=0 where id=" + patent.ID;
                     BLLFactory bll = new BLLFactory();
                     int value = bll.PatentsBll.Updates(new List<string>() { sql });
                     if (value > 0)
@@ -2129,8 +2129,8 @@ namespace PatentReport.Main
             {
                 // Sets the menu text from the first selected record before the menu shows;
                 // tsmi_IsStatistics_Click depends on it.
-                Patents obj = listView1.SelectedItems[0].Tag as Patents;
-                if (obj.IsStatistics == 1)
+                Patents patent = listView1.SelectedItems[0].Tag as Patents;
+                if (patent.IsStatistics == 1)
                 {
                     this.tsmi_IsStatistics.Text = "重新计入统计";
                 }
