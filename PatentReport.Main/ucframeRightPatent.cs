@@ -504,8 +504,7 @@ namespace PatentReport.Main
                 // A unit selected in the tree is handed to the edit form as the new patent's unit.
                 if (ucframeLeft1.SelectedNode != null)
                 {
-                    Organizationals obj = (Organizationals)ucframeLeft1.SelectedNode.Tag;
-                    frm.objUnit = obj;
+                    frm.objUnit = (Organizationals)ucframeLeft1.SelectedNode.Tag;
                 }
                 frm.ShowDialog();
                 string sqlstr = InitializeSearchCondition(true);
@@ -826,8 +825,7 @@ namespace PatentReport.Main
                     // IsStatistics 1 marks the patent as excluded from statistics.
                     string sql = "update patents set IsStatistics=1 where id=" + patent.ID;
                     BLLFactory bll = new BLLFactory();
-                    int value = bll.PatentsBll.Updates(new List<string>() { sql });
-                    if (value > 0)
+                    if (bll.PatentsBll.Updates(new List<string>() { sql }) > 0)
                     {
                         MessageBox.Show("操作成功");
                     }
@@ -851,8 +849,7 @@ namespace PatentReport.Main
                     // IsStatistics 0 counts the patent again.
                     string sql = "update patents set IsStatistics=0 where id=" + patent.ID;
                     BLLFactory bll = new BLLFactory();
-                    int value = bll.PatentsBll.Updates(new List<string>() { sql });
-                    if (value > 0)
+                    if (bll.PatentsBll.Updates(new List<string>() { sql }) > 0)
                     {
                         MessageBox.Show("操作成功");
                     }
