@@ -566,8 +566,7 @@ namespace PatentReport.Main
                     MessageBox.Show("请选中删除项");
                     return;
                 }
-                DialogResult d = MessageBox.Show("删除后，该专利相关的附件、法律状态、实施信息将同时删除，且不可恢复，请确认是否删除？", "警告", System.Windows.Forms.MessageBoxButtons.OKCancel);
-                if (d == System.Windows.Forms.DialogResult.OK)
+                if (MessageBox.Show("删除后，该专利相关的附件、法律状态、实施信息将同时删除，且不可恢复，请确认是否删除？", "警告", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                 {
                     // Every selected item is removed, each with its own statements.
                     for (int i = 0; i < listView1.SelectedItems.Count; i++)
@@ -979,12 +978,11 @@ namespace PatentReport.Main
             {
                 File.Delete(excelExportLog);
             }
-            string FilePath = Daoru_filepath;//from OpenFileDialog
             DataSet myDataSet = new DataSet();
             // Every cell below is read by header name. If a sheet lacks one of these headers, the
             // DataRow indexer throws, and that row is counted as failed with the exception text
             // logged.
-            myDataSet.Tables.Add(ExcelNpoiHelper.ImportExcelAllToDt(FilePath));
+            myDataSet.Tables.Add(ExcelNpoiHelper.ImportExcelAllToDt(Daoru_filepath));
             BLLFactory bllfactory = new BLLFactory();
             // The lookup tables are loaded once per import and matched in memory by name.
             DataSet classify = bllfactory.ClassifyBll.SelectInDataSet("select * from Classify");
@@ -1767,9 +1765,8 @@ namespace PatentReport.Main
             {
                 File.Delete(excelExportLog);
             }
-            string FilePath = Daoru_filepath;//from OpenFileDialog
             DataSet myDataSet = new DataSet();
-            myDataSet.Tables.Add(ExcelNpoiHelper.ImportExcelAllToDt(FilePath));
+            myDataSet.Tables.Add(ExcelNpoiHelper.ImportExcelAllToDt(Daoru_filepath));
             BLLFactory bllfactory = new BLLFactory();
             DataSet classify = bllfactory.ClassifyBll.SelectInDataSet("select * from Classify");
             DataSet dictlist = bllfactory.DictionaryBll.SelectInDataSet("select * from Dictionary");
