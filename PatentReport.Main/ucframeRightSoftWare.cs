@@ -25,7 +25,7 @@ namespace PatentReport.Main
 
         protected override string[] GetTexts(Softwares record)
         {
-            string droit = record.DROITTYPE == 0 ? "原始取得" : record.DROITTYPE == 1 ? "继受取得" : "";
+            string droit = record.DROITTYPE == (int)Utility.Enums.DroitType.原始取得 ? "原始取得" : record.DROITTYPE == (int)Utility.Enums.DroitType.继受取得 ? "继受取得" : "";
             return new string[] { record.SOFTWARENAME, record.SOFTWARENO, record.COPYRIGHTOWNER, DateText(record.REGISTERDATE), droit, record.REGISTERDEPART, Names(Tech, record.BACKGROUND) };
         }
 
