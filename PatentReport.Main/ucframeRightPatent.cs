@@ -25,7 +25,7 @@ namespace PatentReport.Main
         /// Import inputs handed from btnIn_Click to the worker, set before RunWorkerAsync.
         /// </summary>
         private BackgroundWorker Daoru_BackgroundWorker;
-        private string Dalru_legalcode;
+        private string Daoru_legalcode;
         private string Daoru_filepath;
         private frmWait waitForm;
         /// <summary>
@@ -95,13 +95,12 @@ namespace PatentReport.Main
             {
                 sqlstr = InitializeSearchCondition(true);
             }
-            int totalRows = 0;
-            int totalpages = 0;
-            DateTime a = DateTime.Now;
+            int pageCount = 0;
+            int recordCount = 0;
             // PageIndex starts at 1 and PageSize is 100, both set in the designer. The pager is
-            // redrawn from totalpages before the list is filled.
-            IList<Patents> records = bll.PatentsBll.SelectByPage("Patents", pager1.PageSize, pager1.PageIndex, sqlstr, out totalpages,out totalRows);
-            this.pager1.DrawControl(totalpages);
+            // redrawn from recordCount before the list is filled.
+            IList<Patents> records = bll.PatentsBll.SelectByPage("Patents", pager1.PageSize, pager1.PageIndex, sqlstr, out recordCount,out pageCount);
+            this.pager1.DrawControl(recordCount);
             // The list is cleared before the null check, so an empty result shows no rows.
             this.listView1.Items.Clear();
 
@@ -115,12 +114,11 @@ namespace PatentReport.Main
             // Numbering restarts at 1 on every page, so it is a position on the page, not in the
             // whole result.
             int i = 1;
-            a = DateTime.Now;
 
             // The lookup dictionaries are fetched once per page rather than once per row.
             Dictionary<string, string> dictTech = pub.GETTECHNOLOGY();
             Dictionary<string, string> dictD = pub.GETDICTIONARY();
-            Dictionary<string, string> stateanmedict = pub.GETSTATENAME();
+            Dictionary<string, string> stateNameDict = pub.GETSTATENAME();
             foreach (Patents record in records)
             {
                 // Sub-items must be added in the exact order of listView1's 20 columns. Each
@@ -138,7 +136,7 @@ namespace PatentReport.Main
                 {
                     try
                     {
-                        value.SubItems.Add(dictD[record.APPLYTYPE].ToString());//申请类型
+                        value.SubItems.Add(dictD[record.APPLYTYPE]);//申请类型
                     }
                     catch (Exception)
                     {
@@ -154,7 +152,7 @@ namespace PatentReport.Main
                 {
                     try
                     {
-                        value.SubItems.Add(dictD[record.PATENTTYPE].ToString());//专利类型
+                        value.SubItems.Add(dictD[record.PATENTTYPE]);//专利类型
                     }
                     catch (Exception)
                     {
@@ -173,7 +171,7 @@ namespace PatentReport.Main
                 }
                 else
                 {
-                    value.SubItems.Add(stateanmedict[record.STATENAME]);//国别
+                    value.SubItems.Add(stateNameDict[record.STATENAME]);//国别
                 }
                 // Year 1899 is the marker the import writes for blank dates; it shows blank.
                 if (record.APPLYDATE.Year == 1899)//申请日期
@@ -210,7 +208,7 @@ namespace PatentReport.Main
                 {
                     try
                     {
-                        value.SubItems.Add(dictD[record.LEGALSTATUS.ToString()].ToString());//法律状态
+                        value.SubItems.Add(dictD[record.LEGALSTATUS.ToString()]);//法律状态
                     }
                     catch (Exception)
                     {
@@ -220,18 +218,18 @@ namespace PatentReport.Main
                 }
 
                 StringBuilder sb = new StringBuilder();
-                string js = "";
+                string separator = "";
                 if (record.APPTECHNOLOGY != "" && record.APPTECHNOLOGY != null)
                 {
                     // Stored codes are comma separated. Codes missing from dictTech are skipped,
-                    // and js puts a separator only between found names. For example, "A,B,Z" with
+                    // and a separator goes only between found names. For example, "A,B,Z" with
                     // Z unknown shows "nameA,nameB".
                     foreach (var item in record.APPTECHNOLOGY.Split(','))
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item].ToString());//应用技术领域（技术类）
-                            js = ",";
+                            sb.Append(separator + dictTech[item]);//应用技术领域（技术类）
+                            separator = ",";
                         }
                         catch (Exception)
                         {
@@ -242,7 +240,7 @@ namespace PatentReport.Main
                 }
                 value.SubItems.Add(sb.ToString());
                 sb = new StringBuilder();
-                js = "";
+                separator = "";
                 // Project background codes are looked up in the same technology dictionary.
                 if (record.PROJECTBACKGROUND != "" && record.PROJECTBACKGROUND != null)
                 {
@@ -250,8 +248,8 @@ namespace PatentReport.Main
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item].ToString());//项目背景
-                            js = ",";
+                            sb.Append(separator + dictTech[item]);//项目背景
+                            separator = ",";
                         }
                         catch (Exception)
                         {
@@ -262,15 +260,15 @@ namespace PatentReport.Main
                 }
                 value.SubItems.Add(sb.ToString());
                 sb = new StringBuilder();
-                js = "";
+                separator = "";
                 if (record.APPPRODUCT != "" && record.APPPRODUCT != null)
                 {
                     foreach (var item in record.APPPRODUCT.Split(','))
                     {
                         try
                         {
-                            sb.Append(js + dictTech[item].ToString());//应用技术领域（产品类）
-                            js = ",";
+                            sb.Append(separator + dictTech[item]);//应用技术领域（产品类）
+                            separator = ",";
                         }
                         catch (Exception)
                         {
@@ -306,13 +304,12 @@ namespace PatentReport.Main
                 // All actions on the list read the record back from Tag, so every item must carry
                 // its Patents object.
                 value.Tag = record;
-                // States 0 and 2 are shown red. By cboCheckState's item order these are 未审核 and
-                // 审核不通过.
-                if (record.CHECKSTATE == 0)
+                // Unreviewed and rejected records are shown red.
+                if (record.CHECKSTATE == (int)Enums.CheckState.未审核)
                 {
                     value.BackColor = Color.Red;
                 }
-                else if (record.CHECKSTATE == 2)
+                else if (record.CHECKSTATE == (int)Enums.CheckState.审核不通过)
                 {
                     value.BackColor = Color.Red;
                 }
@@ -507,8 +504,7 @@ namespace PatentReport.Main
                 // A unit selected in the tree is handed to the edit form as the new patent's unit.
                 if (ucframeLeft1.SelectedNode != null)
                 {
-                    Organizationals obj = (Organizationals)ucframeLeft1.SelectedNode.Tag;
-                    frm.objUnit = obj;
+                    frm.objUnit = (Organizationals)ucframeLeft1.SelectedNode.Tag;
                 }
                 frm.ShowDialog();
                 string sqlstr = InitializeSearchCondition(true);
@@ -570,8 +566,7 @@ namespace PatentReport.Main
                     MessageBox.Show("请选中删除项");
                     return;
                 }
-                DialogResult d = MessageBox.Show("删除后，该专利相关的附件、法律状态、实施信息将同时删除，且不可恢复，请确认是否删除？", "警告", System.Windows.Forms.MessageBoxButtons.OKCancel);
-                if (d == System.Windows.Forms.DialogResult.OK)
+                if (MessageBox.Show("删除后，该专利相关的附件、法律状态、实施信息将同时删除，且不可恢复，请确认是否删除？", "警告", System.Windows.Forms.MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                 {
                     // Every selected item is removed, each with its own statements.
                     for (int i = 0; i < listView1.SelectedItems.Count; i++)
@@ -797,10 +792,10 @@ namespace PatentReport.Main
                 BLLFactory bll = new BLLFactory();
                 // Returns "" when the code is not found or the lookup fails.
                 string sql = "select ID,statename,code,pcode from Country where code='" + SqlText(code) + "'";
-                Model.Country report = bll.CountryBll.SelectByObject(sql);
-                if (report != null)
+                Model.Country country = bll.CountryBll.SelectByObject(sql);
+                if (country != null)
                 {
-                    return report.statename;
+                    return country.statename;
                 }
                 return "";
             }
@@ -825,12 +820,11 @@ namespace PatentReport.Main
                         return;
                     }
                     // Only the first selected record is changed.
-                    Patents obj = (Patents)listView1.SelectedItems[0].Tag;
+                    Patents patent = (Patents)listView1.SelectedItems[0].Tag;
                     // IsStatistics 1 marks the patent as excluded from statistics.
-                    string sql = "update patents set IsStatistics=1 where id=" + obj.ID;
+                    string sql = "update patents set IsStatistics=1 where id=" + patent.ID;
                     BLLFactory bll = new BLLFactory();
-                    int value = bll.PatentsBll.Updates(new List<string>() { sql });
-                    if (value > 0)
+                    if (bll.PatentsBll.Updates(new List<string>() { sql }) > 0)
                     {
                         MessageBox.Show("操作成功");
                     }
@@ -850,12 +844,11 @@ namespace PatentReport.Main
                         MessageBox.Show("请选择操作项");
                         return;
                     }
-                    Patents obj = (Patents)listView1.SelectedItems[0].Tag;
+                    Patents patent = (Patents)listView1.SelectedItems[0].Tag;
                     // IsStatistics 0 counts the patent again.
-                    string sql = "update patents set IsStatistics=0 where id=" + obj.ID;
+                    string sql = "update patents set IsStatistics=0 where id=" + patent.ID;
                     BLLFactory bll = new BLLFactory();
-                    int value = bll.PatentsBll.Updates(new List<string>() { sql });
-                    if (value > 0)
+                    if (bll.PatentsBll.Updates(new List<string>() { sql }) > 0)
                     {
                         MessageBox.Show("操作成功");
                     }
@@ -917,7 +910,7 @@ namespace PatentReport.Main
                     // update-only import (DoWork2).
                     if (type == 1)
                     {
-                        Dalru_legalcode = legalcode;
+                        Daoru_legalcode = legalcode;
                         Daoru_filepath = fileDialog.FileName;
                         // A fresh worker is created per run. Its inputs travel through the Daoru_
                         // fields, set here on the UI thread.
@@ -936,7 +929,7 @@ namespace PatentReport.Main
                     }
                     else
                     {
-                        Dalru_legalcode = legalcode;
+                        Daoru_legalcode = legalcode;
                         Daoru_filepath = fileDialog.FileName;
                         Daoru_BackgroundWorker = new BackgroundWorker();           // 实例化后台操作对象
                         Daoru_BackgroundWorker.WorkerReportsProgress = true; // 设置可以通告进度
@@ -985,29 +978,26 @@ namespace PatentReport.Main
             {
                 File.Delete(excelExportLog);
             }
-            string FilePath = Daoru_filepath;//from OpenFileDialog
             DataSet myDataSet = new DataSet();
             // Every cell below is read by header name. If a sheet lacks one of these headers, the
             // DataRow indexer throws, and that row is counted as failed with the exception text
             // logged.
-            myDataSet.Tables.Add(ExcelNpoiHelper.ImportExcelAllToDt(FilePath));
+            myDataSet.Tables.Add(ExcelNpoiHelper.ImportExcelAllToDt(Daoru_filepath));
             BLLFactory bllfactory = new BLLFactory();
             // The lookup tables are loaded once per import and matched in memory by name.
             DataSet classify = bllfactory.ClassifyBll.SelectInDataSet("select * from Classify");
             DataSet dictlist = bllfactory.DictionaryBll.SelectInDataSet("select * from Dictionary");
             DataSet countrylist = bllfactory.CountryBll.SelectInDataSet("select * from Country");
             var dict = pub.GETDICTIONARY();
-            exceldata obj = new exceldata();
+            exceldata excel = new exceldata();
             // This connection serves the duplicate checks below. Inserts and updates open their
             // own connections.
-            obj.ConnOpen();
+            excel.ConnOpen();
             if (myDataSet.Tables[0].Rows.Count > 0)
             {
-                int total = myDataSet.Tables[0].Rows.Count; //总计条数
-                int gaixien = 0;//成功         
+                int added = 0;//成功         
                 int failure = 0;//失败  
-                int updatex = 0;//覆盖
-                int fanhuiindex = 1;//单位返回值状态
+                int overwritten = 0;//覆盖
                 List<Patents> patentList = new List<Patents>();//符合规则的专利集合
                 #region 数据格式校验和构造对象
                 foreach (DataRow item in myDataSet.Tables[0].Rows)
@@ -1100,26 +1090,26 @@ namespace PatentReport.Main
                         model.PROJECTNO = item["项目编号"].ToString();
                         model.PROJECTNAME = item["项目名称"].ToString();
                         if (item["应用技术领域（技术类）"] != null)
-                        { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（技术类）"].ToString().Replace("，", ",").Split(','))
+                        { string classdictcode = ""; string separator = ""; foreach (var name in item["应用技术领域（技术类）"].ToString().Replace("，", ",").Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(name) + "'");
                                 if (classdictlist.Length > 0)
                                 {
-                                    classdictcode += js + classdictlist[0]["CODE"];
-                                    js = ",";
+                                    classdictcode += separator + classdictlist[0]["CODE"];
+                                    separator = ",";
                                 }
                             }
                             model.APPTECHNOLOGY = classdictcode;
                         }
                         else { model.APPTECHNOLOGY = ""; }
                         if (item["应用技术领域（产品类）"] != null)
-                        { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（产品类）"].ToString().Replace("，", ",").Split(','))
+                        { string classdictcode = ""; string separator = ""; foreach (var name in item["应用技术领域（产品类）"].ToString().Replace("，", ",").Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(name) + "'");
                                 if (classdictlist.Length > 0)
                                 {
-                                    classdictcode += js + classdictlist[0]["CODE"];
-                                    js = ",";
+                                    classdictcode += separator + classdictlist[0]["CODE"];
+                                    separator = ",";
                                 }
                             }
                             model.APPPRODUCT = classdictcode;
@@ -1128,8 +1118,8 @@ namespace PatentReport.Main
                         model.PRODUCTNAME = item["应用型号产品名称"].ToString();
                         model.APPCHILDCLASSNAME = item["应用分系统名称"].ToString();
                         model.COMPONENT = item["元器件及配套材料名称"].ToString();
-                        var listapattype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
-                        if (listapattype.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listapattype[0]["DICTNO"].ToString()); }
+                        var listlawstatus = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
+                        if (listlawstatus.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listlawstatus[0]["DICTNO"].ToString()); }
                         else { model.LEGALSTATUS = 0; }
                         if (checkDate(item["法律状态变更日期"].ToString()))
                         {
@@ -1147,13 +1137,13 @@ namespace PatentReport.Main
                         model.BULLETINNO = item["公开（公告）号"].ToString();
                         model.CAPTION = item["说明"].ToString();
                         // Every row goes to the unit picked in the tree, whatever the sheet says.
-                        model.LEGALCODE = Dalru_legalcode;
+                        model.LEGALCODE = Daoru_legalcode;
                         // When this row later overwrites an existing patent, this fresh PGUID
                         // stays in memory only. updateExcel reads the stored PGUID back by patent
                         // number and writes the law rows against that one.
                         model.PGUID = Guid.NewGuid();
-                        // Imported rows start unreviewed (0), which the list shows in red.
-                        model.CHECKSTATE = 0;
+                        // Imported rows start unreviewed, which the list shows in red.
+                        model.CHECKSTATE = (int)Enums.CheckState.未审核;
                         model.CUSTOMIZEDDATA = "";
 
 
@@ -1187,7 +1177,7 @@ namespace PatentReport.Main
                 if (failure > 0)
                 {
                     MessageBox.Show("数据校验失败");
-                    obj.ConnClose();
+                    excel.ConnClose();
                     if (File.Exists(excelExportLog))
                     {
                         if (failure > 0)
@@ -1198,25 +1188,23 @@ namespace PatentReport.Main
                     }
                     return;
                 }
-                List<Patents> listNweIn = new List<Patents>();
-                List<Patents> listRepate = new List<Patents>();
-                foreach (Patents item in patentList)
+                List<Patents> newPatents = new List<Patents>();
+                List<Patents> repeatedPatents = new List<Patents>();
+                foreach (Patents model in patentList)
                 {
-                    Patents model = item;
                     // Existence is checked by patent number only.
-                    if (obj.existpatent(model.PATENTNO))
+                    if (excel.existpatent(model.PATENTNO))
                     {
-                        listRepate.Add(model);
+                        repeatedPatents.Add(model);
                     }
                     else
                     {
-                        listNweIn.Add(model);
+                        newPatents.Add(model);
                     }
                 }
                 #region 新建专利
-                foreach (Patents item in listNweIn)
+                foreach (Patents model in newPatents)
                 {
-                    Patents model = item;
                     bool status = insertExcel(model);
                     if (!status)
                     {
@@ -1226,34 +1214,32 @@ namespace PatentReport.Main
                     }
                     else
                     {
-                        gaixien++;
+                        added++;
                     }
                 }
                 #endregion
                 #region 更新专利
                 // Numbers already stored are listed so the user can choose which to overwrite.
-                if (listRepate.Count > 0)
+                if (repeatedPatents.Count > 0)
                 {
                     frmRepeate frm = new frmRepeate(1);
                     List<string> repeateList = new List<string>();
-                    foreach (Patents item in listRepate)
+                    foreach (Patents model in repeatedPatents)
                     {
-                        Patents model = item;
                         repeateList.Add(model.PATENTNO);
                     }
                     frm.repeateNo = repeateList;
                     // Shown through the control's own thread: under Mono a dialog that the worker thread
                     // owns takes no input.
-                    DialogResult flag = (DialogResult)this.Invoke(new Func<DialogResult>(frm.ShowDialog));
+                    DialogResult result = (DialogResult)this.Invoke(new Func<DialogResult>(frm.ShowDialog));
                     // Yes overwrites every duplicate.
-                    if (flag == DialogResult.Yes)
+                    if (result == DialogResult.Yes)
                     {
-                        foreach (Patents item in listRepate)
+                        foreach (Patents model in repeatedPatents)
                         {
-                            Patents model = item;
                             try
                             {
-                                if (updateExcel(model)) { updatex++; } else { failure++; }//统计成功数据
+                                if (updateExcel(model)) { overwritten++; } else { failure++; }//统计成功数据
                             }
                             catch (Exception)
                             {
@@ -1261,16 +1247,15 @@ namespace PatentReport.Main
                             }
                         }
                     }
-                    else if (flag == DialogResult.No)
+                    else if (result == DialogResult.No)
                     {
-                        foreach (Patents item in listRepate)
+                        foreach (Patents model in repeatedPatents)
                         {
-                            Patents model = item;
                             if (frm.selectedPatentNoList.Contains(model.PATENTNO))
                             {
                                 try
                                 {
-                                    if (updateExcel(model)) { updatex++; } else { failure++; }//统计成功数据
+                                    if (updateExcel(model)) { overwritten++; } else { failure++; }//统计成功数据
                                 }
                                 catch (Exception)
                                 {
@@ -1284,9 +1269,9 @@ namespace PatentReport.Main
                 #endregion
                 // New, overwritten and failed counts. Failed includes rows whose insert or
                 // overwrite returned false.
-                MessageBox.Show(string.Format("导入完成，新增{0}条，覆盖{1}条,失败{2}条", gaixien, updatex, failure));
+                MessageBox.Show(string.Format("导入完成，新增{0}条，覆盖{1}条,失败{2}条", added, overwritten, failure));
             }
-            obj.ConnClose();
+            excel.ConnClose();
         }
         /// <summary>
         /// 插入excel专利
@@ -1298,14 +1283,13 @@ namespace PatentReport.Main
             // Writes one new patent and its law history on a connection of its own, closed in
             // finally. Any exception returns false, and the caller counts the row as failed.
             BLLFactory bll = new BLLFactory();
-            exceldata obj = new exceldata();
-            obj.ConnOpen();
+            exceldata excel = new exceldata();
+            excel.ConnOpen();
             try
             {
-                int value = obj.PatentInsert(model);
-                if (value > 0)
+                if (excel.PatentInsert(model) > 0)
                 {
-                    Laws obj0;
+                    Laws law;
                     // Each known date becomes one law-history row: apply date with 10080001, grant
                     // date with 10080002, end date with one of 10080003..10080005. Marker dates
                     // add no row.
@@ -1319,13 +1303,13 @@ namespace PatentReport.Main
                             bll.LawsBll.Delete("delete * from laws where pguid={" + model.PGUID.ToString() + "} and lawstatus=10080001");
                         }
 
-                        obj0 = new Laws();
-                        obj0.CHANGEDATE = model.APPLYDATE;
-                        obj0.LAWSTATUS = 10080001;
-                        obj0.DESCRIPTION = "";
-                        obj0.PGUID = model.PGUID;
-                        obj0.USERID = 0;
-                        obj.LawInsert(obj0);
+                        law = new Laws();
+                        law.CHANGEDATE = model.APPLYDATE;
+                        law.LAWSTATUS = 10080001;
+                        law.DESCRIPTION = "";
+                        law.PGUID = model.PGUID;
+                        law.USERID = 0;
+                        excel.LawInsert(law);
                         #endregion
                     }
                     if (model.ACCREDITDATE != Convert.ToDateTime("1899-12-30"))
@@ -1336,13 +1320,13 @@ namespace PatentReport.Main
                             bll.LawsBll.Delete("delete * from laws where pguid={" + model.PGUID.ToString() + "} and lawstatus=10080002");
                         }
 
-                        obj0 = new Laws();
-                        obj0.CHANGEDATE = model.ACCREDITDATE;
-                        obj0.LAWSTATUS = 10080002;
-                        obj0.DESCRIPTION = "";
-                        obj0.PGUID = model.PGUID;
-                        obj0.USERID = 0;
-                        obj.LawInsert(obj0);
+                        law = new Laws();
+                        law.CHANGEDATE = model.ACCREDITDATE;
+                        law.LAWSTATUS = 10080002;
+                        law.DESCRIPTION = "";
+                        law.PGUID = model.PGUID;
+                        law.USERID = 0;
+                        excel.LawInsert(law);
                         #endregion
                     }
                     if (model.ENDDATE != Convert.ToDateTime("1899-12-30"))
@@ -1353,22 +1337,22 @@ namespace PatentReport.Main
                             bll.LawsBll.Delete("delete * from laws where pguid={" + model.PGUID.ToString() + "} and lawstatus in(10080003,10080004,10080005)");
                         }
 
-                        obj0 = new Laws();
-                        obj0.CHANGEDATE = model.ENDDATE;
+                        law = new Laws();
+                        law.CHANGEDATE = model.ENDDATE;
                         // The end-date row takes the current status when it is 10080004 or
                         // 10080005, and 10080003 otherwise.
                         if (model.LEGALSTATUS == 10080004 || model.LEGALSTATUS == 10080005)
                         {
-                            obj0.LAWSTATUS = model.LEGALSTATUS;
+                            law.LAWSTATUS = model.LEGALSTATUS;
                         }
                         else
                         {
-                            obj0.LAWSTATUS = 10080003;
+                            law.LAWSTATUS = 10080003;
                         }
-                        obj0.DESCRIPTION = "";
-                        obj0.PGUID = model.PGUID;
-                        obj0.USERID = 0;
-                        obj.LawInsert(obj0);
+                        law.DESCRIPTION = "";
+                        law.PGUID = model.PGUID;
+                        law.USERID = 0;
+                        excel.LawInsert(law);
                         #endregion
                     }
                     // When the current status is 10080003, 10080004 or 10080005, one more row
@@ -1378,22 +1362,22 @@ namespace PatentReport.Main
                         || model.LEGALSTATUS == 10080005)
                     {
                         #region 法律状态
-                        obj0 = new Laws();
+                        law = new Laws();
                         // Year 1899 means no change date was given, so the row falls back to the
                         // end date.
                         if (model.LEGALDATE.Year != 1899)
                         {
-                            obj0.CHANGEDATE = model.LEGALDATE;
+                            law.CHANGEDATE = model.LEGALDATE;
                         }
                         else
                         {
-                            obj0.CHANGEDATE = model.ENDDATE;
+                            law.CHANGEDATE = model.ENDDATE;
                         }
-                        obj0.LAWSTATUS = model.LEGALSTATUS;
-                        obj0.DESCRIPTION = "";
-                        obj0.PGUID = model.PGUID;
-                        obj0.USERID = 0;
-                        obj.LawInsert(obj0);
+                        law.LAWSTATUS = model.LEGALSTATUS;
+                        law.DESCRIPTION = "";
+                        law.PGUID = model.PGUID;
+                        law.USERID = 0;
+                        excel.LawInsert(law);
                         #endregion
                     }
                     return true;
@@ -1406,7 +1390,7 @@ namespace PatentReport.Main
             }
             finally
             {
-                obj.ConnClose();
+                excel.ConnClose();
             }
         }
         /// <summary>
@@ -1418,8 +1402,8 @@ namespace PatentReport.Main
         {
             // Overwrites the stored patent with the same number from one sheet row and rebuilds
             // its law history. Returns false on any exception.
-            exceldata obj = new exceldata();
-            obj.ConnOpen();
+            exceldata excel = new exceldata();
+            excel.ConnOpen();
             try
             {
                 StringBuilder sb = new StringBuilder();
@@ -1554,27 +1538,25 @@ namespace PatentReport.Main
                 // The update is keyed on patent number, not ID, so every stored row sharing that
                 // number is overwritten at once.
                 sb.Append(" where patentno='" + SqlText(model.PATENTNO) + "'");
-                obj.ExecuteSql(sb.ToString());
+                excel.ExecuteSql(sb.ToString());
                 BLLFactory bll = new BLLFactory();
                 object pguid = bll.PatentsBll.Select("select pguid from patents where patentno='" + SqlText(model.PATENTNO) + "'");
                 #region 法律状态
-                int value;
-                Laws obj0;
+                Laws law;
                 if (model.APPLYDATE != Convert.ToDateTime("1899-12-30"))
                 {
                     if (bll.LawsBll.Exists("select count(*) from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080001") == 1)
                     {
-                        value = bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080001");
+                        bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080001");
                     }
 
-                    obj0 = new Laws();
-                    obj0.CHANGEDATE = model.APPLYDATE;
-                    obj0.LAWSTATUS = 10080001;
-                    obj0.DESCRIPTION = "";
-                    Guid gg = new Guid(pguid.ToString());
-                    obj0.PGUID = gg;
-                    obj0.USERID = 0;
-                    obj.LawInsert(obj0);
+                    law = new Laws();
+                    law.CHANGEDATE = model.APPLYDATE;
+                    law.LAWSTATUS = 10080001;
+                    law.DESCRIPTION = "";
+                    law.PGUID = new Guid(pguid.ToString());
+                    law.USERID = 0;
+                    excel.LawInsert(law);
                 }
                 else
                 {
@@ -1589,14 +1571,13 @@ namespace PatentReport.Main
                         bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=10080002");
                     }
 
-                    obj0 = new Laws();
-                    obj0.CHANGEDATE = model.ACCREDITDATE;
-                    obj0.LAWSTATUS = 10080002;
-                    obj0.DESCRIPTION = "";
-                    Guid gg = new Guid(pguid.ToString());
-                    obj0.PGUID = gg;
-                    obj0.USERID = 0;
-                    obj.LawInsert(obj0);
+                    law = new Laws();
+                    law.CHANGEDATE = model.ACCREDITDATE;
+                    law.LAWSTATUS = 10080002;
+                    law.DESCRIPTION = "";
+                    law.PGUID = new Guid(pguid.ToString());
+                    law.USERID = 0;
+                    excel.LawInsert(law);
                 }
                 else
                 {
@@ -1628,21 +1609,20 @@ namespace PatentReport.Main
                     {
                         bll.LawsBll.Delete("delete * from laws where pguid={" + pguid.ToString() + "} and lawstatus=" + model.LEGALSTATUS);
                     }
-                    obj0 = new Laws();
+                    law = new Laws();
                     if (model.LEGALDATE.Year != 1899)
                     {
-                        obj0.CHANGEDATE = model.LEGALDATE;
+                        law.CHANGEDATE = model.LEGALDATE;
                     }
                     else
                     {
-                        obj0.CHANGEDATE = model.ENDDATE;
+                        law.CHANGEDATE = model.ENDDATE;
                     }
-                    obj0.LAWSTATUS = model.LEGALSTATUS;
-                    obj0.DESCRIPTION = "";
-                    Guid gg = new Guid(pguid.ToString());
-                    obj0.PGUID = gg;
-                    obj0.USERID = 0;
-                    obj.LawInsert(obj0);
+                    law.LAWSTATUS = model.LEGALSTATUS;
+                    law.DESCRIPTION = "";
+                    law.PGUID = new Guid(pguid.ToString());
+                    law.USERID = 0;
+                    excel.LawInsert(law);
                     #endregion
                 }
                 #endregion
@@ -1654,7 +1634,7 @@ namespace PatentReport.Main
             }
             finally
             {
-                obj.ConnClose();
+                excel.ConnClose();
             }
         }
         /// <summary>
@@ -1785,19 +1765,17 @@ namespace PatentReport.Main
             {
                 File.Delete(excelExportLog);
             }
-            string FilePath = Daoru_filepath;//from OpenFileDialog
             DataSet myDataSet = new DataSet();
-            myDataSet.Tables.Add(ExcelNpoiHelper.ImportExcelAllToDt(FilePath));
+            myDataSet.Tables.Add(ExcelNpoiHelper.ImportExcelAllToDt(Daoru_filepath));
             BLLFactory bllfactory = new BLLFactory();
             DataSet classify = bllfactory.ClassifyBll.SelectInDataSet("select * from Classify");
             DataSet dictlist = bllfactory.DictionaryBll.SelectInDataSet("select * from Dictionary");
             DataSet countrylist = bllfactory.CountryBll.SelectInDataSet("select * from Country");
-            exceldata obj = new exceldata();
-            obj.ConnOpen();
+            exceldata excel = new exceldata();
+            excel.ConnOpen();
             if (myDataSet.Tables[0].Rows.Count > 0)
             {
-                int total = myDataSet.Tables[0].Rows.Count; //总计条数
-                int gaixien = 0;//成功         
+                int updated = 0;//成功         
                 int failure = 0;//失败  
                 #region 数据格式校验和构造对象
                 foreach (DataRow item in myDataSet.Tables[0].Rows)
@@ -1878,26 +1856,26 @@ namespace PatentReport.Main
                         model.PROJECTNO = item["项目编号"].ToString();
                         model.PROJECTNAME = item["项目名称"].ToString();
                         if (item["应用技术领域（技术类）"] != null)
-                        { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（技术类）"].ToString().Split(','))
+                        { string classdictcode = ""; string separator = ""; foreach (var name in item["应用技术领域（技术类）"].ToString().Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(name) + "'");
                                 if (classdictlist.Length > 0)
                                 {
-                                    classdictcode += js + classdictlist[0]["CODE"];
-                                    js = ",";
+                                    classdictcode += separator + classdictlist[0]["CODE"];
+                                    separator = ",";
                                 }
                             }
                             model.APPTECHNOLOGY = classdictcode;
                         }
                         else { model.APPTECHNOLOGY = ""; }
                         if (item["应用技术领域（产品类）"] != null)
-                        { string classdictcode = ""; string js = ""; foreach (var itemm in item["应用技术领域（产品类）"].ToString().Split(','))
+                        { string classdictcode = ""; string separator = ""; foreach (var name in item["应用技术领域（产品类）"].ToString().Split(','))
                             {
-                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(itemm) + "'");
+                                var classdictlist = classify.Tables[0].Select("NAME='" + SqlText(name) + "'");
                                 if (classdictlist.Length > 0)
                                 {
-                                    classdictcode += js + classdictlist[0]["CODE"];
-                                    js = ",";
+                                    classdictcode += separator + classdictlist[0]["CODE"];
+                                    separator = ",";
                                 }
                             }
                             model.APPPRODUCT = classdictcode;
@@ -1906,8 +1884,8 @@ namespace PatentReport.Main
                         model.PRODUCTNAME = item["应用型号产品名称"].ToString();
                         model.APPCHILDCLASSNAME = item["应用分系统名称"].ToString();
                         model.COMPONENT = item["元器件及配套材料名称"].ToString();
-                        var listapattype = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
-                        if (listapattype.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listapattype[0]["DICTNO"].ToString()); }
+                        var listlawstatus = dictlist.Tables[0].Select("DICTNAME='" + SqlText(item["法律状态"].ToString()) + "'");
+                        if (listlawstatus.Length > 0) { model.LEGALSTATUS = Convert.ToInt32(listlawstatus[0]["DICTNO"].ToString()); }
                         else { model.LEGALSTATUS = 0; }
                         if (checkDate(item["法律状态变更日期"].ToString()))
                         {
@@ -1924,9 +1902,9 @@ namespace PatentReport.Main
                         model.AGENCY = item["代理机构"].ToString();
                         model.BULLETINNO = item["公开（公告）号"].ToString();
                         model.CAPTION = item["说明"].ToString();
-                        model.LEGALCODE = Dalru_legalcode;
+                        model.LEGALCODE = Daoru_legalcode;
                         model.PGUID = Guid.NewGuid();
-                        model.CHECKSTATE = 0;
+                        model.CHECKSTATE = (int)Enums.CheckState.未审核;
                         model.CUSTOMIZEDDATA = "";
                         List<string> list = valid(model);
                         if (list.Count > 0)
@@ -1939,7 +1917,7 @@ namespace PatentReport.Main
                             failure++;//统计失败数据
                         }
                         if (updateExcel(model))
-                            gaixien++;
+                            updated++;
                         else
                         {
                             failure++;//统计失败数据
@@ -1953,8 +1931,8 @@ namespace PatentReport.Main
                     }
                 }
                 #endregion
-                MessageBox.Show(string.Format("更新完成，成功{0}条，失败{1}条", gaixien, failure));
-                obj.ConnClose();
+                MessageBox.Show(string.Format("更新完成，成功{0}条，失败{1}条", updated, failure));
+                excel.ConnClose();
                 // The log is opened only if something was written to it during this run.
                 if (File.Exists(excelExportLog))
                 {
@@ -1964,7 +1942,7 @@ namespace PatentReport.Main
             }
             else
             {
-                obj.ConnClose();
+                excel.ConnClose();
             }
         }
         /// <summary>
@@ -2053,7 +2031,7 @@ namespace PatentReport.Main
             DataSet ds = bll.PatentsBll.SelectInDataSet(sb.ToString());
             // Codes are resolved against Classify, the same table the import matches names in, so
             // names round-trip.
-            var dict = bll.DictionaryBll.SelectInDataSet("select * from Classify");
+            var classify = bll.DictionaryBll.SelectInDataSet("select * from Classify");
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 // The empty-date marker reads back through CStr as a bare "0:00:00". Those cells
@@ -2076,40 +2054,40 @@ namespace PatentReport.Main
                 }
                 if (dr["应用技术领域（技术类）"] != null)
                 {
-                    string sstr = ""; string spjf = "";
-                    foreach (var itemm in dr["应用技术领域（技术类）"].ToString().Split(','))
+                    string names = ""; string separator = "";
+                    foreach (var code in dr["应用技术领域（技术类）"].ToString().Split(','))
                     {
-                        if (itemm != "")
+                        if (code != "")
                         {
                             // Codes are compared as text. Empty pieces, such as those from a
                             // trailing comma, are skipped.
-                            DataRow[] datarow = dict.Tables[0].Select("CODE='" + itemm + "'");
+                            DataRow[] datarow = classify.Tables[0].Select("CODE='" + code + "'");
                             if (datarow.Length > 0)
                             {
-                                sstr = sstr + spjf + datarow[0]["NAME"].ToString();
-                                spjf = ",";
+                                names = names + separator + datarow[0]["NAME"].ToString();
+                                separator = ",";
                             }
                         }
                     }
-                    dr["应用技术领域（技术类）"] = sstr;
+                    dr["应用技术领域（技术类）"] = names;
                 }
                 if (dr["应用技术领域（产品类）"] != null)
                 {
-                    string sstr = "";
-                    string spjf = "";
-                    foreach (var itemm in dr["应用技术领域（产品类）"].ToString().Split(','))
+                    string names = "";
+                    string separator = "";
+                    foreach (var code in dr["应用技术领域（产品类）"].ToString().Split(','))
                     {
-                        if (itemm != "")
+                        if (code != "")
                         {
-                            DataRow[] datarow = dict.Tables[0].Select("CODE='" + itemm + "'");
+                            DataRow[] datarow = classify.Tables[0].Select("CODE='" + code + "'");
                             if (datarow.Length > 0)
                             {
-                                sstr = sstr + spjf + datarow[0]["NAME"].ToString();
-                                spjf = ",";
+                                names = names + separator + datarow[0]["NAME"].ToString();
+                                separator = ",";
                             }
                         }
                     }
-                    dr["应用技术领域（产品类）"] = sstr;
+                    dr["应用技术领域（产品类）"] = names;
                 }
                 // This uses the same 0..3 mapping as the list, cboLevel and the import.
                 if (dr["密级"] != null)
@@ -2145,8 +2123,8 @@ namespace PatentReport.Main
             {
                 // Sets the menu text from the first selected record before the menu shows;
                 // tsmi_IsStatistics_Click depends on it.
-                Patents obj = listView1.SelectedItems[0].Tag as Patents;
-                if (obj.IsStatistics == 1)
+                Patents patent = listView1.SelectedItems[0].Tag as Patents;
+                if (patent.IsStatistics == 1)
                 {
                     this.tsmi_IsStatistics.Text = "重新计入统计";
                 }
