@@ -199,22 +199,22 @@ namespace PatentReport.Main
                             {
                                 foreach (XmlNode item in nodelistImp)
                                 {
-                                    PatentReport.Model.Implements law = new PatentReport.Model.Implements();
-                                    law.PGUID = patent.PGUID;
-                                    law.EFFECTIVEDATE = Convert.ToDateTime(item.SelectSingleNode("implementdate").InnerText);
-                                    law.IMPLEMENTTYPE = Convert.ToInt32(item.SelectSingleNode("implementtype").InnerText);
-                                    law.UNIMPLEMENTEDREASON = item.SelectSingleNode("unimplementedreason").InnerText;
-                                    law.PRODUCTIONVALUE = item.SelectSingleNode("implementsituation").InnerText;
-                                    law.LICENSEE = item.SelectSingleNode("licences").InnerText;
-                                    law.LICENSEFEE = Convert.ToDouble(item.SelectSingleNode("licencesfee").InnerText);
-                                    law.LICENSEETYPE = item.SelectSingleNode("licencestype").InnerText;
-                                    law.TRANSFEREE = item.SelectSingleNode("transfer").InnerText;
+                                    PatentReport.Model.Implements implement = new PatentReport.Model.Implements();
+                                    implement.PGUID = patent.PGUID;
+                                    implement.EFFECTIVEDATE = Convert.ToDateTime(item.SelectSingleNode("implementdate").InnerText);
+                                    implement.IMPLEMENTTYPE = Convert.ToInt32(item.SelectSingleNode("implementtype").InnerText);
+                                    implement.UNIMPLEMENTEDREASON = item.SelectSingleNode("unimplementedreason").InnerText;
+                                    implement.PRODUCTIONVALUE = item.SelectSingleNode("implementsituation").InnerText;
+                                    implement.LICENSEE = item.SelectSingleNode("licences").InnerText;
+                                    implement.LICENSEFEE = Convert.ToDouble(item.SelectSingleNode("licencesfee").InnerText);
+                                    implement.LICENSEETYPE = item.SelectSingleNode("licencestype").InnerText;
+                                    implement.TRANSFEREE = item.SelectSingleNode("transfer").InnerText;
                                     // Transfer fee is parsed as a double, under the current
                                     // culture.
-                                    law.TRANSFERFEE = Convert.ToDouble(item.SelectSingleNode("transferfee").InnerText);
-                                    law.TRANSFERTYPE = item.SelectSingleNode("transfertype").InnerText;
-                                    law.REMARKS = item.SelectSingleNode("remark").InnerText;
-                                    data.ImplementInsert(law);
+                                    implement.TRANSFERFEE = Convert.ToDouble(item.SelectSingleNode("transferfee").InnerText);
+                                    implement.TRANSFERTYPE = item.SelectSingleNode("transfertype").InnerText;
+                                    implement.REMARKS = item.SelectSingleNode("remark").InnerText;
+                                    data.ImplementInsert(implement);
                                 }
                             }
                             XmlNodeList nodelistDecrypts = node.SelectNodes("decrypt/item");
@@ -222,18 +222,18 @@ namespace PatentReport.Main
                             {
                                 foreach (XmlNode item in nodelistDecrypts)
                                 {
-                                    PatentReport.Model.Decrypts law = new PatentReport.Model.Decrypts();
-                                    law.PGUID = patent.PGUID;
-                                    law.OPERATE = item.SelectSingleNode("changetype").InnerText;
+                                    PatentReport.Model.Decrypts decrypt = new PatentReport.Model.Decrypts();
+                                    decrypt.PGUID = patent.PGUID;
+                                    decrypt.OPERATE = item.SelectSingleNode("changetype").InnerText;
                                     
-                                    law.CURRENTLEVEL = Convert.ToInt16(item.SelectSingleNode("level").InnerText);
-                                    law.CHANGEDATE = Convert.ToDateTime(item.SelectSingleNode("date").InnerText);
-                                    law.DESCRIPTION = item.SelectSingleNode("caption").InnerText;
-                                    law.FILENO = item.SelectSingleNode("number").InnerText;    
-                                    law.UNITNAME = item.SelectSingleNode("unitname").InnerText;
-                                    law.UNITCODE = item.SelectSingleNode("unitcode").InnerText;
+                                    decrypt.CURRENTLEVEL = Convert.ToInt16(item.SelectSingleNode("level").InnerText);
+                                    decrypt.CHANGEDATE = Convert.ToDateTime(item.SelectSingleNode("date").InnerText);
+                                    decrypt.DESCRIPTION = item.SelectSingleNode("caption").InnerText;
+                                    decrypt.FILENO = item.SelectSingleNode("number").InnerText;    
+                                    decrypt.UNITNAME = item.SelectSingleNode("unitname").InnerText;
+                                    decrypt.UNITCODE = item.SelectSingleNode("unitcode").InnerText;
 
-                                    data.DecryptInsert(law);
+                                    data.DecryptInsert(decrypt);
                                 }
                             }
                         }
