@@ -51,7 +51,7 @@ namespace PatentReport.Main
         public int GetPatents(string patentxml, string unzippath)
         {
             // This count covers every node processed, including those that failed.
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
             IList<string> vList = new List<string>();
@@ -248,14 +248,14 @@ namespace PatentReport.Main
                         // total, and patentcount as the number that succeeded. It also drives the
                         // progress bar, whose Maximum was set to the node count, so the bar always
                         // ends full.
-                        sucess++;
-                        this.progressBar1.Value = sucess;
+                        total++;
+                        this.progressBar1.Value = total;
                     }
 
                 }
             }
             data.ConnClose();
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入softdata.xml软件数据
@@ -264,7 +264,7 @@ namespace PatentReport.Main
         /// <param name="unzippath"></param>
         public int GetSofts(string softxml, string unzippath)
         {
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
             XmlDocument xml = new XmlDocument();
@@ -328,12 +328,12 @@ namespace PatentReport.Main
                     }
                     finally
                     {
-                        sucess++;
+                        total++;
                     }
 
                 }
             }
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入reportdata.xml年度数据
@@ -341,7 +341,7 @@ namespace PatentReport.Main
         /// <param name="reportxml"></param>
         public int GetReport(string reportxml, string unzippath)
         {
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
             XmlDocument xml = new XmlDocument();
@@ -463,12 +463,12 @@ namespace PatentReport.Main
                     }
                     finally
                     {
-                        sucess++;
+                        total++;
                     }
 
                 }
             }
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入trademarkdata.xml商标数据
@@ -476,7 +476,7 @@ namespace PatentReport.Main
         /// <param name="trademarkxml"></param>
         public int GetTrademarks(string trademarkxml, string unzippath)
         {
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
             XmlDocument xml = new XmlDocument();
@@ -542,12 +542,12 @@ namespace PatentReport.Main
                     }
                     finally
                     {
-                        sucess++;
+                        total++;
                     }
 
                 }
             }
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入introPatentdata.xml引进专利数据
@@ -556,7 +556,7 @@ namespace PatentReport.Main
         /// <param name="unzippath"></param>
         public int GetIntroPatents(string intropatentxml, string unzippath)
         {
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
 
@@ -622,12 +622,12 @@ namespace PatentReport.Main
                     }
                     finally
                     {
-                        sucess++;
+                        total++;
                     }
 
                 }
             }
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入数据
@@ -673,30 +673,30 @@ namespace PatentReport.Main
                 // instance adds the second run's successes to the first.
                 if (File.Exists(patentxml))
                 {
-                    int patentSucess = GetPatents(patentxml, unzippath);
-                    msg += string.Format("自主专利共{0};成功{1}", patentSucess, patentcount);
+                    int patentTotal = GetPatents(patentxml, unzippath);
+                    msg += string.Format("自主专利共{0};成功{1}", patentTotal, patentcount);
                 }
 
                 if (File.Exists(softxml))
                 {
-                    int softSucess = GetSofts(softxml, unzippath);
-                    msg += string.Format("软件著作权共{0};成功{1}", softSucess, softcount);
+                    int softTotal = GetSofts(softxml, unzippath);
+                    msg += string.Format("软件著作权共{0};成功{1}", softTotal, softcount);
                 }
 
                 if (File.Exists(intropatentxml))
                 {
-                    int introSucess = GetIntroPatents(intropatentxml, unzippath);
-                    msg += string.Format("引进专利共{0};成功{1}", introSucess, intropatentcount);
+                    int introTotal = GetIntroPatents(intropatentxml, unzippath);
+                    msg += string.Format("引进专利共{0};成功{1}", introTotal, intropatentcount);
                 }
                 if (File.Exists(trademarkxml))
                 {
-                    int trademarkSucess = GetTrademarks(trademarkxml, unzippath);
-                    msg += string.Format("商标共{0};成功{1}", trademarkSucess, trademarkcount);
+                    int trademarkTotal = GetTrademarks(trademarkxml, unzippath);
+                    msg += string.Format("商标共{0};成功{1}", trademarkTotal, trademarkcount);
                 }
                 if (File.Exists(reportxml))
                 {
-                    int reportSucess = GetReport(reportxml, unzippath);
-                    msg += string.Format("报表共{0};成功{1}", reportSucess, reportcount);
+                    int reportTotal = GetReport(reportxml, unzippath);
+                    msg += string.Format("报表共{0};成功{1}", reportTotal, reportcount);
                 }
 
 
