@@ -54,7 +54,6 @@ namespace PatentReport.Main
             int total = 0;
 
             BLLFactory bll = new BLLFactory();
-            IList<string> vList = new List<string>();
 
             XmlDocument xml = new XmlDocument();
             xml.Load(patentxml);
@@ -636,10 +635,6 @@ namespace PatentReport.Main
         public void ImportData(string unzippath)
         {
             BLLFactory bll = new BLLFactory();
-            bool lab1 = true;
-            bool lab2 = true;
-            bool lab3 = true;
-            bool lab4 = true;
 
             string patentxml = unzippath + "\\XmlData\\PatentData.xml";
             string softxml = unzippath + "\\XmlData\\SoftData.xml";
@@ -650,7 +645,6 @@ namespace PatentReport.Main
             string reportxml = unzippath + "\\XmlData\\ReportData.xml";
 
             progressBar1.Minimum = 0;
-            int maxcount = 1;
             string msg = "";
 
             try
