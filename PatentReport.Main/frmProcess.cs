@@ -712,10 +712,10 @@ namespace PatentReport.Main
         /// 导出数据
         /// </summary>
         /// <param name="savePath">保存文件路径</param>
-        public void ExportData(IList<PatentReport.Model.Organizationals> organList, IList<PatentReport.Model.Patents> patentslist, IList<PatentReport.Model.Softwares> softslist, IList<PatentReport.Model.IntroPatents> introslist, IList<PatentReport.Model.Trademarks> tradeslist, IList<PatentReport.Model.Reports> reportList, string savePath, bool flag)
+        public void ExportData(IList<PatentReport.Model.Organizationals> organList, IList<PatentReport.Model.Patents> patentslist, IList<PatentReport.Model.Softwares> softslist, IList<PatentReport.Model.IntroPatents> introslist, IList<PatentReport.Model.Trademarks> tradeslist, IList<PatentReport.Model.Reports> reportList, string savePath, bool withAttachments)
         {
             //判断数据是否有效
-            bool bol = true;
+            bool noRecords = true;
             //获取文件名
             FileInfo fileInfo = new System.IO.FileInfo(savePath);
             // For example, a savePath ending in "report.zip" gives the folder EXPORT_TEMP_PATH +
@@ -742,9 +742,9 @@ namespace PatentReport.Main
 
                 Directory.CreateDirectory(presaveFile);
                 Directory.CreateDirectory(xmlsPath);
-                // The attachment folder is created only when flag is set. The same flag is passed
+                // The attachment folder is created only when withAttachments is set. The same value is passed
                 // to each writer together with filesPath.
-                if (flag)
+                if (withAttachments)
                 {
                     Directory.CreateDirectory(filesPath);
                 }
@@ -764,49 +764,49 @@ namespace PatentReport.Main
                 int WritingCount = 1;
                 if (patentslist != null)
                 {
-                    PatentReport.XML.Patent patents = new PatentReport.XML.Patent(flag, filesPath);
+                    PatentReport.XML.Patent patents = new PatentReport.XML.Patent(withAttachments, filesPath);
                     patents.ValueChanged += s_ValueChanged;
                     patents.execute(patentslist, xmlsPath + "PatentData.xml", WritingCount);
-                    // bol becomes false for any non-null record list, even an empty one. A list of
+                    // noRecords becomes false for any non-null record list, even an empty one. A list of
                     // organisations alone leaves it true, so the export shows the empty-data
                     // message and no zip is written.
-                    bol = false;
+                    noRecords = false;
                     WritingCount += patentslist.Count;
                 }
                 if (softslist != null)
                 {
-                    PatentReport.XML.Software softs = new PatentReport.XML.Software(flag, filesPath);
+                    PatentReport.XML.Software softs = new PatentReport.XML.Software(withAttachments, filesPath);
                     softs.ValueChanged += s_ValueChanged;
                     softs.execute(softslist, xmlsPath + "SoftData.xml", WritingCount);
-                    bol = false;
+                    noRecords = false;
                     WritingCount += softslist.Count;
                 }
                 if (introslist != null)
                 {
-                    PatentReport.XML.IntroPatent introPatent = new PatentReport.XML.IntroPatent(flag, filesPath);
+                    PatentReport.XML.IntroPatent introPatent = new PatentReport.XML.IntroPatent(withAttachments, filesPath);
                     introPatent.ValueChanged += s_ValueChanged;
                     introPatent.execute(introslist, xmlsPath + "IntroPatentData.xml", WritingCount);
-                    bol = false;
+                    noRecords = false;
                     WritingCount += introslist.Count;
                 }
                 if (tradeslist != null)
                 {
-                    PatentReport.XML.Trademark trademarks = new PatentReport.XML.Trademark(flag, filesPath);
+                    PatentReport.XML.Trademark trademarks = new PatentReport.XML.Trademark(withAttachments, filesPath);
                     trademarks.ValueChanged += s_ValueChanged;
                     trademarks.execute(tradeslist, xmlsPath + "TrademarkData.xml", WritingCount);
-                    bol = false;
+                    noRecords = false;
                     WritingCount += tradeslist.Count;
                 }
                 if (reportList != null)
                 {
-                    PatentReport.XML.Reports reports = new PatentReport.XML.Reports(flag, filesPath);
+                    PatentReport.XML.Reports reports = new PatentReport.XML.Reports(withAttachments, filesPath);
                     reports.ValueChanged += s_ValueChanged;
                     reports.execute(reportList, xmlsPath + "ReportData.xml", WritingCount);
-                    bol = false;
+                    noRecords = false;
                     WritingCount += reportList.Count;
                 }
 
-                if (bol)
+                if (noRecords)
                 {
                     MessageBox.Show("导出的数据不能为空！");
                 }
