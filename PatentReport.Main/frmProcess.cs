@@ -514,10 +514,10 @@ namespace PatentReport.Main
                         if (bll.TrademarksBll.Add(trademark) > 0)
                         {
                             trademarkcount++;
-                            XmlNodeList nodelist1 = node.SelectNodes("attachment/item");
-                            if (nodelist1.Count > 0)
+                            XmlNodeList nodelistAttach = node.SelectNodes("attachment/item");
+                            if (nodelistAttach.Count > 0)
                             {
-                                foreach (XmlNode item in nodelist1)
+                                foreach (XmlNode item in nodelistAttach)
                                 {
                                     PatentReport.Model.Attachments attach = new PatentReport.Model.Attachments();
                                     attach.USERID = 0;
@@ -592,10 +592,10 @@ namespace PatentReport.Main
                         if (bll.IntroPatentsBll.Add(intropatent) > 0)
                         {
                             intropatentcount++;
-                            XmlNodeList nodelist1 = node.SelectNodes("attachment/item");
-                            if (nodelist1.Count > 0)
+                            XmlNodeList nodelistAttach = node.SelectNodes("attachment/item");
+                            if (nodelistAttach.Count > 0)
                             {
-                                foreach (XmlNode item in nodelist1)
+                                foreach (XmlNode item in nodelistAttach)
                                 {
                                     PatentReport.Model.Attachments attach = new PatentReport.Model.Attachments();
                                     attach.USERID = 0;
@@ -821,7 +821,7 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
