@@ -298,9 +298,8 @@ namespace PatentReport.Main
 
             // This first pass fills in data and does not advance the bar. Only the validation loop
             // below steps it, one step per record, matching Maximum.
-            foreach (Patents _model in list)
+            foreach (Patents model in list)
             {
-                Patents model = _model;
                 if (pub.AutoLevel)
                 { CheckUpdatePatentLevel(model); }
                 CheckUpdatePatent(model);
@@ -313,9 +312,8 @@ namespace PatentReport.Main
             {
                 return;
             }
-            foreach (Patents _model in list)
+            foreach (Patents model in list)
             {
-                Patents model = _model;
                 try
                 {
                     List<ErrorList> lError = new List<ErrorList>();
