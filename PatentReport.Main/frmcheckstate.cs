@@ -157,8 +157,7 @@ namespace PatentReport.Main
             {
                 try
                 {
-                    List<ErrorList> lError = new List<ErrorList>();
-                    lError = valid.software(model);
+                    List<ErrorList> lError = valid.software(model);
                     if (lError.Count > 0)
                     {
                         WriteLog(checkExportLog, "类型：软件著作权；登记号：" + model.SOFTWARENO);
@@ -208,8 +207,7 @@ namespace PatentReport.Main
             {
                 try
                 {
-                    List<ErrorList> lError = new List<ErrorList>();
-                    lError = valid.trademark(model);
+                    List<ErrorList> lError = valid.trademark(model);
                     if (lError.Count > 0)
                     {
                         WriteLog(checkExportLog, "类型：商标；注册号：" + model.TRADEMARKNO);
@@ -254,8 +252,7 @@ namespace PatentReport.Main
             {
                 try
                 {
-                    List<ErrorList> lError = new List<ErrorList>();
-                    lError = valid.intropatent(model);
+                    List<ErrorList> lError = valid.intropatent(model);
                     if (lError.Count > 0)
                     {
                         WriteLog(checkExportLog, "类型：引进专利；专利号：" + model.PATENTNO);
@@ -316,9 +313,7 @@ namespace PatentReport.Main
             {
                 try
                 {
-                    List<ErrorList> lError = new List<ErrorList>();
-
-                    lError = valid.patent(model);
+                    List<ErrorList> lError = valid.patent(model);
                     if (lError.Count > 0)
                     {
                         // The separator is added to the error list so it is logged after the
