@@ -387,25 +387,25 @@ namespace PatentReport.Main
             IList<Laws> list = factory.LawsBll.SelectIn("select  * from laws where pguid={" + model.PGUID + "} order by lawstatus desc");
             if (list != null)
             {
-                foreach (var model1 in list)
+                foreach (var law in list)
                 {
-                    switch (model1.LAWSTATUS)
+                    switch (law.LAWSTATUS)
                     {
                         case 10080001://申请
                             if (model.APPLYDATE.Year == 1899)
                             {
                                 // The date goes into the SQL as a #yyyy-MM-dd# literal.
-                                factory.PatentsBll.Update("update patents set applydate=#" + model1.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
+                                factory.PatentsBll.Update("update patents set applydate=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
                                 // The model is updated in memory so the legal status step below
                                 // sees the filled date without reading the record again.
-                                model.APPLYDATE = model1.CHANGEDATE;
+                                model.APPLYDATE = law.CHANGEDATE;
                             }
                             break;
                         case 10080002://授权
                             if (model.ACCREDITDATE.Year == 1899)
                             {
-                                factory.PatentsBll.Update("update patents set ACCREDITDATE=#" + model1.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
-                                model.ACCREDITDATE = model1.CHANGEDATE;
+                                factory.PatentsBll.Update("update patents set ACCREDITDATE=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
+                                model.ACCREDITDATE = law.CHANGEDATE;
                             }
                             break;
                         case 10080003://无效
@@ -413,8 +413,8 @@ namespace PatentReport.Main
                         case 10080005://届满
                             if (model.ENDDATE.Year == 1899)
                             {
-                                factory.PatentsBll.Update("update patents set ENDDATE=#" + model1.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
-                                model.ENDDATE = model1.CHANGEDATE;
+                                factory.PatentsBll.Update("update patents set ENDDATE=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
+                                model.ENDDATE = law.CHANGEDATE;
                             }
                             break;
                     }
