@@ -90,9 +90,8 @@ namespace PatentReport.Main
         //更新进度条
         private void UpdateProgress(object sender, ProgressChangedEventArgs e)
         {
-            int progressPercent = e.ProgressPercentage;
             //进度条赋值
-            progressBar1.Value = progressPercent;
+            progressBar1.Value = e.ProgressPercentage;
         }
 
         private void CompletedWork(object sender, RunWorkerCompletedEventArgs e)
