@@ -635,7 +635,7 @@ namespace PatentReport.Main
         /// Does the same recompute and replace as btnOK, but without confirmation or display.
         /// Summation calls it so the parent's own row exists before the totals are read.
         /// </summary>
-        private void test1()
+        private void RecomputeReport()
         {
             GetSelectDate();
             Reports model = getReport();
@@ -665,14 +665,14 @@ namespace PatentReport.Main
                 if (System.Windows.Forms.DialogResult.OK == MessageBox.Show("将对“" + this.ucframeLeft1.SelectedNode.Text + "”的直接下级单位的报表数据进行汇总求和，该单位的数据会发生改变，是否继续？", "提示", MessageBoxButtons.OKCancel))
                 {
                     string str1 = "";
-                    // Yes recomputes the selected unit first through test1 so its own row exists
+                    // Yes recomputes the selected unit first through RecomputeReport so its own row exists
                     // for this period. It then puts that unit's quoted code, with a trailing
                     // comma, ahead of the children. With parent P and children C1 and C2 the list
                     // is 'P','C1','C2'; with No it is 'C1','C2'. The final write below then
-                    // replaces P's row with the sum, including the row test1 just saved.
+                    // replaces P's row with the sum, including the row RecomputeReport just saved.
                     if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show("是否连同选中单位一起汇总？", "提示", MessageBoxButtons.YesNo))
                     {
-                        test1();    //先汇总改单位，防止改单位无数据
+                        RecomputeReport();    //先汇总改单位，防止改单位无数据
                         Organizationals org = this.ucframeLeft1.SelectedNode.Tag as Organizationals;
                         str1 = "'" + SqlText(org.LEGALCODE) + "',";
                     }
