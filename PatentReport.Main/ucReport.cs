@@ -664,7 +664,7 @@ namespace PatentReport.Main
                 }
                 if (System.Windows.Forms.DialogResult.OK == MessageBox.Show("将对“" + this.ucframeLeft1.SelectedNode.Text + "”的直接下级单位的报表数据进行汇总求和，该单位的数据会发生改变，是否继续？", "提示", MessageBoxButtons.OKCancel))
                 {
-                    string str1 = "";
+                    string unitCodes = "";
                     // Yes recomputes the selected unit first through RecomputeReport so its own row exists
                     // for this period. It then puts that unit's quoted code, with a trailing
                     // comma, ahead of the children. With parent P and children C1 and C2 the list
@@ -674,17 +674,17 @@ namespace PatentReport.Main
                     {
                         RecomputeReport();    //先汇总改单位，防止改单位无数据
                         Organizationals org = this.ucframeLeft1.SelectedNode.Tag as Organizationals;
-                        str1 = "'" + SqlText(org.LEGALCODE) + "',";
+                        unitCodes = "'" + SqlText(org.LEGALCODE) + "',";
                     }
-                    string str2 = "";
+                    string separator = "";
                     // Only direct child nodes are summed; grandchildren count only through
                     // whatever their parents have saved. Every child's Tag must be
                     // Organizationals, or the loop throws.
                     foreach (TreeNode node in this.ucframeLeft1.SelectedNode.Nodes)
                     {
                         Organizationals org = node.Tag as Organizationals;
-                        str1 += str2 + "'" + SqlText(org.LEGALCODE) + "'";
-                        str2 = ",";
+                        unitCodes += separator + "'" + SqlText(org.LEGALCODE) + "'";
+                        separator = ",";
                     }
                     // The column order here fixes the indexes read back below: position 0 is a_1_1
                     // and position 55 is f_3_2. Adding or moving a Sum means shifting every index
@@ -752,7 +752,7 @@ namespace PatentReport.Main
                     // other handlers store. Children with no saved row for this year and period
                     // add nothing. If no row matches at all, every Sum is null and becomes 0
                     // below.
-                    strbuilder.Append(" where 1=1 and ryear='" + SqlText(this.cboYear.Text) + "' and rquarter='" + (this.cboQuarter.SelectedIndex + 1).ToString() + "' and legalcode in (" + str1 + ")");
+                    strbuilder.Append(" where 1=1 and ryear='" + SqlText(this.cboYear.Text) + "' and rquarter='" + (this.cboQuarter.SelectedIndex + 1).ToString() + "' and legalcode in (" + unitCodes + ")");
                     BLLFactory bllfac = new BLLFactory();
                     DataSet dv = bllfac.ReportsBll.SelectInDataSet(strbuilder.ToString());
                     if (dv.Tables[0] != null)
