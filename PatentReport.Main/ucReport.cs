@@ -153,8 +153,8 @@ namespace PatentReport.Main
             BLLFactory bllfac = new BLLFactory();
             // Looks up the unit's full name by legal code; with no matching organisation the name
             // shown is empty.
-            object tempObj = bllfac.OrganizationalsBll.Select("select unitfullname from Organizationals where legalcode='" + SqlText(model.legalcode) + "'");
-            ReportParameter unitfullname = new ReportParameter("unitfullname", tempObj == null ? "" : tempObj.ToString());
+            object fullName = bllfac.OrganizationalsBll.Select("select unitfullname from Organizationals where legalcode='" + SqlText(model.legalcode) + "'");
+            ReportParameter unitfullname = new ReportParameter("unitfullname", fullName == null ? "" : fullName.ToString());
 
             ReportParameter apply_xx_num = new ReportParameter("apply_xx_num", model.a_2_xx_1.ToString());
             ReportParameter apply_xx_num_l = new ReportParameter("apply_xx_num_l", model.a_2_xx_2.ToString());
@@ -754,10 +754,10 @@ namespace PatentReport.Main
                     // below.
                     strbuilder.Append(" where 1=1 and ryear='" + SqlText(this.cboYear.Text) + "' and rquarter='" + (this.cboQuarter.SelectedIndex + 1).ToString() + "' and legalcode in (" + unitCodes + ")");
                     BLLFactory bllfac = new BLLFactory();
-                    DataSet dv = bllfac.ReportsBll.SelectInDataSet(strbuilder.ToString());
-                    if (dv.Tables[0] != null)
+                    DataSet ds = bllfac.ReportsBll.SelectInDataSet(strbuilder.ToString());
+                    if (ds.Tables[0] != null)
                     {
-                        DataTable dt = dv.Tables[0];
+                        DataTable dt = ds.Tables[0];
                         Model.Reports model = new Model.Reports();
                         model.ryear = this.cboYear.Text;
                         // With no period selected, the summed row is filed under the full-year
