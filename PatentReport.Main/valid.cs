@@ -97,8 +97,8 @@ namespace PatentReport.Main
                 {
                     // Items are counted by commas, so "a,b,c" passes and "a,b,c,d" fails. A
                     // trailing comma adds an empty item: "a,b,c," counts as four.
-                    string[] bj = model.APPTECHNOLOGY.Split(',');
-                    if(bj.Length>3)
+                    string[] items = model.APPTECHNOLOGY.Split(',');
+                    if(items.Length>3)
                     {
                         e.Add(new ErrorList() { err = "应用技术领域（技术类）最多选择三项" });
                     }
@@ -111,8 +111,8 @@ namespace PatentReport.Main
                 }
                 else
                 {
-                    string[] bj = model.APPPRODUCT.Split(',');
-                    if (bj.Length >3)
+                    string[] items = model.APPPRODUCT.Split(',');
+                    if (items.Length >3)
                     {
                         e.Add(new ErrorList() { err = "应用技术领域（产品类）最多选择三项" });
                     }
