@@ -950,9 +950,9 @@ namespace PatentReport.Main
             return SelectInDataSet(strSql1.ToString());
         }
 
-        private bool existtrademark(string softwareno)
+        private bool existtrademark(string trademarkno)
         {
-            return isExist("select Count(*) from [trademarks] where trademarkno=@trademarkno", softwareno);
+            return isExist("select Count(*) from [trademarks] where trademarkno=@trademarkno", trademarkno);
         }
 
         private void ReadHistorySoftware()
