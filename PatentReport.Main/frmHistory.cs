@@ -112,7 +112,6 @@ namespace PatentReport.Main
         void m_BackgroudWorker_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
             // No step reports progress, so this handler is not reached during a run.
-            int percentage = e.ProgressPercentage;
 
         }
 
@@ -1145,7 +1144,7 @@ namespace PatentReport.Main
             // and parent, and the XML values are discarded.
             if (!existunit(legalcode))
             {
-                int count = bllFac.OrganizationalsBll.Insert(strSql, new List<System.Data.IDataParameter>(paras));
+                bllFac.OrganizationalsBll.Insert(strSql, new List<System.Data.IDataParameter>(paras));
             }
         }
 
@@ -1292,8 +1291,7 @@ namespace PatentReport.Main
                     cmd.Parameters.Add(paras[i]);
                 }
 
-                int row = cmd.ExecuteNonQuery();
-                return row;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
