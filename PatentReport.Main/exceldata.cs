@@ -718,14 +718,14 @@ namespace PatentReport.Main
         // The pguids are read before anything is deleted, because once the Patents rows are gone
         // they can no longer be found by number and legal code. A null result means the lookup
         // threw, and nothing is deleted.
-        DataSet fromPatent = this.selectGuidfromPatent(patentno, legalcode);
-        if (fromPatent == null)
+        DataSet pguids = this.selectGuidfromPatent(patentno, legalcode);
+        if (pguids == null)
           return;
-        foreach (DataRow row in fromPatent.Tables[0].Rows)
+        foreach (DataRow row in pguids.Tables[0].Rows)
         {
           // row[0] is the pguid column. When it holds a Guid, ToString() yields the brace-less
           // form, which the deletes below wrap in braces and the folder path uses as is.
-          string str = row[0].ToString();
+          string pguid = row[0].ToString();
           // The first pass deletes every Patents row with this number and legal code. On later
           // passes this statement and the pguid delete below find nothing in Patents, but the
           // child tables and folders are still reached through the pguids read before the loop.
@@ -734,14 +734,14 @@ namespace PatentReport.Main
             this.TextParameter("@PATENTNO", patentno),
             this.TextParameter("@LEGALCODE", legalcode)
           });
-          this.ExecuteSql("delete * from Patents where pguid={" + str + "}");
-          this.ExecuteSql("delete * from Laws where pguid={" + str + "}");
-          this.ExecuteSql("delete * from decrypts where pguid={" + str + "}");
-          this.ExecuteSql("delete * from implements where pguid={" + str + "}");
-          this.ExecuteSql("delete * from pctlaw where pguid={" + str + "}");
+          this.ExecuteSql("delete * from Patents where pguid={" + pguid + "}");
+          this.ExecuteSql("delete * from Laws where pguid={" + pguid + "}");
+          this.ExecuteSql("delete * from decrypts where pguid={" + pguid + "}");
+          this.ExecuteSql("delete * from implements where pguid={" + pguid + "}");
+          this.ExecuteSql("delete * from pctlaw where pguid={" + pguid + "}");
           // Same folder layout as the Guid overload: BaseDirectory, then Patents, then the pguid
           // text.
-          DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "Patents\\" + str.ToString());
+          DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "Patents\\" + pguid);
           if (folder.Exists)
             folder.Delete(true);
         }
