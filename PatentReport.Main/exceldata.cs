@@ -691,7 +691,7 @@ namespace PatentReport.Main
         OleDbCommand selectCommand = new OleDbCommand(selectCommandText, this.conn);
         selectCommand.Parameters.Add(this.TextParameter("@PATENTNO", patentno));
         selectCommand.Parameters.Add(this.TextParameter("@LEGALCODE", legalcode));
-        object obj = selectCommand.ExecuteScalar();
+        selectCommand.ExecuteScalar();
         // Fill opens the connection itself if it is closed and closes it again afterwards.
         OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(selectCommand);
         DataSet dataSet = new DataSet();
@@ -700,7 +700,7 @@ namespace PatentReport.Main
       }
       catch (Exception ex)
       {
-        return (DataSet) null;
+        return null;
       }
     }
 
