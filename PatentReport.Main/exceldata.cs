@@ -73,7 +73,7 @@ namespace PatentReport.Main
     private OleDbParameter TextParameter(string name, string value)
     {
       OleDbParameter parameter = new OleDbParameter(name, OleDbType.VarChar, 255);
-      parameter.Value = (object) (value ?? string.Empty);
+      parameter.Value = value ?? string.Empty;
       return parameter;
     }
 
@@ -144,32 +144,32 @@ namespace PatentReport.Main
       };
       // Model values are assigned as they are. Unlike TextParameter, null strings are not turned
       // into empty text here.
-      paras[0].Value = (object) model.TRADEMARKNAME;
-      paras[1].Value = (object) model.TRADEMARKNO;
-      paras[2].Value = (object) model.REGISTERDATE;
-      paras[3].Value = (object) model.REGISTERTYPE;
-      paras[4].Value = (object) model.WELLKNOWTRADEMARK;
-      paras[5].Value = (object) model.WELLKNOWTRADEMARKDATE;
-      paras[6].Value = (object) model.WELLKNOWTRADEMARKORGAN;
-      paras[7].Value = (object) model.FAMOUSTRADEMARK;
-      paras[8].Value = (object) model.FAMOUSTRADEMARKDATE;
-      paras[9].Value = (object) model.FAMOUSTRADEMARKORGAN;
-      paras[10].Value = (object) model.APPLICANT;
-      paras[11].Value = (object) model.VALIDITYPERIOD;
-      paras[12].Value = (object) model.EXTENDVALIDITYPERIOD;
-      paras[13].Value = (object) model.IPCS;
-      paras[14].Value = (object) model.REGISTERUNIT;
-      paras[15].Value = (object) model.CREATEDATE;
-      paras[16].Value = (object) model.LEGALCODE;
-      paras[17].Value = (object) model.PGUID;
-      paras[18].Value = (object) model.LASTMODIFYDATE;
-      paras[19].Value = (object) model.CHECKSTATE;
-      paras[20].Value = (object) model.BATCHID;
-      paras[21].Value = (object) model.CORPID;
-      paras[22].Value = (object) model.UNITNAME;
-      paras[23].Value = (object) model.USERID;
-      paras[24].Value = (object) model.USERNAME;
-      paras[25].Value = (object) model.OPRDATE;
+      paras[0].Value = model.TRADEMARKNAME;
+      paras[1].Value = model.TRADEMARKNO;
+      paras[2].Value = model.REGISTERDATE;
+      paras[3].Value = model.REGISTERTYPE;
+      paras[4].Value = model.WELLKNOWTRADEMARK;
+      paras[5].Value = model.WELLKNOWTRADEMARKDATE;
+      paras[6].Value = model.WELLKNOWTRADEMARKORGAN;
+      paras[7].Value = model.FAMOUSTRADEMARK;
+      paras[8].Value = model.FAMOUSTRADEMARKDATE;
+      paras[9].Value = model.FAMOUSTRADEMARKORGAN;
+      paras[10].Value = model.APPLICANT;
+      paras[11].Value = model.VALIDITYPERIOD;
+      paras[12].Value = model.EXTENDVALIDITYPERIOD;
+      paras[13].Value = model.IPCS;
+      paras[14].Value = model.REGISTERUNIT;
+      paras[15].Value = model.CREATEDATE;
+      paras[16].Value = model.LEGALCODE;
+      paras[17].Value = model.PGUID;
+      paras[18].Value = model.LASTMODIFYDATE;
+      paras[19].Value = model.CHECKSTATE;
+      paras[20].Value = model.BATCHID;
+      paras[21].Value = model.CORPID;
+      paras[22].Value = model.UNITNAME;
+      paras[23].Value = model.USERID;
+      paras[24].Value = model.USERNAME;
+      paras[25].Value = model.OPRDATE;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -228,26 +228,26 @@ namespace PatentReport.Main
         new OleDbParameter("@CHECKSTATE", OleDbType.Integer, 4),
         new OleDbParameter("@TRADEMARKNO", OleDbType.VarChar, 255)
       };
-      paras[0].Value = (object) model.TRADEMARKNAME;
-      paras[1].Value = (object) model.REGISTERDATE;
-      paras[2].Value = (object) model.REGISTERTYPE;
-      paras[3].Value = (object) model.WELLKNOWTRADEMARK;
-      paras[4].Value = (object) model.WELLKNOWTRADEMARKDATE;
-      paras[5].Value = (object) model.WELLKNOWTRADEMARKORGAN;
-      paras[6].Value = (object) model.FAMOUSTRADEMARK;
-      paras[7].Value = (object) model.FAMOUSTRADEMARKDATE;
-      paras[8].Value = (object) model.FAMOUSTRADEMARKORGAN;
-      paras[9].Value = (object) model.APPLICANT;
-      paras[10].Value = (object) model.VALIDITYPERIOD;
-      paras[11].Value = (object) model.EXTENDVALIDITYPERIOD;
-      paras[12].Value = (object) model.IPCS;
-      paras[13].Value = (object) model.REGISTERUNIT;
-      paras[14].Value = (object) model.CREATEDATE;
-      paras[15].Value = (object) model.LEGALCODE;
-      paras[16].Value = (object) model.PGUID;
-      paras[17].Value = (object) model.LASTMODIFYDATE;
-      paras[18].Value = (object) model.CHECKSTATE;
-      paras[19].Value = (object) model.TRADEMARKNO;
+      paras[0].Value = model.TRADEMARKNAME;
+      paras[1].Value = model.REGISTERDATE;
+      paras[2].Value = model.REGISTERTYPE;
+      paras[3].Value = model.WELLKNOWTRADEMARK;
+      paras[4].Value = model.WELLKNOWTRADEMARKDATE;
+      paras[5].Value = model.WELLKNOWTRADEMARKORGAN;
+      paras[6].Value = model.FAMOUSTRADEMARK;
+      paras[7].Value = model.FAMOUSTRADEMARKDATE;
+      paras[8].Value = model.FAMOUSTRADEMARKORGAN;
+      paras[9].Value = model.APPLICANT;
+      paras[10].Value = model.VALIDITYPERIOD;
+      paras[11].Value = model.EXTENDVALIDITYPERIOD;
+      paras[12].Value = model.IPCS;
+      paras[13].Value = model.REGISTERUNIT;
+      paras[14].Value = model.CREATEDATE;
+      paras[15].Value = model.LEGALCODE;
+      paras[16].Value = model.PGUID;
+      paras[17].Value = model.LASTMODIFYDATE;
+      paras[18].Value = model.CHECKSTATE;
+      paras[19].Value = model.TRADEMARKNO;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -291,27 +291,27 @@ namespace PatentReport.Main
         new OleDbParameter("@USERNAME", OleDbType.VarChar, 255),
         new OleDbParameter("@OPRDATE", OleDbType.Date)
       };
-      paras[0].Value = (object) model.SOFTWARENAME;
-      paras[1].Value = (object) model.SOFTWARENO;
-      paras[2].Value = (object) model.REGISTERDATE;
-      paras[3].Value = (object) model.BACKGROUND;
-      paras[4].Value = (object) model.LEGALCODE;
-      paras[5].Value = (object) model.PROJECTDEPARTMENT;
-      paras[6].Value = (object) model.PROJECTNAME;
-      paras[7].Value = (object) model.PROJECTNO;
-      paras[8].Value = (object) model.CREATEDATE;
-      paras[9].Value = (object) model.REGISTERDEPART;
-      paras[10].Value = (object) model.PGUID;
-      paras[11].Value = (object) model.CHECKSTATE;
-      paras[12].Value = (object) model.COPYRIGHTOWNER;
-      paras[13].Value = (object) model.DROITTYPE;
-      paras[14].Value = (object) model.LASTMODIFYDATE;
-      paras[15].Value = (object) model.BATCHID;
-      paras[16].Value = (object) model.CORPID;
-      paras[17].Value = (object) model.UNITNAME;
-      paras[18].Value = (object) model.USERID;
-      paras[19].Value = (object) model.USERNAME;
-      paras[20].Value = (object) model.OPRDATE;
+      paras[0].Value = model.SOFTWARENAME;
+      paras[1].Value = model.SOFTWARENO;
+      paras[2].Value = model.REGISTERDATE;
+      paras[3].Value = model.BACKGROUND;
+      paras[4].Value = model.LEGALCODE;
+      paras[5].Value = model.PROJECTDEPARTMENT;
+      paras[6].Value = model.PROJECTNAME;
+      paras[7].Value = model.PROJECTNO;
+      paras[8].Value = model.CREATEDATE;
+      paras[9].Value = model.REGISTERDEPART;
+      paras[10].Value = model.PGUID;
+      paras[11].Value = model.CHECKSTATE;
+      paras[12].Value = model.COPYRIGHTOWNER;
+      paras[13].Value = model.DROITTYPE;
+      paras[14].Value = model.LASTMODIFYDATE;
+      paras[15].Value = model.BATCHID;
+      paras[16].Value = model.CORPID;
+      paras[17].Value = model.UNITNAME;
+      paras[18].Value = model.USERID;
+      paras[19].Value = model.USERNAME;
+      paras[20].Value = model.OPRDATE;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -358,21 +358,21 @@ namespace PatentReport.Main
         new OleDbParameter("@LASTMODIFYDATE", OleDbType.Date),
         new OleDbParameter("@SOFTWARENO", OleDbType.VarChar, 255)
       };
-      paras[0].Value = (object) model.SOFTWARENAME;
-      paras[1].Value = (object) model.REGISTERDATE;
-      paras[2].Value = (object) model.BACKGROUND;
-      paras[3].Value = (object) model.LEGALCODE;
-      paras[4].Value = (object) model.PROJECTDEPARTMENT;
-      paras[5].Value = (object) model.PROJECTNAME;
-      paras[6].Value = (object) model.PROJECTNO;
-      paras[7].Value = (object) model.CREATEDATE;
-      paras[8].Value = (object) model.REGISTERDEPART;
-      paras[9].Value = (object) model.PGUID;
-      paras[10].Value = (object) model.CHECKSTATE;
-      paras[11].Value = (object) model.COPYRIGHTOWNER;
-      paras[12].Value = (object) model.DROITTYPE;
-      paras[13].Value = (object) model.LASTMODIFYDATE;
-      paras[14].Value = (object) model.SOFTWARENO;
+      paras[0].Value = model.SOFTWARENAME;
+      paras[1].Value = model.REGISTERDATE;
+      paras[2].Value = model.BACKGROUND;
+      paras[3].Value = model.LEGALCODE;
+      paras[4].Value = model.PROJECTDEPARTMENT;
+      paras[5].Value = model.PROJECTNAME;
+      paras[6].Value = model.PROJECTNO;
+      paras[7].Value = model.CREATEDATE;
+      paras[8].Value = model.REGISTERDEPART;
+      paras[9].Value = model.PGUID;
+      paras[10].Value = model.CHECKSTATE;
+      paras[11].Value = model.COPYRIGHTOWNER;
+      paras[12].Value = model.DROITTYPE;
+      paras[13].Value = model.LASTMODIFYDATE;
+      paras[14].Value = model.SOFTWARENO;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -418,29 +418,29 @@ namespace PatentReport.Main
         new OleDbParameter("@USERNAME", OleDbType.VarChar, 255),
         new OleDbParameter("@OPRDATE", OleDbType.Date)
       };
-      paras[0].Value = (object) model.PATENTNAME;
-      paras[1].Value = (object) model.PATENTNO;
-      paras[2].Value = (object) model.APPLICANT;
-      paras[3].Value = (object) model.STATENAME;
-      paras[4].Value = (object) model.APPLYTYPE;
-      paras[5].Value = (object) model.PATENTTYPE;
-      paras[6].Value = (object) model.APPLYDATE;
-      paras[7].Value = (object) model.ACCREDITDATE;
-      paras[8].Value = (object) model.ENDDATE;
-      paras[9].Value = (object) model.INTRODUCETYPE;
-      paras[10].Value = (object) model.INTRODUCEDATE;
-      paras[11].Value = (object) model.INTRODUCECOST;
-      paras[12].Value = (object) model.INTRODUCEREASON;
-      paras[13].Value = (object) model.LEGALCODE;
-      paras[14].Value = (object) model.LAWSTATUS;
-      paras[15].Value = (object) model.PGUID;
-      paras[16].Value = (object) model.CHECKSTATE;
-      paras[17].Value = (object) model.BATCHID;
-      paras[18].Value = (object) model.CORPID;
-      paras[19].Value = (object) model.UNITNAME;
-      paras[20].Value = (object) model.USERID;
-      paras[21].Value = (object) model.USERNAME;
-      paras[22].Value = (object) model.OPRDATE;
+      paras[0].Value = model.PATENTNAME;
+      paras[1].Value = model.PATENTNO;
+      paras[2].Value = model.APPLICANT;
+      paras[3].Value = model.STATENAME;
+      paras[4].Value = model.APPLYTYPE;
+      paras[5].Value = model.PATENTTYPE;
+      paras[6].Value = model.APPLYDATE;
+      paras[7].Value = model.ACCREDITDATE;
+      paras[8].Value = model.ENDDATE;
+      paras[9].Value = model.INTRODUCETYPE;
+      paras[10].Value = model.INTRODUCEDATE;
+      paras[11].Value = model.INTRODUCECOST;
+      paras[12].Value = model.INTRODUCEREASON;
+      paras[13].Value = model.LEGALCODE;
+      paras[14].Value = model.LAWSTATUS;
+      paras[15].Value = model.PGUID;
+      paras[16].Value = model.CHECKSTATE;
+      paras[17].Value = model.BATCHID;
+      paras[18].Value = model.CORPID;
+      paras[19].Value = model.UNITNAME;
+      paras[20].Value = model.USERID;
+      paras[21].Value = model.USERNAME;
+      paras[22].Value = model.OPRDATE;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -491,23 +491,23 @@ namespace PatentReport.Main
         new OleDbParameter("@CHECKSTATE", OleDbType.Integer, 4),
         new OleDbParameter("@PATENTNO", OleDbType.VarChar, 255)
       };
-      paras[0].Value = (object) model.PATENTNAME;
-      paras[1].Value = (object) model.APPLICANT;
-      paras[2].Value = (object) model.STATENAME;
-      paras[3].Value = (object) model.APPLYTYPE;
-      paras[4].Value = (object) model.PATENTTYPE;
-      paras[5].Value = (object) model.APPLYDATE;
-      paras[6].Value = (object) model.ACCREDITDATE;
-      paras[7].Value = (object) model.ENDDATE;
-      paras[8].Value = (object) model.INTRODUCETYPE;
-      paras[9].Value = (object) model.INTRODUCEDATE;
-      paras[10].Value = (object) model.INTRODUCECOST;
-      paras[11].Value = (object) model.INTRODUCEREASON;
-      paras[12].Value = (object) model.LEGALCODE;
-      paras[13].Value = (object) model.LAWSTATUS;
-      paras[14].Value = (object) model.PGUID;
-      paras[15].Value = (object) model.CHECKSTATE;
-      paras[16].Value = (object) model.PATENTNO;
+      paras[0].Value = model.PATENTNAME;
+      paras[1].Value = model.APPLICANT;
+      paras[2].Value = model.STATENAME;
+      paras[3].Value = model.APPLYTYPE;
+      paras[4].Value = model.PATENTTYPE;
+      paras[5].Value = model.APPLYDATE;
+      paras[6].Value = model.ACCREDITDATE;
+      paras[7].Value = model.ENDDATE;
+      paras[8].Value = model.INTRODUCETYPE;
+      paras[9].Value = model.INTRODUCEDATE;
+      paras[10].Value = model.INTRODUCECOST;
+      paras[11].Value = model.INTRODUCEREASON;
+      paras[12].Value = model.LEGALCODE;
+      paras[13].Value = model.LAWSTATUS;
+      paras[14].Value = model.PGUID;
+      paras[15].Value = model.CHECKSTATE;
+      paras[16].Value = model.PATENTNO;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -612,42 +612,42 @@ namespace PatentReport.Main
         new OleDbParameter("@PATENTNO", OleDbType.VarChar, 50),
         new OleDbParameter("@WHERELEGALCODE", OleDbType.VarChar, 255)
       };
-      paras[0].Value = (object) model.PATENTNAME;
-      paras[1].Value = (object) model.APPLYTYPE;
-      paras[2].Value = (object) model.PATENTTYPE;
-      paras[3].Value = (object) model.STATENAME;
-      paras[4].Value = (object) model.APPLYDATE;
-      paras[5].Value = (object) model.APPLICANT;
-      paras[6].Value = (object) model.INVENTOR;
-      paras[7].Value = (object) model.PROJECTBACKGROUND;
-      paras[8].Value = (object) model.PROJECTDEPARTMENT;
-      paras[9].Value = (object) model.PROJECTNAME;
-      paras[10].Value = (object) model.PROJECTNO;
-      paras[11].Value = (object) model.APPTECHNOLOGY;
-      paras[12].Value = (object) model.APPPRODUCT;
-      paras[13].Value = (object) model.PRODUCTNAME;
-      paras[14].Value = (object) model.APPCHILDCLASSNAME;
-      paras[15].Value = (object) model.COMPONENT;
-      paras[16].Value = (object) model.CUSTOMIZEDDATA;
-      paras[17].Value = (object) model.LEGALSTATUS;
-      paras[18].Value = (object) model.MAINSORTNO;
-      paras[19].Value = (object) model.SUBSORTNO;
-      paras[20].Value = (object) model.COAPPLICANT;
-      paras[21].Value = (object) model.PRIORITY;
-      paras[22].Value = (object) model.AGENCY;
-      paras[23].Value = (object) model.BULLETINNO;
-      paras[24].Value = (object) model.CAPTION;
-      paras[25].Value = (object) model.EXPORTSTATUS;
-      paras[26].Value = (object) model.ACCREDITDATE;
-      paras[27].Value = (object) model.ENDDATE;
-      paras[28].Value = (object) model.LEGALCODE;
-      paras[29].Value = (object) model.PGUID;
-      paras[30].Value = (object) model.PLEVEL;
-      paras[31].Value = (object) model.LEGALDATE;
-      paras[32].Value = (object) model.CHECKSTATE;
-      paras[33].Value = (object) model.LASTMODIFYDATE;
-      paras[34].Value = (object) model.PATENTNO;
-      paras[35].Value = (object) model.LEGALCODE;
+      paras[0].Value = model.PATENTNAME;
+      paras[1].Value = model.APPLYTYPE;
+      paras[2].Value = model.PATENTTYPE;
+      paras[3].Value = model.STATENAME;
+      paras[4].Value = model.APPLYDATE;
+      paras[5].Value = model.APPLICANT;
+      paras[6].Value = model.INVENTOR;
+      paras[7].Value = model.PROJECTBACKGROUND;
+      paras[8].Value = model.PROJECTDEPARTMENT;
+      paras[9].Value = model.PROJECTNAME;
+      paras[10].Value = model.PROJECTNO;
+      paras[11].Value = model.APPTECHNOLOGY;
+      paras[12].Value = model.APPPRODUCT;
+      paras[13].Value = model.PRODUCTNAME;
+      paras[14].Value = model.APPCHILDCLASSNAME;
+      paras[15].Value = model.COMPONENT;
+      paras[16].Value = model.CUSTOMIZEDDATA;
+      paras[17].Value = model.LEGALSTATUS;
+      paras[18].Value = model.MAINSORTNO;
+      paras[19].Value = model.SUBSORTNO;
+      paras[20].Value = model.COAPPLICANT;
+      paras[21].Value = model.PRIORITY;
+      paras[22].Value = model.AGENCY;
+      paras[23].Value = model.BULLETINNO;
+      paras[24].Value = model.CAPTION;
+      paras[25].Value = model.EXPORTSTATUS;
+      paras[26].Value = model.ACCREDITDATE;
+      paras[27].Value = model.ENDDATE;
+      paras[28].Value = model.LEGALCODE;
+      paras[29].Value = model.PGUID;
+      paras[30].Value = model.PLEVEL;
+      paras[31].Value = model.LEGALDATE;
+      paras[32].Value = model.CHECKSTATE;
+      paras[33].Value = model.LASTMODIFYDATE;
+      paras[34].Value = model.PATENTNO;
+      paras[35].Value = model.LEGALCODE;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -811,53 +811,53 @@ namespace PatentReport.Main
         new OleDbParameter("@IsStatistics", OleDbType.Integer, 4),
         new OleDbParameter("@oldSummary", OleDbType.VarChar, 9999)
       };
-      paras[0].Value = (object) model.PATENTNAME;
-      paras[1].Value = (object) model.APPLYTYPE;
-      paras[2].Value = (object) model.PATENTTYPE;
-      paras[3].Value = (object) model.PATENTNO;
-      paras[4].Value = (object) model.STATENAME;
-      paras[5].Value = (object) model.APPLYDATE;
-      paras[6].Value = (object) model.APPLICANT;
-      paras[7].Value = (object) model.INVENTOR;
-      paras[8].Value = (object) model.PROJECTBACKGROUND;
-      paras[9].Value = (object) model.PROJECTDEPARTMENT;
-      paras[10].Value = (object) model.PROJECTNAME;
-      paras[11].Value = (object) model.PROJECTNO;
-      paras[12].Value = (object) model.APPTECHNOLOGY;
-      paras[13].Value = (object) model.APPPRODUCT;
-      paras[14].Value = (object) model.PRODUCTNAME;
-      paras[15].Value = (object) model.APPCHILDCLASSNAME;
-      paras[16].Value = (object) model.COMPONENT;
-      paras[17].Value = (object) model.CUSTOMIZEDDATA;
-      paras[18].Value = (object) model.LEGALSTATUS;
-      paras[19].Value = (object) model.MAINSORTNO;
-      paras[20].Value = (object) model.SUBSORTNO;
-      paras[21].Value = (object) model.COAPPLICANT;
-      paras[22].Value = (object) model.PRIORITY;
-      paras[23].Value = (object) model.AGENCY;
-      paras[24].Value = (object) model.BULLETINNO;
-      paras[25].Value = (object) model.CAPTION;
-      paras[26].Value = (object) model.EXPORTSTATUS;
-      paras[27].Value = (object) model.ACCREDITDATE;
-      paras[28].Value = (object) model.ENDDATE;
-      paras[29].Value = (object) model.LEGALCODE;
-      paras[30].Value = (object) model.PGUID;
-      paras[31].Value = (object) model.PLEVEL;
-      paras[32].Value = (object) model.LEGALDATE;
-      paras[33].Value = (object) model.CHECKSTATE;
-      paras[34].Value = (object) model.LASTMODIFYDATE;
-      paras[35].Value = (object) model.BATCHID;
-      paras[36].Value = (object) model.CORPID;
-      paras[37].Value = (object) model.UNITNAME;
-      paras[38].Value = (object) model.USERID;
-      paras[39].Value = (object) model.USERNAME;
-      paras[40].Value = (object) model.OPRDATE;
-      paras[41].Value = (object) model.oldBACKGROUND;
-      paras[42].Value = (object) model.oldSCIENCE;
-      paras[43].Value = (object) model.oldSCIENCEPRO;
-      paras[44].Value = (object) model.oldAPPLYAREA;
-      paras[45].Value = (object) model.IsStatistics;
-      paras[46].Value = (object) model.oldSummary;
+      paras[0].Value = model.PATENTNAME;
+      paras[1].Value = model.APPLYTYPE;
+      paras[2].Value = model.PATENTTYPE;
+      paras[3].Value = model.PATENTNO;
+      paras[4].Value = model.STATENAME;
+      paras[5].Value = model.APPLYDATE;
+      paras[6].Value = model.APPLICANT;
+      paras[7].Value = model.INVENTOR;
+      paras[8].Value = model.PROJECTBACKGROUND;
+      paras[9].Value = model.PROJECTDEPARTMENT;
+      paras[10].Value = model.PROJECTNAME;
+      paras[11].Value = model.PROJECTNO;
+      paras[12].Value = model.APPTECHNOLOGY;
+      paras[13].Value = model.APPPRODUCT;
+      paras[14].Value = model.PRODUCTNAME;
+      paras[15].Value = model.APPCHILDCLASSNAME;
+      paras[16].Value = model.COMPONENT;
+      paras[17].Value = model.CUSTOMIZEDDATA;
+      paras[18].Value = model.LEGALSTATUS;
+      paras[19].Value = model.MAINSORTNO;
+      paras[20].Value = model.SUBSORTNO;
+      paras[21].Value = model.COAPPLICANT;
+      paras[22].Value = model.PRIORITY;
+      paras[23].Value = model.AGENCY;
+      paras[24].Value = model.BULLETINNO;
+      paras[25].Value = model.CAPTION;
+      paras[26].Value = model.EXPORTSTATUS;
+      paras[27].Value = model.ACCREDITDATE;
+      paras[28].Value = model.ENDDATE;
+      paras[29].Value = model.LEGALCODE;
+      paras[30].Value = model.PGUID;
+      paras[31].Value = model.PLEVEL;
+      paras[32].Value = model.LEGALDATE;
+      paras[33].Value = model.CHECKSTATE;
+      paras[34].Value = model.LASTMODIFYDATE;
+      paras[35].Value = model.BATCHID;
+      paras[36].Value = model.CORPID;
+      paras[37].Value = model.UNITNAME;
+      paras[38].Value = model.USERID;
+      paras[39].Value = model.USERNAME;
+      paras[40].Value = model.OPRDATE;
+      paras[41].Value = model.oldBACKGROUND;
+      paras[42].Value = model.oldSCIENCE;
+      paras[43].Value = model.oldSCIENCEPRO;
+      paras[44].Value = model.oldAPPLYAREA;
+      paras[45].Value = model.IsStatistics;
+      paras[46].Value = model.oldSummary;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -877,11 +877,11 @@ namespace PatentReport.Main
         new OleDbParameter("@USERID", OleDbType.Integer, 4),
         new OleDbParameter("@PGUID", OleDbType.Guid)
       };
-      paras[0].Value = (object) model.LAWSTATUS;
-      paras[1].Value = (object) model.CHANGEDATE;
-      paras[2].Value = (object) model.DESCRIPTION;
-      paras[3].Value = (object) model.USERID;
-      paras[4].Value = (object) model.PGUID;
+      paras[0].Value = model.LAWSTATUS;
+      paras[1].Value = model.CHANGEDATE;
+      paras[2].Value = model.DESCRIPTION;
+      paras[3].Value = model.USERID;
+      paras[4].Value = model.PGUID;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -910,16 +910,16 @@ namespace PatentReport.Main
         new OleDbParameter("@CREATEDATE", OleDbType.Date),
         new OleDbParameter("@PGUID", OleDbType.Guid)
       };
-      paras[0].Value = (object) model.AGENCYNAME;
-      paras[1].Value = (object) model.APPLICATIONDATE;
-      paras[2].Value = (object) model.APPLICATIONNUMBER;
-      paras[3].Value = (object) model.STATENAME;
-      paras[4].Value = (object) model.APPLYNO;
-      paras[5].Value = (object) model.LAWSTATUS;
-      paras[6].Value = (object) model.ACCREDITNO;
-      paras[7].Value = (object) model.ACCREDITDATE;
-      paras[8].Value = (object) model.CREATEDATE;
-      paras[9].Value = (object) model.PGUID;
+      paras[0].Value = model.AGENCYNAME;
+      paras[1].Value = model.APPLICATIONDATE;
+      paras[2].Value = model.APPLICATIONNUMBER;
+      paras[3].Value = model.STATENAME;
+      paras[4].Value = model.APPLYNO;
+      paras[5].Value = model.LAWSTATUS;
+      paras[6].Value = model.ACCREDITNO;
+      paras[7].Value = model.ACCREDITDATE;
+      paras[8].Value = model.CREATEDATE;
+      paras[9].Value = model.PGUID;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -948,19 +948,19 @@ namespace PatentReport.Main
         new OleDbParameter("@USERID", OleDbType.Integer, 4),
         new OleDbParameter("@PGUID", OleDbType.Guid)
       };
-      paras[0].Value = (object) model.IMPLEMENTTYPE;
-      paras[1].Value = (object) model.PRODUCTIONVALUE;
-      paras[2].Value = (object) model.UNIMPLEMENTEDREASON;
-      paras[3].Value = (object) model.LICENSEE;
-      paras[4].Value = (object) model.LICENSEETYPE;
-      paras[5].Value = (object) model.LICENSEFEE;
-      paras[6].Value = (object) model.TRANSFERTYPE;
-      paras[7].Value = (object) model.TRANSFEREE;
-      paras[8].Value = (object) model.TRANSFERFEE;
-      paras[9].Value = (object) model.REMARKS;
-      paras[10].Value = (object) model.EFFECTIVEDATE;
-      paras[11].Value = (object) model.USERID;
-      paras[12].Value = (object) model.PGUID;
+      paras[0].Value = model.IMPLEMENTTYPE;
+      paras[1].Value = model.PRODUCTIONVALUE;
+      paras[2].Value = model.UNIMPLEMENTEDREASON;
+      paras[3].Value = model.LICENSEE;
+      paras[4].Value = model.LICENSEETYPE;
+      paras[5].Value = model.LICENSEFEE;
+      paras[6].Value = model.TRANSFERTYPE;
+      paras[7].Value = model.TRANSFEREE;
+      paras[8].Value = model.TRANSFERFEE;
+      paras[9].Value = model.REMARKS;
+      paras[10].Value = model.EFFECTIVEDATE;
+      paras[11].Value = model.USERID;
+      paras[12].Value = model.PGUID;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -988,16 +988,16 @@ namespace PatentReport.Main
         new OleDbParameter("@CURRENTLEVEL", OleDbType.SmallInt),
         new OleDbParameter("@CREATEDATE", OleDbType.Date)
       };
-      paras[0].Value = (object) model.PGUID;
-      paras[1].Value = (object) model.PATENTNO;
-      paras[2].Value = (object) model.FILENO;
-      paras[3].Value = (object) model.UNITNAME;
-      paras[4].Value = (object) model.UNITCODE;
-      paras[5].Value = (object) model.CHANGEDATE;
-      paras[6].Value = (object) model.DESCRIPTION;
-      paras[7].Value = (object) model.OPERATE;
-      paras[8].Value = (object) model.CURRENTLEVEL;
-      paras[9].Value = (object) model.CREATEDATE;
+      paras[0].Value = model.PGUID;
+      paras[1].Value = model.PATENTNO;
+      paras[2].Value = model.FILENO;
+      paras[3].Value = model.UNITNAME;
+      paras[4].Value = model.UNITCODE;
+      paras[5].Value = model.CHANGEDATE;
+      paras[6].Value = model.DESCRIPTION;
+      paras[7].Value = model.OPERATE;
+      paras[8].Value = model.CURRENTLEVEL;
+      paras[9].Value = model.CREATEDATE;
       return this.Insert(stringBuilder.ToString(), paras);
     }
 
@@ -1016,10 +1016,10 @@ namespace PatentReport.Main
         new OleDbParameter("@USERID", OleDbType.Integer, 4),
         new OleDbParameter("@PGUID", OleDbType.Guid)
       };
-      paras[0].Value = (object) model.FILEPATH;
-      paras[1].Value = (object) model.ATTACHMENTTYPE;
-      paras[2].Value = (object) model.USERID;
-      paras[3].Value = (object) model.PGUID;
+      paras[0].Value = model.FILEPATH;
+      paras[1].Value = model.ATTACHMENTTYPE;
+      paras[2].Value = model.USERID;
+      paras[3].Value = model.PGUID;
       return this.Insert(stringBuilder.ToString(), paras);
     }
   }
