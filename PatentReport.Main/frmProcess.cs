@@ -51,10 +51,9 @@ namespace PatentReport.Main
         public int GetPatents(string patentxml, string unzippath)
         {
             // This count covers every node processed, including those that failed.
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
-            IList<string> vList = new List<string>();
 
             XmlDocument xml = new XmlDocument();
             xml.Load(patentxml);
@@ -199,22 +198,22 @@ namespace PatentReport.Main
                             {
                                 foreach (XmlNode item in nodelistImp)
                                 {
-                                    PatentReport.Model.Implements law = new PatentReport.Model.Implements();
-                                    law.PGUID = patent.PGUID;
-                                    law.EFFECTIVEDATE = Convert.ToDateTime(item.SelectSingleNode("implementdate").InnerText);
-                                    law.IMPLEMENTTYPE = Convert.ToInt32(item.SelectSingleNode("implementtype").InnerText);
-                                    law.UNIMPLEMENTEDREASON = item.SelectSingleNode("unimplementedreason").InnerText;
-                                    law.PRODUCTIONVALUE = item.SelectSingleNode("implementsituation").InnerText;
-                                    law.LICENSEE = item.SelectSingleNode("licences").InnerText;
-                                    law.LICENSEFEE = Convert.ToDouble(item.SelectSingleNode("licencesfee").InnerText);
-                                    law.LICENSEETYPE = item.SelectSingleNode("licencestype").InnerText;
-                                    law.TRANSFEREE = item.SelectSingleNode("transfer").InnerText;
+                                    PatentReport.Model.Implements implement = new PatentReport.Model.Implements();
+                                    implement.PGUID = patent.PGUID;
+                                    implement.EFFECTIVEDATE = Convert.ToDateTime(item.SelectSingleNode("implementdate").InnerText);
+                                    implement.IMPLEMENTTYPE = Convert.ToInt32(item.SelectSingleNode("implementtype").InnerText);
+                                    implement.UNIMPLEMENTEDREASON = item.SelectSingleNode("unimplementedreason").InnerText;
+                                    implement.PRODUCTIONVALUE = item.SelectSingleNode("implementsituation").InnerText;
+                                    implement.LICENSEE = item.SelectSingleNode("licences").InnerText;
+                                    implement.LICENSEFEE = Convert.ToDouble(item.SelectSingleNode("licencesfee").InnerText);
+                                    implement.LICENSEETYPE = item.SelectSingleNode("licencestype").InnerText;
+                                    implement.TRANSFEREE = item.SelectSingleNode("transfer").InnerText;
                                     // Transfer fee is parsed as a double, under the current
                                     // culture.
-                                    law.TRANSFERFEE = Convert.ToDouble(item.SelectSingleNode("transferfee").InnerText);
-                                    law.TRANSFERTYPE = item.SelectSingleNode("transfertype").InnerText;
-                                    law.REMARKS = item.SelectSingleNode("remark").InnerText;
-                                    data.ImplementInsert(law);
+                                    implement.TRANSFERFEE = Convert.ToDouble(item.SelectSingleNode("transferfee").InnerText);
+                                    implement.TRANSFERTYPE = item.SelectSingleNode("transfertype").InnerText;
+                                    implement.REMARKS = item.SelectSingleNode("remark").InnerText;
+                                    data.ImplementInsert(implement);
                                 }
                             }
                             XmlNodeList nodelistDecrypts = node.SelectNodes("decrypt/item");
@@ -222,18 +221,18 @@ namespace PatentReport.Main
                             {
                                 foreach (XmlNode item in nodelistDecrypts)
                                 {
-                                    PatentReport.Model.Decrypts law = new PatentReport.Model.Decrypts();
-                                    law.PGUID = patent.PGUID;
-                                    law.OPERATE = item.SelectSingleNode("changetype").InnerText;
+                                    PatentReport.Model.Decrypts decrypt = new PatentReport.Model.Decrypts();
+                                    decrypt.PGUID = patent.PGUID;
+                                    decrypt.OPERATE = item.SelectSingleNode("changetype").InnerText;
                                     
-                                    law.CURRENTLEVEL = Convert.ToInt16(item.SelectSingleNode("level").InnerText);
-                                    law.CHANGEDATE = Convert.ToDateTime(item.SelectSingleNode("date").InnerText);
-                                    law.DESCRIPTION = item.SelectSingleNode("caption").InnerText;
-                                    law.FILENO = item.SelectSingleNode("number").InnerText;    
-                                    law.UNITNAME = item.SelectSingleNode("unitname").InnerText;
-                                    law.UNITCODE = item.SelectSingleNode("unitcode").InnerText;
+                                    decrypt.CURRENTLEVEL = Convert.ToInt16(item.SelectSingleNode("level").InnerText);
+                                    decrypt.CHANGEDATE = Convert.ToDateTime(item.SelectSingleNode("date").InnerText);
+                                    decrypt.DESCRIPTION = item.SelectSingleNode("caption").InnerText;
+                                    decrypt.FILENO = item.SelectSingleNode("number").InnerText;    
+                                    decrypt.UNITNAME = item.SelectSingleNode("unitname").InnerText;
+                                    decrypt.UNITCODE = item.SelectSingleNode("unitcode").InnerText;
 
-                                    data.DecryptInsert(law);
+                                    data.DecryptInsert(decrypt);
                                 }
                             }
                         }
@@ -248,14 +247,14 @@ namespace PatentReport.Main
                         // total, and patentcount as the number that succeeded. It also drives the
                         // progress bar, whose Maximum was set to the node count, so the bar always
                         // ends full.
-                        sucess++;
-                        this.progressBar1.Value = sucess;
+                        total++;
+                        this.progressBar1.Value = total;
                     }
 
                 }
             }
             data.ConnClose();
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入softdata.xml软件数据
@@ -264,7 +263,7 @@ namespace PatentReport.Main
         /// <param name="unzippath"></param>
         public int GetSofts(string softxml, string unzippath)
         {
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
             XmlDocument xml = new XmlDocument();
@@ -328,12 +327,12 @@ namespace PatentReport.Main
                     }
                     finally
                     {
-                        sucess++;
+                        total++;
                     }
 
                 }
             }
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入reportdata.xml年度数据
@@ -341,7 +340,7 @@ namespace PatentReport.Main
         /// <param name="reportxml"></param>
         public int GetReport(string reportxml, string unzippath)
         {
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
             XmlDocument xml = new XmlDocument();
@@ -463,12 +462,12 @@ namespace PatentReport.Main
                     }
                     finally
                     {
-                        sucess++;
+                        total++;
                     }
 
                 }
             }
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入trademarkdata.xml商标数据
@@ -476,7 +475,7 @@ namespace PatentReport.Main
         /// <param name="trademarkxml"></param>
         public int GetTrademarks(string trademarkxml, string unzippath)
         {
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
             XmlDocument xml = new XmlDocument();
@@ -515,10 +514,10 @@ namespace PatentReport.Main
                         if (bll.TrademarksBll.Add(trademark) > 0)
                         {
                             trademarkcount++;
-                            XmlNodeList nodelist1 = node.SelectNodes("attachment/item");
-                            if (nodelist1.Count > 0)
+                            XmlNodeList nodelistAttach = node.SelectNodes("attachment/item");
+                            if (nodelistAttach.Count > 0)
                             {
-                                foreach (XmlNode item in nodelist1)
+                                foreach (XmlNode item in nodelistAttach)
                                 {
                                     PatentReport.Model.Attachments attach = new PatentReport.Model.Attachments();
                                     attach.USERID = 0;
@@ -542,12 +541,12 @@ namespace PatentReport.Main
                     }
                     finally
                     {
-                        sucess++;
+                        total++;
                     }
 
                 }
             }
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入introPatentdata.xml引进专利数据
@@ -556,7 +555,7 @@ namespace PatentReport.Main
         /// <param name="unzippath"></param>
         public int GetIntroPatents(string intropatentxml, string unzippath)
         {
-            int sucess = 0;
+            int total = 0;
 
             BLLFactory bll = new BLLFactory();
 
@@ -593,10 +592,10 @@ namespace PatentReport.Main
                         if (bll.IntroPatentsBll.Add(intropatent) > 0)
                         {
                             intropatentcount++;
-                            XmlNodeList nodelist1 = node.SelectNodes("attachment/item");
-                            if (nodelist1.Count > 0)
+                            XmlNodeList nodelistAttach = node.SelectNodes("attachment/item");
+                            if (nodelistAttach.Count > 0)
                             {
-                                foreach (XmlNode item in nodelist1)
+                                foreach (XmlNode item in nodelistAttach)
                                 {
                                     PatentReport.Model.Attachments attach = new PatentReport.Model.Attachments();
                                     attach.USERID = 0;
@@ -622,12 +621,12 @@ namespace PatentReport.Main
                     }
                     finally
                     {
-                        sucess++;
+                        total++;
                     }
 
                 }
             }
-            return sucess;
+            return total;
         }
         /// <summary>
         /// 导入数据
@@ -636,10 +635,6 @@ namespace PatentReport.Main
         public void ImportData(string unzippath)
         {
             BLLFactory bll = new BLLFactory();
-            bool lab1 = true;
-            bool lab2 = true;
-            bool lab3 = true;
-            bool lab4 = true;
 
             string patentxml = unzippath + "\\XmlData\\PatentData.xml";
             string softxml = unzippath + "\\XmlData\\SoftData.xml";
@@ -650,7 +645,6 @@ namespace PatentReport.Main
             string reportxml = unzippath + "\\XmlData\\ReportData.xml";
 
             progressBar1.Minimum = 0;
-            int maxcount = 1;
             string msg = "";
 
             try
@@ -673,30 +667,30 @@ namespace PatentReport.Main
                 // instance adds the second run's successes to the first.
                 if (File.Exists(patentxml))
                 {
-                    int patentSucess = GetPatents(patentxml, unzippath);
-                    msg += string.Format("自主专利共{0};成功{1}", patentSucess, patentcount);
+                    int patentTotal = GetPatents(patentxml, unzippath);
+                    msg += string.Format("自主专利共{0};成功{1}", patentTotal, patentcount);
                 }
 
                 if (File.Exists(softxml))
                 {
-                    int softSucess = GetSofts(softxml, unzippath);
-                    msg += string.Format("软件著作权共{0};成功{1}", softSucess, softcount);
+                    int softTotal = GetSofts(softxml, unzippath);
+                    msg += string.Format("软件著作权共{0};成功{1}", softTotal, softcount);
                 }
 
                 if (File.Exists(intropatentxml))
                 {
-                    int introSucess = GetIntroPatents(intropatentxml, unzippath);
-                    msg += string.Format("引进专利共{0};成功{1}", introSucess, intropatentcount);
+                    int introTotal = GetIntroPatents(intropatentxml, unzippath);
+                    msg += string.Format("引进专利共{0};成功{1}", introTotal, intropatentcount);
                 }
                 if (File.Exists(trademarkxml))
                 {
-                    int trademarkSucess = GetTrademarks(trademarkxml, unzippath);
-                    msg += string.Format("商标共{0};成功{1}", trademarkSucess, trademarkcount);
+                    int trademarkTotal = GetTrademarks(trademarkxml, unzippath);
+                    msg += string.Format("商标共{0};成功{1}", trademarkTotal, trademarkcount);
                 }
                 if (File.Exists(reportxml))
                 {
-                    int reportSucess = GetReport(reportxml, unzippath);
-                    msg += string.Format("报表共{0};成功{1}", reportSucess, reportcount);
+                    int reportTotal = GetReport(reportxml, unzippath);
+                    msg += string.Format("报表共{0};成功{1}", reportTotal, reportcount);
                 }
 
 
@@ -718,10 +712,10 @@ namespace PatentReport.Main
         /// 导出数据
         /// </summary>
         /// <param name="savePath">保存文件路径</param>
-        public void ExportData(IList<PatentReport.Model.Organizationals> organList, IList<PatentReport.Model.Patents> patentslist, IList<PatentReport.Model.Softwares> softslist, IList<PatentReport.Model.IntroPatents> introslist, IList<PatentReport.Model.Trademarks> tradeslist, IList<PatentReport.Model.Reports> reportList, string savePath, bool flag)
+        public void ExportData(IList<PatentReport.Model.Organizationals> organList, IList<PatentReport.Model.Patents> patentslist, IList<PatentReport.Model.Softwares> softslist, IList<PatentReport.Model.IntroPatents> introslist, IList<PatentReport.Model.Trademarks> tradeslist, IList<PatentReport.Model.Reports> reportList, string savePath, bool withAttachments)
         {
             //判断数据是否有效
-            bool bol = true;
+            bool noRecords = true;
             //获取文件名
             FileInfo fileInfo = new System.IO.FileInfo(savePath);
             // For example, a savePath ending in "report.zip" gives the folder EXPORT_TEMP_PATH +
@@ -748,9 +742,9 @@ namespace PatentReport.Main
 
                 Directory.CreateDirectory(presaveFile);
                 Directory.CreateDirectory(xmlsPath);
-                // The attachment folder is created only when flag is set. The same flag is passed
+                // The attachment folder is created only when withAttachments is set. The same value is passed
                 // to each writer together with filesPath.
-                if (flag)
+                if (withAttachments)
                 {
                     Directory.CreateDirectory(filesPath);
                 }
@@ -770,49 +764,49 @@ namespace PatentReport.Main
                 int WritingCount = 1;
                 if (patentslist != null)
                 {
-                    PatentReport.XML.Patent patents = new PatentReport.XML.Patent(flag, filesPath);
+                    PatentReport.XML.Patent patents = new PatentReport.XML.Patent(withAttachments, filesPath);
                     patents.ValueChanged += s_ValueChanged;
                     patents.execute(patentslist, xmlsPath + "PatentData.xml", WritingCount);
-                    // bol becomes false for any non-null record list, even an empty one. A list of
+                    // noRecords becomes false for any non-null record list, even an empty one. A list of
                     // organisations alone leaves it true, so the export shows the empty-data
                     // message and no zip is written.
-                    bol = false;
+                    noRecords = false;
                     WritingCount += patentslist.Count;
                 }
                 if (softslist != null)
                 {
-                    PatentReport.XML.Software softs = new PatentReport.XML.Software(flag, filesPath);
+                    PatentReport.XML.Software softs = new PatentReport.XML.Software(withAttachments, filesPath);
                     softs.ValueChanged += s_ValueChanged;
                     softs.execute(softslist, xmlsPath + "SoftData.xml", WritingCount);
-                    bol = false;
+                    noRecords = false;
                     WritingCount += softslist.Count;
                 }
                 if (introslist != null)
                 {
-                    PatentReport.XML.IntroPatent introPatent = new PatentReport.XML.IntroPatent(flag, filesPath);
+                    PatentReport.XML.IntroPatent introPatent = new PatentReport.XML.IntroPatent(withAttachments, filesPath);
                     introPatent.ValueChanged += s_ValueChanged;
                     introPatent.execute(introslist, xmlsPath + "IntroPatentData.xml", WritingCount);
-                    bol = false;
+                    noRecords = false;
                     WritingCount += introslist.Count;
                 }
                 if (tradeslist != null)
                 {
-                    PatentReport.XML.Trademark trademarks = new PatentReport.XML.Trademark(flag, filesPath);
+                    PatentReport.XML.Trademark trademarks = new PatentReport.XML.Trademark(withAttachments, filesPath);
                     trademarks.ValueChanged += s_ValueChanged;
                     trademarks.execute(tradeslist, xmlsPath + "TrademarkData.xml", WritingCount);
-                    bol = false;
+                    noRecords = false;
                     WritingCount += tradeslist.Count;
                 }
                 if (reportList != null)
                 {
-                    PatentReport.XML.Reports reports = new PatentReport.XML.Reports(flag, filesPath);
+                    PatentReport.XML.Reports reports = new PatentReport.XML.Reports(withAttachments, filesPath);
                     reports.ValueChanged += s_ValueChanged;
                     reports.execute(reportList, xmlsPath + "ReportData.xml", WritingCount);
-                    bol = false;
+                    noRecords = false;
                     WritingCount += reportList.Count;
                 }
 
-                if (bol)
+                if (noRecords)
                 {
                     MessageBox.Show("导出的数据不能为空！");
                 }
@@ -827,7 +821,7 @@ namespace PatentReport.Main
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 

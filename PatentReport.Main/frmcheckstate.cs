@@ -90,9 +90,8 @@ namespace PatentReport.Main
         //更新进度条
         private void UpdateProgress(object sender, ProgressChangedEventArgs e)
         {
-            int progressPercent = e.ProgressPercentage;
             //进度条赋值
-            progressBar1.Value = progressPercent;
+            progressBar1.Value = e.ProgressPercentage;
         }
 
         private void CompletedWork(object sender, RunWorkerCompletedEventArgs e)
@@ -157,8 +156,7 @@ namespace PatentReport.Main
             {
                 try
                 {
-                    List<ErrorList> lError = new List<ErrorList>();
-                    lError = valid.software(model);
+                    List<ErrorList> lError = valid.software(model);
                     if (lError.Count > 0)
                     {
                         WriteLog(checkExportLog, "类型：软件著作权；登记号：" + model.SOFTWARENO);
@@ -208,8 +206,7 @@ namespace PatentReport.Main
             {
                 try
                 {
-                    List<ErrorList> lError = new List<ErrorList>();
-                    lError = valid.trademark(model);
+                    List<ErrorList> lError = valid.trademark(model);
                     if (lError.Count > 0)
                     {
                         WriteLog(checkExportLog, "类型：商标；注册号：" + model.TRADEMARKNO);
@@ -254,8 +251,7 @@ namespace PatentReport.Main
             {
                 try
                 {
-                    List<ErrorList> lError = new List<ErrorList>();
-                    lError = valid.intropatent(model);
+                    List<ErrorList> lError = valid.intropatent(model);
                     if (lError.Count > 0)
                     {
                         WriteLog(checkExportLog, "类型：引进专利；专利号：" + model.PATENTNO);
@@ -298,9 +294,8 @@ namespace PatentReport.Main
 
             // This first pass fills in data and does not advance the bar. Only the validation loop
             // below steps it, one step per record, matching Maximum.
-            foreach (Patents _model in list)
+            foreach (Patents model in list)
             {
-                Patents model = _model;
                 if (pub.AutoLevel)
                 { CheckUpdatePatentLevel(model); }
                 CheckUpdatePatent(model);
@@ -313,14 +308,11 @@ namespace PatentReport.Main
             {
                 return;
             }
-            foreach (Patents _model in list)
+            foreach (Patents model in list)
             {
-                Patents model = _model;
                 try
                 {
-                    List<ErrorList> lError = new List<ErrorList>();
-
-                    lError = valid.patent(model);
+                    List<ErrorList> lError = valid.patent(model);
                     if (lError.Count > 0)
                     {
                         // The separator is added to the error list so it is logged after the
@@ -394,25 +386,25 @@ namespace PatentReport.Main
             IList<Laws> list = factory.LawsBll.SelectIn("select  * from laws where pguid={" + model.PGUID + "} order by lawstatus desc");
             if (list != null)
             {
-                foreach (var model1 in list)
+                foreach (var law in list)
                 {
-                    switch (model1.LAWSTATUS)
+                    switch (law.LAWSTATUS)
                     {
                         case 10080001://申请
                             if (model.APPLYDATE.Year == 1899)
                             {
                                 // The date goes into the SQL as a #yyyy-MM-dd# literal.
-                                factory.PatentsBll.Update("update patents set applydate=#" + model1.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
+                                factory.PatentsBll.Update("update patents set applydate=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
                                 // The model is updated in memory so the legal status step below
                                 // sees the filled date without reading the record again.
-                                model.APPLYDATE = model1.CHANGEDATE;
+                                model.APPLYDATE = law.CHANGEDATE;
                             }
                             break;
                         case 10080002://授权
                             if (model.ACCREDITDATE.Year == 1899)
                             {
-                                factory.PatentsBll.Update("update patents set ACCREDITDATE=#" + model1.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
-                                model.ACCREDITDATE = model1.CHANGEDATE;
+                                factory.PatentsBll.Update("update patents set ACCREDITDATE=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
+                                model.ACCREDITDATE = law.CHANGEDATE;
                             }
                             break;
                         case 10080003://无效
@@ -420,8 +412,8 @@ namespace PatentReport.Main
                         case 10080005://届满
                             if (model.ENDDATE.Year == 1899)
                             {
-                                factory.PatentsBll.Update("update patents set ENDDATE=#" + model1.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
-                                model.ENDDATE = model1.CHANGEDATE;
+                                factory.PatentsBll.Update("update patents set ENDDATE=#" + law.CHANGEDATE.ToString("yyyy-MM-dd") + "# where pguid={" + model.PGUID + "}");
+                                model.ENDDATE = law.CHANGEDATE;
                             }
                             break;
                     }

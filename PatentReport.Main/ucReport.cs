@@ -153,8 +153,8 @@ namespace PatentReport.Main
             BLLFactory bllfac = new BLLFactory();
             // Looks up the unit's full name by legal code; with no matching organisation the name
             // shown is empty.
-            object tempObj = bllfac.OrganizationalsBll.Select("select unitfullname from Organizationals where legalcode='" + SqlText(model.legalcode) + "'");
-            ReportParameter unitfullname = new ReportParameter("unitfullname", tempObj == null ? "" : tempObj.ToString());
+            object fullName = bllfac.OrganizationalsBll.Select("select unitfullname from Organizationals where legalcode='" + SqlText(model.legalcode) + "'");
+            ReportParameter unitfullname = new ReportParameter("unitfullname", fullName == null ? "" : fullName.ToString());
 
             ReportParameter apply_xx_num = new ReportParameter("apply_xx_num", model.a_2_xx_1.ToString());
             ReportParameter apply_xx_num_l = new ReportParameter("apply_xx_num_l", model.a_2_xx_2.ToString());
@@ -635,7 +635,7 @@ namespace PatentReport.Main
         /// Does the same recompute and replace as btnOK, but without confirmation or display.
         /// Summation calls it so the parent's own row exists before the totals are read.
         /// </summary>
-        private void test1()
+        private void RecomputeReport()
         {
             GetSelectDate();
             Reports model = getReport();
@@ -664,27 +664,27 @@ namespace PatentReport.Main
                 }
                 if (System.Windows.Forms.DialogResult.OK == MessageBox.Show("将对“" + this.ucframeLeft1.SelectedNode.Text + "”的直接下级单位的报表数据进行汇总求和，该单位的数据会发生改变，是否继续？", "提示", MessageBoxButtons.OKCancel))
                 {
-                    string str1 = "";
-                    // Yes recomputes the selected unit first through test1 so its own row exists
+                    string unitCodes = "";
+                    // Yes recomputes the selected unit first through RecomputeReport so its own row exists
                     // for this period. It then puts that unit's quoted code, with a trailing
                     // comma, ahead of the children. With parent P and children C1 and C2 the list
                     // is 'P','C1','C2'; with No it is 'C1','C2'. The final write below then
-                    // replaces P's row with the sum, including the row test1 just saved.
+                    // replaces P's row with the sum, including the row RecomputeReport just saved.
                     if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show("是否连同选中单位一起汇总？", "提示", MessageBoxButtons.YesNo))
                     {
-                        test1();    //先汇总改单位，防止改单位无数据
+                        RecomputeReport();    //先汇总改单位，防止改单位无数据
                         Organizationals org = this.ucframeLeft1.SelectedNode.Tag as Organizationals;
-                        str1 = "'" + SqlText(org.LEGALCODE) + "',";
+                        unitCodes = "'" + SqlText(org.LEGALCODE) + "',";
                     }
-                    string str2 = "";
+                    string separator = "";
                     // Only direct child nodes are summed; grandchildren count only through
                     // whatever their parents have saved. Every child's Tag must be
                     // Organizationals, or the loop throws.
                     foreach (TreeNode node in this.ucframeLeft1.SelectedNode.Nodes)
                     {
                         Organizationals org = node.Tag as Organizationals;
-                        str1 += str2 + "'" + SqlText(org.LEGALCODE) + "'";
-                        str2 = ",";
+                        unitCodes += separator + "'" + SqlText(org.LEGALCODE) + "'";
+                        separator = ",";
                     }
                     // The column order here fixes the indexes read back below: position 0 is a_1_1
                     // and position 55 is f_3_2. Adding or moving a Sum means shifting every index
@@ -752,12 +752,12 @@ namespace PatentReport.Main
                     // other handlers store. Children with no saved row for this year and period
                     // add nothing. If no row matches at all, every Sum is null and becomes 0
                     // below.
-                    strbuilder.Append(" where 1=1 and ryear='" + SqlText(this.cboYear.Text) + "' and rquarter='" + (this.cboQuarter.SelectedIndex + 1).ToString() + "' and legalcode in (" + str1 + ")");
+                    strbuilder.Append(" where 1=1 and ryear='" + SqlText(this.cboYear.Text) + "' and rquarter='" + (this.cboQuarter.SelectedIndex + 1).ToString() + "' and legalcode in (" + unitCodes + ")");
                     BLLFactory bllfac = new BLLFactory();
-                    DataSet dv = bllfac.ReportsBll.SelectInDataSet(strbuilder.ToString());
-                    if (dv.Tables[0] != null)
+                    DataSet ds = bllfac.ReportsBll.SelectInDataSet(strbuilder.ToString());
+                    if (ds.Tables[0] != null)
                     {
-                        DataTable dt = dv.Tables[0];
+                        DataTable dt = ds.Tables[0];
                         Model.Reports model = new Model.Reports();
                         model.ryear = this.cboYear.Text;
                         // With no period selected, the summed row is filed under the full-year
