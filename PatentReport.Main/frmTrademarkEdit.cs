@@ -173,7 +173,7 @@ namespace PatentReport.Main
             // value.
             if (model.REGISTERDATE.Year != 1899)
             {
-                this.dtpTRADEMARKDATE.Value = Convert.ToDateTime(model.REGISTERDATE);
+                this.dtpTRADEMARKDATE.Value = model.REGISTERDATE;
             }
             // The combo is a DropDownList, so this text takes effect only if it matches one of the
             // loaded dictionary names.
@@ -189,12 +189,12 @@ namespace PatentReport.Main
             {
                 this.cboxISFAMOUS1.Checked = false;
             }
-            if (Convert.ToDateTime(model.WELLKNOWTRADEMARKDATE).Year != 1899)
+            if (model.WELLKNOWTRADEMARKDATE.Year != 1899)
             {
                 // Checked is set before Value so that the ValueChanged handler sees a checked
                 // picker and shows the date rather than the blank format.
                 dtpCADATE1.Checked = true;
-                this.dtpCADATE1.Value = Convert.ToDateTime(model.WELLKNOWTRADEMARKDATE);
+                this.dtpCADATE1.Value = model.WELLKNOWTRADEMARKDATE;
             }
             this.txtCACOMPANY1.Text = model.WELLKNOWTRADEMARKORGAN;
 
@@ -206,20 +206,20 @@ namespace PatentReport.Main
             {
                 this.cboxISFAMOUS2.Checked = false;
             }
-            if (Convert.ToDateTime(model.FAMOUSTRADEMARKDATE).Year != 1899)
+            if (model.FAMOUSTRADEMARKDATE.Year != 1899)
             {
                 dtpCADATE2.Checked = true;
-                this.dtpCADATE2.Value = Convert.ToDateTime(model.FAMOUSTRADEMARKDATE);
+                this.dtpCADATE2.Value = model.FAMOUSTRADEMARKDATE;
             }
             this.txtCACOMPANY2.Text = model.FAMOUSTRADEMARKORGAN;
             this.txtAPPLICANT.Text = model.APPLICANT;
             if (model.VALIDITYPERIOD.Year != 1899)
             {
-                this.dtpVALIDITYPERIOD.Value = Convert.ToDateTime(model.VALIDITYPERIOD);
+                this.dtpVALIDITYPERIOD.Value = model.VALIDITYPERIOD;
             }
             if (model.EXTENDVALIDITYPERIOD.Year != 1899)
             {
-                this.dtpEXTENDVALIDITYPERIOD.Value = Convert.ToDateTime(model.EXTENDVALIDITYPERIOD);
+                this.dtpEXTENDVALIDITYPERIOD.Value = model.EXTENDVALIDITYPERIOD;
             }
             this.txtSORTCODE.Text = model.IPCS;
             this.txtUNITNAME.Text = model.REGISTERUNIT;
