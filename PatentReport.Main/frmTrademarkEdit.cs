@@ -485,7 +485,7 @@ namespace PatentReport.Main
         /// <summary>
         /// 上传附件
         /// </summary>
-        public void GetUploadFileList(Guid strGuid)
+        public void GetUploadFileList(Guid guid)
         {
             // Rebuilds the record's attachments from the current list. Existing rows for the GUID
             // are deleted, each listed image is copied into tempfile\<guid> and given a new row,
@@ -494,34 +494,34 @@ namespace PatentReport.Main
             BLLFactory factory = new BLLFactory();
             List<Attachments> filelist = new List<Attachments>();
 
-            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString()))
+            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid))
             {
-                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString(), true);
+                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, true);
             }
-            factory.SoftwaresBll.Delete("delete from Attachments where pguid={" + strGuid.ToString() + "}");
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString());
+            factory.SoftwaresBll.Delete("delete from Attachments where pguid={" + guid + "}");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid);
             foreach (ListViewItem li in listView1.Items)
             {
-                string inikl = li.Tag.ToString();
-                string filename = Path.GetFileName(inikl);
-                string ext = Path.GetExtension(inikl);
-                string tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + filename;
+                string sourceFile = li.Tag.ToString();
+                string filename = Path.GetFileName(sourceFile);
+                string ext = Path.GetExtension(sourceFile);
+                string tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid + "\\" + filename;
                 // File.Copy does not overwrite, so a listed image whose file name is already taken
                 // (the same name from another folder) is copied under a numbered name, logo(1).png.
                 for (int n = 1; File.Exists(tempfilepath); n++)
                 {
-                    filename = Path.GetFileNameWithoutExtension(inikl) + "(" + n + ")" + ext;
-                    tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + filename;
+                    filename = Path.GetFileNameWithoutExtension(sourceFile) + "(" + n + ")" + ext;
+                    tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid + "\\" + filename;
                 }
-                File.Copy(inikl, tempfilepath);
+                File.Copy(sourceFile, tempfilepath);
                 Attachments file = new Attachments();
                 file.USERID = pub.CurrentUser.ID;
                 // The path is stored relative to the application base directory, and GetPicByGUID
                 // prepends BaseDirectory when reading it back.
-                file.FILEPATH = @"Trademarks\" + strGuid + @"\" + filename;
+                file.FILEPATH = @"Trademarks\" + guid + @"\" + filename;
                 // Replace removes every occurrence of the extension, so "logo.png" gives "logo".
                 file.ATTACHMENTTYPE = filename.Replace(ext, "");
-                file.PGUID = strGuid;
+                file.PGUID = guid;
                 filelist.Add(file);
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("insert into Attachments(");
@@ -533,11 +533,11 @@ namespace PatentReport.Main
             // The old Trademarks folder is deleted only after every image has been copied into
             // tempfile. Images loaded by GetPicByGUID still point into that folder, so deleting it
             // first would remove the files being copied.
-            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + strGuid.ToString()))
+            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + guid))
             {
-                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + strGuid, true);
+                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + guid, true);
             }
-            pub.MoveDir(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString(), AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + strGuid);
+            pub.MoveDir(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + guid);
         }
 
         /// <summary>
