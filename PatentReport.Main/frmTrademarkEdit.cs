@@ -345,8 +345,7 @@ namespace PatentReport.Main
             // Any entry returned by valid.trademark fails the check, and the messages are shown
             // one per line.
             List<ErrorList> list = valid.trademark(model);
-            string abc="";
-            if (list.Count > 0 || abc != "")
+            if (list.Count > 0)
             {
                 passed = false;
                 string errStr = "";
@@ -354,7 +353,7 @@ namespace PatentReport.Main
                 {
                     errStr += err.err + System.Environment.NewLine;
                 }
-                MessageBox.Show("审核不通过," + System.Environment.NewLine + errStr + abc);
+                MessageBox.Show("审核不通过," + System.Environment.NewLine + errStr);
             }
             return passed;
         }
@@ -412,7 +411,6 @@ namespace PatentReport.Main
                 //判断是否选择图片  
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    int txtCount = imageList1.Images.Count;
                     string[] fileNames= openFileDialog1.FileNames;
                     for (int i = 0; i < fileNames.Length; i++)
                     {
@@ -492,7 +490,6 @@ namespace PatentReport.Main
             // and the temp folder then replaces Trademarks\<guid>. An empty list leaves no rows
             // and an empty folder.
             BLLFactory factory = new BLLFactory();
-            List<Attachments> filelist = new List<Attachments>();
 
             if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid))
             {
@@ -522,7 +519,6 @@ namespace PatentReport.Main
                 // Replace removes every occurrence of the extension, so "logo.png" gives "logo".
                 file.ATTACHMENTTYPE = filename.Replace(ext, "");
                 file.PGUID = guid;
-                filelist.Add(file);
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("insert into Attachments(");
                 strSql.Append("FILEPATH,ATTACHMENTTYPE,USERID,PGUID)");
@@ -734,7 +730,6 @@ namespace PatentReport.Main
         {
             try
             {
-                BLLFactory factory = new BLLFactory();
                 if (Valid())
                 {
 
