@@ -299,30 +299,30 @@ namespace PatentReport.Main
         /// item. Files are first copied into tempfile\{guid}, because in edit mode the items' tags
         /// point into Softwares\{guid}. That folder may only be deleted after the copies exist.
         /// </summary>
-        public void GetUploadFileList(Guid strGuid)
+        public void GetUploadFileList(Guid guid)
         {
 
             BLLFactory f = new BLLFactory();
 
             var attachmentsMode = new List<Attachments>();
-            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString()))
+            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid))
             {
-                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString(), true);
+                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, true);
             }
-            f.SoftwaresBll.Delete("delete from Attachments where pguid={" + strGuid.ToString() + "}");
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString());
+            f.SoftwaresBll.Delete("delete from Attachments where pguid={" + guid + "}");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid);
             foreach (ListViewItem item in listView1.Items)
             {
                 var sourceFile = item.Tag.ToString();
                 var fileName = Path.GetFileName(sourceFile);
                 var extension = Path.GetExtension(sourceFile);
-                var destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + fileName;
+                var destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid + "\\" + fileName;
                 // No overwrite is requested, so a list item whose file name is already taken (the
                 // same name from another folder) is copied under a numbered name, spec(1).pdf.
                 for (int n = 1; File.Exists(destFile); n++)
                 {
                     fileName = Path.GetFileNameWithoutExtension(sourceFile) + "(" + n + ")" + extension;
-                    destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + fileName;
+                    destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid + "\\" + fileName;
                 }
                 File.Copy(sourceFile, destFile);
                 var attachmentModel = new Attachments();
@@ -330,11 +330,11 @@ namespace PatentReport.Main
                 // FILEPATH is stored relative to the application folder, e.g.
                 // Softwares\{guid}\spec.pdf; GetPicByGUID prefixes BaseDirectory again when
                 // loading.
-                attachmentModel.FILEPATH = "Softwares\\" + strGuid + "\\" + fileName;
+                attachmentModel.FILEPATH = "Softwares\\" + guid + "\\" + fileName;
                 // Replace removes every occurrence of the extension, not only the trailing one,
                 // e.g. "spec.pdf" gives "spec" and "a.doc.doc" gives "a".
                 attachmentModel.ATTACHMENTTYPE = fileName.Replace(extension, "");
-                attachmentModel.PGUID = strGuid;
+                attachmentModel.PGUID = guid;
                 attachmentsMode.Add(attachmentModel);
                 StringBuilder st = new StringBuilder();
                 st.Append("insert into Attachments(");
@@ -345,11 +345,11 @@ namespace PatentReport.Main
             }
             // Runs only after all copies and inserts, so the old folder, still the copy source for
             // existing items, survives until the new one is complete.
-            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + strGuid.ToString()))
+            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + guid))
             {
-                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + strGuid.ToString(), true);
+                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + guid, true);
             }
-            pub.MoveDir(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString(), AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + strGuid);
+            pub.MoveDir(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + guid);
         }
         public void refreshUC(string type, ucTreeComboBox ucbox)
         {
