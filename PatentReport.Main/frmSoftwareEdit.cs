@@ -304,7 +304,6 @@ namespace PatentReport.Main
 
             BLLFactory f = new BLLFactory();
 
-            var attachmentsMode = new List<Attachments>();
             if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid))
             {
                 Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, true);
@@ -335,7 +334,6 @@ namespace PatentReport.Main
                 // e.g. "spec.pdf" gives "spec" and "a.doc.doc" gives "a".
                 attachmentModel.ATTACHMENTTYPE = fileName.Replace(extension, "");
                 attachmentModel.PGUID = guid;
-                attachmentsMode.Add(attachmentModel);
                 StringBuilder st = new StringBuilder();
                 st.Append("insert into Attachments(");
                 st.Append("FILEPATH,ATTACHMENTTYPE,USERID,PGUID)");
@@ -797,7 +795,6 @@ namespace PatentReport.Main
                         // Removal affects only the list; the attachment rows and files follow on
                         // the next save, when GetUploadFileList rebuilds them from the list.
                         this.listView1.Items.RemoveAt(item.Index);
-                        BLLFactory f = new BLLFactory();
                     }
 
                 }
