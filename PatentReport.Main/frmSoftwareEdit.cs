@@ -188,7 +188,7 @@ namespace PatentReport.Main
             // Each call makes a fresh guid; in edit mode it is replaced below by the record's
             // existing PGUID so attachments stay linked, and the record keeps its CREATEDATE.
             model.PGUID=Guid.NewGuid();
-            model.CHECKSTATE = Convert.ToInt32(Enums.CheckState.未审核);
+            model.CHECKSTATE = (int)Enums.CheckState.未审核;
             model.CREATEDATE = DateTime.Now;
             model.LASTMODIFYDATE = DateTime.Now;
             if (btn_save.Text == "修改")
