@@ -363,7 +363,7 @@ namespace PatentReport.Main
 
             if (dv.Count > 0)
             {
-                TreeNode subtv;
+                TreeNode node;
                 if (pNode == null)
                 {
                     // Top level takes ROOTFLAG 0 rows of the given type; deeper levels take
@@ -376,28 +376,28 @@ namespace PatentReport.Main
                 }
                 foreach (DataRowView drv in dv)
                 {
-                    subtv = new TreeNode();
+                    node = new TreeNode();
                     if (pNode == null)
                     {
-                        subtv.Text = drv["NAME"].ToString();
-                        subtv.Tag = drv["CODE"];
+                        node.Text = drv["NAME"].ToString();
+                        node.Tag = drv["CODE"];
 
-                        subtv.SelectedImageIndex = 0;
-                        tv.Nodes.Add(subtv);
+                        node.SelectedImageIndex = 0;
+                        tv.Nodes.Add(node);
 
-                        AddTree(Convert.ToInt32(drv["CODE"]), subtv, tv, 1,type);
+                        AddTree(Convert.ToInt32(drv["CODE"]), node, tv, 1,type);
                     }
                     else
                     {
-                        subtv.Text = drv["NAME"].ToString();
-                        subtv.Tag = drv["CODE"];
-                        subtv.SelectedImageIndex = 1;
-                        pNode.Nodes.Add(subtv);
+                        node.Text = drv["NAME"].ToString();
+                        node.Tag = drv["CODE"];
+                        node.SelectedImageIndex = 1;
+                        pNode.Nodes.Add(node);
                         // A row that names itself as parent is added but not descended into, which
                         // would otherwise recurse without end.
                         if (drv["CODE"].ToString() != drv["PCODE"].ToString())
                         {
-                            AddTree(Convert.ToInt32(drv["CODE"]), subtv, tv, 1,type);
+                            AddTree(Convert.ToInt32(drv["CODE"]), node, tv, 1,type);
                         }
 
                     }
