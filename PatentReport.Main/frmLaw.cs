@@ -28,7 +28,7 @@ namespace PatentReport.Main
             this.pguid = model.PGUID;
 
             // These run before Load. RefreshPCT looks up country names in the database, so it does
-            // not need the tree that InitCoutnry builds in Load.
+            // not need the tree that InitCountryTree builds in Load.
             RefreshData();
             RefreshPCT();
 
@@ -221,7 +221,7 @@ namespace PatentReport.Main
                     }
 
                     RefreshData();
-                    LawChear();
+                    LawClear();
                 }
             }
             catch (Exception ex)
@@ -410,7 +410,7 @@ namespace PatentReport.Main
 
         private void frmLaw_Load(object sender, EventArgs e)
         {
-            InitCoutnry();
+            InitCountryTree();
            
         }
 
@@ -429,7 +429,7 @@ namespace PatentReport.Main
             }   		
         }
 
-        private void LawChear() {
+        private void LawClear() {
             // Clearing the selection makes CheckInput report a missing status if the user saves
             // again without picking one. The date picker and btnLawModify.Tag keep their values.
             cboLawStatus.SelectedIndex = -1;
@@ -572,7 +572,7 @@ namespace PatentReport.Main
                     MessageBox.Show("法律状态变更成功");
 
                     RefreshData();
-                    LawChear();
+                    LawClear();
 
                   
                 }
@@ -747,7 +747,7 @@ namespace PatentReport.Main
             MessageBox.Show("法律状态更新成功，需重新打开专利编辑界面后才会显示最新状态！"); 
         }
 
-        private void InitCoutnry()
+        private void InitCountryTree()
         {
             try
             {
