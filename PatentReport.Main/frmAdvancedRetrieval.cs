@@ -21,7 +21,7 @@ namespace PatentReport.Main {
             this.cboApplyType.Text = "申请类型";
             pub.InitializeStateName(PatentReport.Utility.Enums.DicType.专利类型, this.cboPatentType);
             this.cboPatentType.Text = "专利类型";
-            InitCoutnry(); RefreshTreeView();
+            InitCountryTree(); RefreshTreeView();
         }
         private void RefreshTreeView() {
             this.ucframeLeft1.Clear();
@@ -274,7 +274,7 @@ namespace PatentReport.Main {
         /// <summary>
         /// 初始化国别组织
         /// </summary>
-        private void InitCoutnry()
+        private void InitCountryTree()
         {
             try
             {
