@@ -189,7 +189,7 @@ namespace PatentReport.Main
                              // Only the day is stored; the time of day from the picker is dropped.
                              // Single quotes in the description are doubled so they stay inside
                              // the SQL literal.
-                             int li = factory.LawsBll.Update("update laws set CHANGEDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "# , DESCRIPTION='" + model.DESCRIPTION.Replace("'", "''") + "' where pguid={" + pguid + "} and lawstatus=" + model.LAWSTATUS );
+                             factory.LawsBll.Update("update laws set CHANGEDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "# , DESCRIPTION='" + model.DESCRIPTION.Replace("'", "''") + "' where pguid={" + pguid + "} and lawstatus=" + model.LAWSTATUS );
                              UpdatePatentDate(model.LAWSTATUS.ToString(), model.CHANGEDATE, model.PGUID);
 
                              // The patent's LEGALSTATUS is only raised or kept, never lowered
@@ -560,7 +560,7 @@ namespace PatentReport.Main
                     }
                       
 
-                    int li = factory.LawsBll.Update("update laws set CHANGEDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "# , DESCRIPTION='" + model.DESCRIPTION.Replace("'", "''") + "',lawstatus=" + model.LAWSTATUS + " where id=" + model.ID);
+                    factory.LawsBll.Update("update laws set CHANGEDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "# , DESCRIPTION='" + model.DESCRIPTION.Replace("'", "''") + "',lawstatus=" + model.LAWSTATUS + " where id=" + model.ID);
                     if (patentModel.LEGALSTATUS <= Convert.ToInt32(cboLawStatus.SelectedValue))
                     {
                         factory.PatentsBll.Update("update patents set LEGALSTATUS=" + Convert.ToInt32(cboLawStatus.SelectedValue) + ",LEGALDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "#  where pguid={" + model.PGUID + "}");
