@@ -38,8 +38,7 @@ namespace PatentReport.Main
         //Model数据
         private Laws GetModel()
         {
-            Laws model;
-            model = new Laws();
+            Laws model = new Laws();
             model.CHANGEDATE = this.dtpChangeDate.Value;
             model.DESCRIPTION = this.txtDescription.Text;
             model.LAWSTATUS = Convert.ToInt32(this.cboLawStatus.SelectedValue);
@@ -296,8 +295,7 @@ namespace PatentReport.Main
 
         private PCTLAW GetPCTLawModel()
         {
-            PCTLAW model;
-            model = new PCTLAW();
+            PCTLAW model = new PCTLAW();
             model.AGENCYNAME = this.txtOAGENCYNAME.Text;         
             model.APPLICATIONDATE = this.dtpAPPLICATIONDATE.Value.ToString("yyyy-MM-dd");
             model.APPLICATIONNUMBER = this.txtAPPLICATIONNUMBER.Text;
