@@ -501,9 +501,9 @@ namespace PatentReport.Main
                 {
                     this.cboStatement.Text  = GetCountryNameByCode(m.STATENAME);
 
-                    foreach (TreeNode objNod in this.cboStatement.Nodes)
+                    foreach (TreeNode node in this.cboStatement.Nodes)
                     {
-                        this.cboStatement.ErgodicTreeView(objNod, m.STATENAME);
+                        this.cboStatement.ErgodicTreeView(node, m.STATENAME);
                     }
 
                     this.cboStatement.Tag = m.STATENAME;
