@@ -97,31 +97,31 @@ namespace PatentReport.Main {
                 sb.AppendFormat(" AND INVENTOR LIKE '%{0}%'", SqlText(this.ucTxtINVENTOR.Text));
             }
             if (this.ucTcbBack.Tag != null) {
-                string[] backgroud = this.ucTcbBack.Tag.ToString().Split(',');
+                string[] codes = this.ucTcbBack.Tag.ToString().Split(',');
                 string r = "";
                 sb.Append(" AND (");
-                for (int i = 0; i < backgroud.Length; i++) {
-                    sb.AppendFormat(" {0} PROJECTBACKGROUND LIKE '%{1}%'", r, SqlText(backgroud[i]));
+                for (int i = 0; i < codes.Length; i++) {
+                    sb.AppendFormat(" {0} PROJECTBACKGROUND LIKE '%{1}%'", r, SqlText(codes[i]));
                     r = "OR";
                 }
                 sb.Append(")");
             }
             if (this.ucTcbTec.Tag != null) {
-                string[] backgroud = this.ucTcbTec.Tag.ToString().Split(',');
+                string[] codes = this.ucTcbTec.Tag.ToString().Split(',');
                 string r = "";
                 sb.Append(" AND (");
-                for (int i = 0; i < backgroud.Length; i++) {
-                    sb.AppendFormat(" {0} APPTECHNOLOGY LIKE '%{1}%'", r, SqlText(backgroud[i]));
+                for (int i = 0; i < codes.Length; i++) {
+                    sb.AppendFormat(" {0} APPTECHNOLOGY LIKE '%{1}%'", r, SqlText(codes[i]));
                     r = "OR";
                 }
                 sb.Append(")");
             }
             if (this.ucTcbPro.Tag != null) {
-                string[] backgroud = this.ucTcbPro.Tag.ToString().Split(',');
+                string[] codes = this.ucTcbPro.Tag.ToString().Split(',');
                 string r = "";
                 sb.Append(" AND (");
-                for (int i = 0; i < backgroud.Length; i++) {
-                    sb.AppendFormat(" {0} APPPRODUCT LIKE '%{1}%'", r, SqlText(backgroud[i]));
+                for (int i = 0; i < codes.Length; i++) {
+                    sb.AppendFormat(" {0} APPPRODUCT LIKE '%{1}%'", r, SqlText(codes[i]));
                     r = "OR";
                 }
                 sb.Append(")");
@@ -516,9 +516,9 @@ namespace PatentReport.Main {
         private void PROJECTBACKGROUND(string str) {
             //(PROJECTBACKGROUND LIKE '%999999992010370008%' OR PROJECTBACKGROUND LIKE '%999999997009319922%')
             str = str.Replace("(", "").Replace(")", "");
-            string[] backgroud = str.Split(new string[] { "OR" }, StringSplitOptions.None);
+            string[] codes = str.Split(new string[] { "OR" }, StringSplitOptions.None);
             string style = "";
-            foreach (string item in backgroud) {
+            foreach (string item in codes) {
                 string id = item.Substring(item.IndexOf('%') + 1, item.LastIndexOf('%') - item.IndexOf('%') - 1);
                 string name = pub.GetTechnologyNamebyId(id);
                 this.ucTcbBack.Text += style + name;
@@ -532,9 +532,9 @@ namespace PatentReport.Main {
 
         private void APPTECHNOLOGY(string str) {
             str = str.Replace("(", "").Replace(")", "");
-            string[] backgroud = str.Split(new string[] { "OR" }, StringSplitOptions.None);
+            string[] codes = str.Split(new string[] { "OR" }, StringSplitOptions.None);
             string style = "";
-            foreach (string item in backgroud) {
+            foreach (string item in codes) {
                 string id = item.Substring(item.IndexOf('%') + 1, item.LastIndexOf('%') - item.IndexOf('%') - 1);
                 string name = pub.GetTechnologyNamebyId(id);
                 this.ucTcbTec.Text += style + name;
@@ -548,9 +548,9 @@ namespace PatentReport.Main {
 
         private void APPPRODUCT(string str) {
             str = str.Replace("(", "").Replace(")", "");
-            string[] backgroud = str.Split(new string[] { "OR" }, StringSplitOptions.None);
+            string[] codes = str.Split(new string[] { "OR" }, StringSplitOptions.None);
             string style = "";
-            foreach (string item in backgroud) {
+            foreach (string item in codes) {
                 string id = item.Substring(item.IndexOf('%') + 1, item.LastIndexOf('%') - item.IndexOf('%') - 1);
                 string name = pub.GetTechnologyNamebyId(id);
                 this.ucTcbPro.Text += style + name;
