@@ -70,25 +70,24 @@ namespace PatentReport.Main {
             if (!string.IsNullOrEmpty(strOrg)) {
                 sb.AppendFormat(" AND LEGALCODE IN ({0})", strOrg);
             }
-            string s = "";
+            string stateCodes = "";
             string style = "";
             if (this.ucTcbstatename.Tag != null) {
-                s = this.ucTcbstatename.Tag.ToString();
+                stateCodes = this.ucTcbstatename.Tag.ToString();
             }
-            if (s != "")
+            if (stateCodes != "")
             {
-                string[] codes = s.Split(',');
-                s = "";
+                string[] codes = stateCodes.Split(',');
+                stateCodes = "";
                 for (int i = 0; i < codes.Length; i++)
                 {
-                    s += style + "'" + SqlText(codes[i]) + "'";
+                    stateCodes += style + "'" + SqlText(codes[i]) + "'";
                     style = ",";
                 }
             }
-            style = "";
-            if (!string.IsNullOrEmpty(s))
+            if (!string.IsNullOrEmpty(stateCodes))
             {
-                sb.AppendFormat(" AND STATENAME IN ({0})", s);
+                sb.AppendFormat(" AND STATENAME IN ({0})", stateCodes);
             }
             if (!string.IsNullOrEmpty(this.ucTxtAPPLICANT.Text)) {
                 sb.AppendFormat(" AND APPLICANT LIKE '%{0}%'", SqlText(this.ucTxtAPPLICANT.Text));
