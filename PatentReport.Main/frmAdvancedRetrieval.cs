@@ -126,18 +126,18 @@ namespace PatentReport.Main {
                 sb.Append(")");
             }
             //LEGALSTATUS
-            string sql = "";
+            string statuses = "";
             string style1 = "";
             foreach (Control control in panel3.Controls) {
                 if (control is CheckBox) {
                     if (((CheckBox)control).Checked) {
-                        sql += style1 + ((CheckBox)control).Tag.ToString();
+                        statuses += style1 + ((CheckBox)control).Tag.ToString();
                         style1 = ",";
                     }
                 }
             }
-            if (!string.IsNullOrEmpty(sql)) {
-                sb.AppendFormat(" AND LEGALSTATUS IN ({0})", sql);
+            if (!string.IsNullOrEmpty(statuses)) {
+                sb.AppendFormat(" AND LEGALSTATUS IN ({0})", statuses);
             }
             if (!string.IsNullOrEmpty(this.ucTxtMAINSORTNO.Text)) {
                 sb.AppendFormat(" AND MAINSORTNO LIKE '%{0}%'", SqlText(this.ucTxtMAINSORTNO.Text));
