@@ -30,7 +30,7 @@ namespace PatentReport.Main {
         }
 
         private void btnSearch_Click(object sender, EventArgs e) {
-            frmResult wf = new frmResult(SearchCondition()); wf.ShowDialog();
+            new frmResult(SearchCondition()).ShowDialog();
         }
 
         private static string SqlText(string value) {
@@ -171,8 +171,7 @@ namespace PatentReport.Main {
             try {
                 if (ucframeLeft1.SelectedNode != null) {
                     frmSaveRetrieval frm = new frmSaveRetrieval();
-                    DialogResult a = frm.ShowDialog();
-                    if (a == DialogResult.OK) {
+                    if (frm.ShowDialog() == DialogResult.OK) {
                         PatentReport.Model.Organizationals org = ucframeLeft1.SelectedNode.Tag as PatentReport.Model.Organizationals;
                         RetrievalUtility.Write(new RetrievalModel() {
                             Name = org.UNITFULLNAME,
@@ -565,8 +564,7 @@ namespace PatentReport.Main {
             foreach (Control item in panel3.Controls) {
                 string names = str.Substring(str.IndexOf('(') + 1, str.LastIndexOf(')') - str.IndexOf('(') - 1);
                 if (Array.IndexOf(names.Split(','), item.Tag.ToString()) >= 0) {
-                    CheckBox cb = (CheckBox)item;
-                    cb.Checked = true;
+                    ((CheckBox)item).Checked = true;
                 }
             }
         }
