@@ -483,7 +483,7 @@ namespace PatentReport.Main {
             //STATENAME IN ('1','2','3')
             string names = str.Substring(str.IndexOf('(') + 1, str.LastIndexOf(')') - str.IndexOf('(') - 1);
             names = names.Replace("'", "");
-            string a = "";
+            string countryNames = "";
             string style = "";
             string[] statenames = names.Split(',');
             foreach (TreeNode item in this.ucTcbstatename.Nodes)
@@ -496,11 +496,11 @@ namespace PatentReport.Main {
             }
             for (int i = 0; i < statenames.Length; i++)
             {
-                a += style + GetCountryNameByCode(statenames[i]);
+                countryNames += style + GetCountryNameByCode(statenames[i]);
                 style = ",";
             }
             this.ucTcbstatename.Tag = names;
-            this.ucTcbstatename.Text = a;
+            this.ucTcbstatename.Text = countryNames;
         }
 
         private void APPLICANT(string str) {
