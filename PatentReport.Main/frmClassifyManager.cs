@@ -17,7 +17,7 @@ namespace PatentReport.Main
     public partial class frmClassifyManager : Form
     {
         private PatentReport.BLL.ClassifyVersion ClassifyVersionBll;
-        private PatentReport.BLL.Classify ClassofyBll;
+        private PatentReport.BLL.Classify ClassifyBll;
 
         #region 操作提案记录记录器
         private PatentReport.BLL.Proposes ProposesBll;
@@ -29,7 +29,7 @@ namespace PatentReport.Main
 
             if (ClassifyVersionBll == null) ClassifyVersionBll = new PatentReport.BLL.ClassifyVersion();
 
-            if (ClassofyBll == null) ClassofyBll = new PatentReport.BLL.Classify();
+            if (ClassifyBll == null) ClassifyBll = new PatentReport.BLL.Classify();
 
             //操作提案记录记录器Bll创建
             if (ProposesBll == null) ProposesBll = new PatentReport.BLL.Proposes();
@@ -84,7 +84,7 @@ namespace PatentReport.Main
             int.TryParse(versionid, out id);
 
             //加载分类
-            ds = ClassofyBll.SelectInDataSet("select * from Classify where VERSIONID=" + id);
+            ds = ClassifyBll.SelectInDataSet("select * from Classify where VERSIONID=" + id);
 
             //先清除旧分类
             ucTreeView2.Nodes.Clear();
@@ -316,7 +316,7 @@ namespace PatentReport.Main
                     MyucTreeView.Refresh();
 
                     //从数据库删除
-                    ClassofyBll.Delete("delete from Classify where ID=" + newitem.ID.ToString());
+                    ClassifyBll.Delete("delete from Classify where ID=" + newitem.ID.ToString());
                 }
                 else
                 {
@@ -345,13 +345,13 @@ namespace PatentReport.Main
                 {
                     List<IDataParameter> ps = GetClassifyParams(item);
                     ps.Add(new OleDbParameter("@ID", OleDbType.Integer) { Value = item.ID });
-                    ClassofyBll.Update("update Classify set CODE=@CODE,NAME=@NAME,PCODE=@PCODE,TYPENAME=@TYPENAME,VERSIONID=@VERSIONID,ROOTFLAG=@ROOTFLAG where ID=@ID", ps);
+                    ClassifyBll.Update("update Classify set CODE=@CODE,NAME=@NAME,PCODE=@PCODE,TYPENAME=@TYPENAME,VERSIONID=@VERSIONID,ROOTFLAG=@ROOTFLAG where ID=@ID", ps);
                 }
                 //数据库增加 
-                else if (ClassofyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values (@CODE,@NAME,@PCODE,@TYPENAME,@VERSIONID,@ROOTFLAG)", GetClassifyParams(item)) > 0)
+                else if (ClassifyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values (@CODE,@NAME,@PCODE,@TYPENAME,@VERSIONID,@ROOTFLAG)", GetClassifyParams(item)) > 0)
                 {
                     //记下新行的ID，重新加载前删除也按此ID删除
-                    item.ID = Convert.ToInt32(ClassofyBll.Select("select max(ID) from Classify"));
+                    item.ID = Convert.ToInt32(ClassifyBll.Select("select max(ID) from Classify"));
 
                     #region 添加提案记事本
                     Proposes pp = new Proposes();
