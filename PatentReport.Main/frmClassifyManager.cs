@@ -113,8 +113,8 @@ namespace PatentReport.Main
                 // Roots are ROOTFLAG 0 rows of this tree's TYPENAME. Children are ROOTFLAG 1 rows
                 // whose PCODE equals the parent's CODE. A row whose TYPENAME matches none of the
                 // three names passed by refreshUC appears in no tree.
-                if (pNode == null) dv.RowFilter = "[ROOTFLAG]=" + rootflag + " and [TYPENAME]='" + dtype.ToString() + "'";
-                else dv.RowFilter = "[ROOTFLAG]=" + rootflag + " and [PCODE]=" + ParentID + " and [TYPENAME]='" + dtype.ToString() + "'";
+                if (pNode == null) dv.RowFilter = "[ROOTFLAG]=" + rootflag + " and [TYPENAME]='" + dtype + "'";
+                else dv.RowFilter = "[ROOTFLAG]=" + rootflag + " and [PCODE]=" + ParentID + " and [TYPENAME]='" + dtype + "'";
 
                 foreach (DataRowView drv in dv)
                 {
@@ -316,7 +316,7 @@ namespace PatentReport.Main
                     MyucTreeView.Refresh();
 
                     //从数据库删除
-                    ClassifyBll.Delete("delete from Classify where ID=" + newitem.ID.ToString());
+                    ClassifyBll.Delete("delete from Classify where ID=" + newitem.ID);
                 }
                 else
                 {
