@@ -451,7 +451,7 @@ namespace PatentReport.Main
             fileDialog.Filter = "Excel 97-2003工作簿(*.xls)|*.xls";
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                string fileNmae = fileDialog.FileName;
+                string fileName = fileDialog.FileName;
                 // The version title is the file name with ".xls" removed everywhere it occurs. For
                 // example, "v2.xls" gives "v2".
                 string versionname =fileDialog.SafeFileName.Replace(".xls","").Replace(".xlsx","");
@@ -459,7 +459,7 @@ namespace PatentReport.Main
                 try
                 {
                     //获取excel数据
-                    DataTable dt = Utility.ExcelNpoiHelper.ImportExcelAllToDt(fileNmae);
+                    DataTable dt = Utility.ExcelNpoiHelper.ImportExcelAllToDt(fileName);
 
                     //查询最大版本号
                     BLLFactory fac = new BLLFactory();
