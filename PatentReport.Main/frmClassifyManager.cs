@@ -266,8 +266,8 @@ namespace PatentReport.Main
                 return;
             }
 
-            TreeNode rootnode = new TreeNode();
-            rootnode.Text = "新增节点";
+            TreeNode newNode = new TreeNode();
+            newNode.Text = "新增节点";
 
             Classify newitem = new Classify();
             // A custom category copies the selected node's CODE into both CODE and PCODE. This
@@ -279,13 +279,13 @@ namespace PatentReport.Main
             newitem.VERSIONID = ((Classify)MyucTreeView.SelectedNode.Tag).VERSIONID;
             // ROOTFLAG 1 keeps the new row out of the root filter, which only takes ROOTFLAG 0.
             newitem.ROOTFLAG = 1;
-            rootnode.Tag = newitem;
+            newNode.Tag = newitem;
 
-            MyucTreeView.SelectedNode.Nodes.Add(rootnode);
+            MyucTreeView.SelectedNode.Nodes.Add(newNode);
             // The parent is expanded so the new child is visible. BeginEdit needs LabelEdit, which
             // is on for trees 2 to 4.
-            rootnode.Parent.Expand();
-            rootnode.BeginEdit();
+            newNode.Parent.Expand();
+            newNode.BeginEdit();
         }
 
         /// <summary>
@@ -303,12 +303,12 @@ namespace PatentReport.Main
             // Level 0 roots are never deleted, and no message is shown.
             if (MyucTreeView.SelectedNode.Level > 0)
             {
-                Classify newitem = (Classify)MyucTreeView.SelectedNode.Tag;
-                Classify itemp = (Classify)MyucTreeView.SelectedNode.Parent.Tag;
+                Classify item = (Classify)MyucTreeView.SelectedNode.Tag;
+                Classify parentItem = (Classify)MyucTreeView.SelectedNode.Parent.Tag;
 
                 // Only nodes whose CODE equals the parent's CODE may be deleted, which holds for
                 // rows created by Add. Imported rows keep their own codes and are refused.
-                if (newitem.CODE == itemp.CODE)
+                if (item.CODE == parentItem.CODE)
                 {
                     //从brg界面删除节点
                     MyucTreeView.SelectedNode.Remove();
@@ -316,7 +316,7 @@ namespace PatentReport.Main
                     MyucTreeView.Refresh();
 
                     //从数据库删除
-                    ClassifyBll.Delete("delete from Classify where ID=" + newitem.ID);
+                    ClassifyBll.Delete("delete from Classify where ID=" + item.ID);
                 }
                 else
                 {
