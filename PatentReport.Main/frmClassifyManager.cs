@@ -463,19 +463,19 @@ namespace PatentReport.Main
 
                     //查询最大版本号
                     BLLFactory fac = new BLLFactory();
-                    var data = fac.ClassifyVersionBll.Select("select top 1 ID from ClassifyVersion order by id desc");
+                    var lastId = fac.ClassifyVersionBll.Select("select top 1 ID from ClassifyVersion order by id desc");
                     // Every existing version is set to OPENFLAG 0 before the new one is inserted
                     // with OPENFLAG 1, so only the imported version stays open.
                     fac.ClassifyVersionBll.Update("update classifyversion set openflag=0");
                     // The next ID is the highest ID plus one, or 1 when the table is empty and the
                     // query returns null. For example, a highest ID of 7 gives 8.
-                    int maxid = 1;
-                    if (data !=null)
+                    int newId = 1;
+                    if (lastId !=null)
                     {
-                        maxid = Convert.ToInt32(data) + 1;
+                        newId = Convert.ToInt32(lastId) + 1;
                     }
                     //常作版本数据
-                    fac.ClassifyVersionBll.Insert("insert into classifyversion(ID,Version,TITLE,REMARK,CREATEDATE,OPENFLAG) values("+ maxid + ",'1.0','"+ SqlText(versionname) + "','"+ SqlText(versionname) + "','"+System.DateTime.Now+ "',1)");
+                    fac.ClassifyVersionBll.Insert("insert into classifyversion(ID,Version,TITLE,REMARK,CREATEDATE,OPENFLAG) values("+ newId + ",'1.0','"+ SqlText(versionname) + "','"+ SqlText(versionname) + "','"+System.DateTime.Now+ "',1)");
 
 
                     //插入数据
@@ -488,7 +488,7 @@ namespace PatentReport.Main
                             // The sheet must have columns named 代码, 名称, 父分类代码, 分类名称 and 是否为根节点. A
                             // missing column throws, and the catch below shows it, possibly after
                             // the version row was already inserted.
-                            string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ maxid + ",'"+SqlText(row["是否为根节点"])+"')";
+                            string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ newId + ",'"+SqlText(row["是否为根节点"])+"')";
                             ee.ExecuteSql(sql);
                         }
                     }
@@ -502,7 +502,7 @@ namespace PatentReport.Main
                     InitializeVersion();
                     foreach (TreeNode node in ucTreeView1.Nodes)
                     {
-                        if (((ClassifyVersion)node.Tag).ID == maxid) ucTreeView1.SelectedNode = node;
+                        if (((ClassifyVersion)node.Tag).ID == newId) ucTreeView1.SelectedNode = node;
                     }
                 }
                 catch (Exception ex)
