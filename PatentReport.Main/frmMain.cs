@@ -50,14 +50,12 @@ namespace PatentReport.Main
             if (getOrganiztion().Tables[0].Rows.Count == 0)
             {
                 //显示单位登记界面
-                Client.UI.Contorls.UITabPage newtab = new Client.UI.Contorls.UITabPage();
                 this.uiToolBar1.SelectIndex(5);
             }
             else
             {
                 // The record whose PLEGALCODE is '-1' becomes the current organisation.
-                PatentReport.Model.Organizationals m = this.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
-                pub.CurrentOrganizationals = m;
+                pub.CurrentOrganizationals = this.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
                 pub.organData = getOrganiztion();
                 this.uiTabControl1.SelectTab("自主专利");
                 this.ucframeRight1.InitializeDefault(pub.organData);
@@ -67,8 +65,7 @@ namespace PatentReport.Main
         private DataSet getOrganiztion()
         {
             BLLFactory bll = new BLLFactory();
-            DataSet ds = bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
-            return ds;
+            return bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
         }
 
         #endregion
@@ -160,7 +157,6 @@ namespace PatentReport.Main
             {
                 if (this.uiTabControl1.SelectedTab.Name != "系统配置")
                     MessageBox.Show("请先登记单位信息");
-                Client.UI.Contorls.UITabPage newtab = new Client.UI.Contorls.UITabPage();
                 this.uiToolBar1.SelectIndex(5);
             }
             else
