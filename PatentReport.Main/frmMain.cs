@@ -47,7 +47,7 @@ namespace PatentReport.Main
             // With no organisation rows, the toolbar jumps to index 5 (系统配置) so the organisation
             // is registered first. pub.organData stays null, and the tab handler reads that as
             // "not registered".
-            if (getOrganiztion().Tables[0].Rows.Count == 0)
+            if (GetOrganizations().Tables[0].Rows.Count == 0)
             {
                 //显示单位登记界面
                 this.uiToolBar1.SelectIndex(5);
@@ -56,13 +56,13 @@ namespace PatentReport.Main
             {
                 // The record whose PLEGALCODE is '-1' becomes the current organisation.
                 pub.CurrentOrganizationals = this.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
-                pub.organData = getOrganiztion();
+                pub.organData = GetOrganizations();
                 this.uiTabControl1.SelectTab("自主专利");
                 this.ucframeRight1.InitializeDefault(pub.organData);
             }
 
         }
-        private DataSet getOrganiztion()
+        private DataSet GetOrganizations()
         {
             BLLFactory bll = new BLLFactory();
             return bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
