@@ -84,15 +84,15 @@ namespace PatentReport.Main
                 else
                 {
                     System.Windows.Forms.Form form = null;
-                    Client.UI.Contorls.UITabPage t1 = new Client.UI.Contorls.UITabPage();
-                    t1.Text = this.uiToolBar1.SelectedItem.Text;
-                    t1.Name = this.uiToolBar1.SelectedItem.Text;
-                    t1.PageCloseVisble = true;
+                    Client.UI.Contorls.UITabPage page = new Client.UI.Contorls.UITabPage();
+                    page.Text = this.uiToolBar1.SelectedItem.Text;
+                    page.Name = this.uiToolBar1.SelectedItem.Text;
+                    page.PageCloseVisble = true;
                     // The page is added and selected before its form exists. The tab handler may
                     // reselect the toolbar item from here, and it will then find this page by
                     // name.
-                    this.uiTabControl1.TabPages.Add(t1);
-                    this.uiTabControl1.SelectTab(t1);
+                    this.uiTabControl1.TabPages.Add(page);
+                    this.uiTabControl1.SelectTab(page);
                     switch (this.uiToolBar1.SelectedItem.Text)
                     {
                        
@@ -125,7 +125,7 @@ namespace PatentReport.Main
                     form.FormBorderStyle = FormBorderStyle.None;
                     form.BackColor = Color.FromArgb(223, 238, 246);
                     form.Show();
-                    t1.Controls.Add(form);
+                    page.Controls.Add(form);
                 }
 
             }
