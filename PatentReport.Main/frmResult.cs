@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using PatentReport.Model;
+using PatentReport.Utility;
 
 namespace PatentReport.Main
 {
@@ -49,7 +50,7 @@ namespace PatentReport.Main
                 }
                 value.Tag = record;
                 // 未审核、审核不通过的标红
-                if (record.CHECKSTATE == 0 || record.CHECKSTATE == 2)
+                if (record.CHECKSTATE == (int)Enums.CheckState.未审核 || record.CHECKSTATE == (int)Enums.CheckState.审核不通过)
                 {
                     value.BackColor = Color.Red;
                 }
