@@ -28,17 +28,17 @@ namespace PatentReport.Main
             IList<Patents> records = bll.PatentsBll.SelectIn("select * from Patents " + where);
             Dictionary<string, string> dictTech = pub.GETTECHNOLOGY();
             Dictionary<string, string> dictD = pub.GETDICTIONARY();
-            Dictionary<string, string> stateanmedict = pub.GETSTATENAME();
+            Dictionary<string, string> dictState = pub.GETSTATENAME();
             string[] levels = { "机密", "秘密", "内部", "公开" };
             this.listView1.BeginUpdate();
             this.listView1.Items.Clear();
             int i = 1;
             foreach (Patents record in records ?? new List<Patents>())
             {
-                ListViewItem value = new ListViewItem(i.ToString());
+                ListViewItem item = new ListViewItem(i.ToString());
                 string[] texts = {
                     record.PATENTNAME, record.PATENTNO, record.APPLICANT, record.INVENTOR,
-                    Names(dictD, record.APPLYTYPE), Names(dictD, record.PATENTTYPE), Names(stateanmedict, record.STATENAME),
+                    Names(dictD, record.APPLYTYPE), Names(dictD, record.PATENTTYPE), Names(dictState, record.STATENAME),
                     DateText(record.APPLYDATE), DateText(record.ACCREDITDATE), DateText(record.ENDDATE),
                     Names(dictD, record.LEGALSTATUS.ToString()), Names(dictTech, record.APPTECHNOLOGY),
                     Names(dictTech, record.PROJECTBACKGROUND), Names(dictTech, record.APPPRODUCT),
@@ -46,15 +46,15 @@ namespace PatentReport.Main
                     record.PLEVEL >= 0 && record.PLEVEL < levels.Length ? levels[record.PLEVEL] : "" };
                 foreach (string text in texts)
                 {
-                    value.SubItems.Add(text ?? "");
+                    item.SubItems.Add(text ?? "");
                 }
-                value.Tag = record;
+                item.Tag = record;
                 // 未审核、审核不通过的标红
                 if (record.CHECKSTATE == (int)Enums.CheckState.未审核 || record.CHECKSTATE == (int)Enums.CheckState.审核不通过)
                 {
-                    value.BackColor = Color.Red;
+                    item.BackColor = Color.Red;
                 }
-                this.listView1.Items.Add(value);
+                this.listView1.Items.Add(item);
                 i++;
             }
             this.listView1.EndUpdate();
