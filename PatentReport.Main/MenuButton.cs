@@ -23,7 +23,7 @@ namespace PatentReport.Main
         /// </summary>
         protected override GraphicsPath CreateFlagPath(Rectangle rect)
         {
-            PointF p = new PointF((float)rect.X + (float)rect.Width / 2f, (float)rect.Y + (float)rect.Height / 2f);
+            PointF p = new PointF(rect.X + rect.Width / 2f, rect.Y + rect.Height / 2f);
             GraphicsPath graphicsPath = new GraphicsPath();
             graphicsPath.AddRectangle(new RectangleF(p.X - 6f, p.Y + 1f, 12f, 3f));
             return graphicsPath;
