@@ -30,7 +30,7 @@ namespace PatentReport.Main
                 // The restore strip feeds the Max* images, which are shown instead while the form
                 // is maximized.
                 image = Resources.title_button_max;
-                Image image2 = Resources.title_button_restore;
+                Image restoreImage = Resources.title_button_restore;
                 base.AddButton(new MaximizeButton(base.m_HostForm)
                 {
                     TitleBoxOffset = new Point(53, -1),
@@ -38,9 +38,9 @@ namespace PatentReport.Main
                     NormalImage = image.GetImageIndex(33, 22, 3),
                     HoverImage = image.GetImageIndex(33, 22, 2),
                     PressedImage = image.GetImageIndex(33, 22, 1),
-                    MaxNormalImage = image2.GetImageIndex(33, 22, 3),
-                    MaxHoverImage = image2.GetImageIndex(33, 22, 2),
-                    MaxPressedImage = image2.GetImageIndex(33, 22, 1)
+                    MaxNormalImage = restoreImage.GetImageIndex(33, 22, 3),
+                    MaxHoverImage = restoreImage.GetImageIndex(33, 22, 2),
+                    MaxPressedImage = restoreImage.GetImageIndex(33, 22, 1)
                 });
                 image = Resources.title_button_min;
                 base.AddButton(new MinimizeButton(base.m_HostForm)
