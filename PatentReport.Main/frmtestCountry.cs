@@ -31,29 +31,29 @@ namespace PatentReport.Main
                 {
                     dv.RowFilter = "[pcode]=" + pcode;
                 }
-                TreeNode N;
+                TreeNode node;
                 foreach (DataRowView dr in dv)
                 {
-                    N = new TreeNode();
+                    node = new TreeNode();
                     if (pNode == null)
                     {
-                        N.Text = dr["statename"].ToString();
-                        N.Tag  = dr["code"];
-                        N.SelectedImageIndex = 0;
-                        tv.Nodes.Add(N);
-                        AddTree(dr["code"].ToString(),N,tv);
+                        node.Text = dr["statename"].ToString();
+                        node.Tag  = dr["code"];
+                        node.SelectedImageIndex = 0;
+                        tv.Nodes.Add(node);
+                        AddTree(dr["code"].ToString(),node,tv);
                     }
                     else
                     {
                        
-                        N.Text = dr["statename"].ToString();
-                        N.Tag = dr["code"];
-                        N.SelectedImageIndex = 1;
-                        pNode.Nodes.Add(N);
+                        node.Text = dr["statename"].ToString();
+                        node.Tag = dr["code"];
+                        node.SelectedImageIndex = 1;
+                        pNode.Nodes.Add(node);
                         // A row whose code equals its own pcode is added but not expanded, which
                         // stops endless recursion on a self-parented row.
                         if (dr["code"].ToString() != dr["pcode"].ToString())
-                            AddTree(dr["code"].ToString(), N, tv);
+                            AddTree(dr["code"].ToString(), node, tv);
                     }
                 }
 
