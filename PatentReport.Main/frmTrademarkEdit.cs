@@ -444,10 +444,10 @@ namespace PatentReport.Main
                     {
                         // The file is read into memory and closed, so it is not held open while
                         // shown and can be copied later.
-                        FileStream files = new FileStream(@imgList[i], FileMode.Open);
-                        byte[] imgBytesIn = new byte[files.Length];
-                        files.Read(imgBytesIn, 0, imgBytesIn.Length);
-                        files.Close();
+                        FileStream stream = new FileStream(imgList[i], FileMode.Open);
+                        byte[] imgBytesIn = new byte[stream.Length];
+                        stream.Read(imgBytesIn, 0, imgBytesIn.Length);
+                        stream.Close();
                         MemoryStream ms = new MemoryStream(imgBytesIn);
                         imageList1.Images.Add(Image.FromStream(ms));
                         ms.Dispose();
@@ -559,10 +559,10 @@ namespace PatentReport.Main
                 {
                     try
                     {
-                        FileStream files = new FileStream(AppDomain.CurrentDomain.BaseDirectory + model.FILEPATH, FileMode.Open);
-                        byte[] imgBytesIn = new byte[files.Length];
-                        files.Read(imgBytesIn, 0, imgBytesIn.Length);
-                        files.Close();
+                        FileStream stream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + model.FILEPATH, FileMode.Open);
+                        byte[] imgBytesIn = new byte[stream.Length];
+                        stream.Read(imgBytesIn, 0, imgBytesIn.Length);
+                        stream.Close();
                         MemoryStream ms = new MemoryStream(imgBytesIn);
                         imageList1.Images.Add(Image.FromStream(ms));
                         ms.Dispose();
@@ -843,10 +843,10 @@ namespace PatentReport.Main
                     imageList1.Images.Clear();
                     for (int i = 0; i < imgList.Count; i++)
                     {
-                        FileStream files = new FileStream(@imgList[i], FileMode.Open);
-                        byte[] imgBytesIn = new byte[files.Length];
-                        files.Read(imgBytesIn, 0, imgBytesIn.Length);
-                        files.Close();
+                        FileStream stream = new FileStream(imgList[i], FileMode.Open);
+                        byte[] imgBytesIn = new byte[stream.Length];
+                        stream.Read(imgBytesIn, 0, imgBytesIn.Length);
+                        stream.Close();
                         MemoryStream ms = new MemoryStream(imgBytesIn);
                         imageList1.Images.Add(Image.FromStream(ms));
                         ms.Dispose();
