@@ -479,8 +479,8 @@ namespace PatentReport.Main
 
 
                     //插入数据
-                    exceldata ee = new exceldata();
-                    ee.ConnOpen();
+                    exceldata db = new exceldata();
+                    db.ConnOpen();
                     try
                     {
                         foreach (DataRow row in dt.Rows)
@@ -489,12 +489,12 @@ namespace PatentReport.Main
                             // missing column throws, and the catch below shows it, possibly after
                             // the version row was already inserted.
                             string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ newId + ",'"+SqlText(row["是否为根节点"])+"')";
-                            ee.ExecuteSql(sql);
+                            db.ExecuteSql(sql);
                         }
                     }
                     finally
                     {
-                        ee.ConnClose();
+                        db.ConnClose();
                     }
 
                     //刷新版本列表并打开新版本
