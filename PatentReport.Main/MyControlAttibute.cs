@@ -12,11 +12,11 @@ namespace PatentReport.Main
         private string _PropertyDescription;
         private object _DefaultValue;
 
-        public MyControlAttibute(string Name, string Description, object DefalutValue)
+        public MyControlAttibute(string Name, string Description, object DefaultValue)
         {
             _PropertyName = Name;
             _PropertyDescription = Description;
-            _DefaultValue = DefalutValue;
+            _DefaultValue = DefaultValue;
         }
 
         public MyControlAttibute(string Name, string Description)
