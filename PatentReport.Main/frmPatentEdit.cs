@@ -323,7 +323,7 @@ namespace PatentReport.Main
                     list.Add(new OleDbParameter("@PGUID", OleDbType.Guid) { Value = model.PGUID });
                     f.LawsBll.Update("update Laws set CHANGEDATE=@CHANGEDATE where PGUID=@PGUID and LAWSTATUS=10080001", list);
                 }
-                GetUploadFileList(model.PGUID);
+                SaveAttachments(model.PGUID);
                 MessageBox.Show("保存成功");
                 this.DialogResult = DialogResult.OK;
             }
@@ -372,7 +372,7 @@ namespace PatentReport.Main
         /// <summary>
         /// 按列表重建专利的附件：文件先复制到 tempfile\PGUID，再替换 Patents\PGUID；附件行按列表重写
         /// </summary>
-        private void GetUploadFileList(Guid guid)
+        private void SaveAttachments(Guid guid)
         {
             BLLFactory f = new BLLFactory();
             string temp = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tempfile\\" + guid);
