@@ -262,7 +262,7 @@ namespace PatentReport.Main
                             return;
                         }
 
-                        GetUploadFileList(new Guid(btn_save.Tag.ToString()));
+                        SaveAttachments(new Guid(btn_save.Tag.ToString()));
 
                         MessageBox.Show("修改成功");
                     }
@@ -281,7 +281,7 @@ namespace PatentReport.Main
                             return;
                         }
 
-                        GetUploadFileList(tm.PGUID);
+                        SaveAttachments(tm.PGUID);
 
                         MessageBox.Show("保存成功");
                         // Only a new record sets DialogResult. When the form was shown with
@@ -483,7 +483,7 @@ namespace PatentReport.Main
         /// <summary>
         /// 上传附件
         /// </summary>
-        public void GetUploadFileList(Guid guid)
+        public void SaveAttachments(Guid guid)
         {
             // Rebuilds the record's attachments from the current list. Existing rows for the GUID
             // are deleted, each listed image is copied into tempfile\<guid> and given a new row,
@@ -738,12 +738,12 @@ namespace PatentReport.Main
                     if (btn_save.Text == "修改")
                     {
                         i = Update(tm);
-                        GetUploadFileList(new Guid(btn_save.Tag.ToString()));
+                        SaveAttachments(new Guid(btn_save.Tag.ToString()));
                     }
                     else
                     {
                         i = Add(tm);
-                        GetUploadFileList(tm.PGUID);
+                        SaveAttachments(tm.PGUID);
 
                     }
                     // i is the affected row count, so nothing is checked when the save changed no
