@@ -113,7 +113,7 @@ namespace PatentReport.Main
                             MessageBox.Show("保存失败");
                             return;
                         }
-                        GetUploadFileList(new Guid(btn_save.Tag.ToString()));
+                        SaveAttachments(new Guid(btn_save.Tag.ToString()));
                     }
                     else
                     {
@@ -131,7 +131,7 @@ namespace PatentReport.Main
                             MessageBox.Show("保存失败");
                             return;
                         }
-                        GetUploadFileList(info.PGUID);
+                        SaveAttachments(info.PGUID);
                         // For a form shown with ShowDialog this closes it once the handler
                         // returns, so the save still finishes and the message below still shows
                         // first.
@@ -299,7 +299,7 @@ namespace PatentReport.Main
         /// item. Files are first copied into tempfile\{guid}, because in edit mode the items' tags
         /// point into Softwares\{guid}. That folder may only be deleted after the copies exist.
         /// </summary>
-        public void GetUploadFileList(Guid guid)
+        public void SaveAttachments(Guid guid)
         {
 
             BLLFactory f = new BLLFactory();
@@ -730,7 +730,7 @@ namespace PatentReport.Main
                     if (btn_save.Text == "修改")
                     {
                         execResult = Update(info);
-                        GetUploadFileList(new Guid(btn_save.Tag.ToString()));
+                        SaveAttachments(new Guid(btn_save.Tag.ToString()));
                     }
                     else
                     {
@@ -741,7 +741,7 @@ namespace PatentReport.Main
                             return;
                         }
                         execResult = Add(info);
-                        GetUploadFileList(info.PGUID);
+                        SaveAttachments(info.PGUID);
                     }
                     // Review runs only if the insert or update reported at least one affected row;
                     // otherwise the user is told that the save failed.
@@ -793,7 +793,7 @@ namespace PatentReport.Main
                     foreach (ListViewItem item in listView1.SelectedItems)
                     {
                         // Removal affects only the list; the attachment rows and files follow on
-                        // the next save, when GetUploadFileList rebuilds them from the list.
+                        // the next save, when SaveAttachments rebuilds them from the list.
                         this.listView1.Items.RemoveAt(item.Index);
                     }
 
