@@ -21,7 +21,7 @@ namespace PatentReport.Main {
             this.cboApplyType.Text = "申请类型";
             pub.InitializeStateName(PatentReport.Utility.Enums.DicType.专利类型, this.cboPatentType);
             this.cboPatentType.Text = "专利类型";
-            InitCoutnry(); RefreshTreeView();
+            InitCountryTree(); RefreshTreeView();
         }
         private void RefreshTreeView() {
             this.ucframeLeft1.Clear();
@@ -30,7 +30,7 @@ namespace PatentReport.Main {
         }
 
         private void btnSearch_Click(object sender, EventArgs e) {
-            frmResult wf = new frmResult(SearchCondition()); wf.ShowDialog();
+            new frmResult(SearchCondition()).ShowDialog();
         }
 
         private static string SqlText(string value) {
@@ -70,25 +70,24 @@ namespace PatentReport.Main {
             if (!string.IsNullOrEmpty(strOrg)) {
                 sb.AppendFormat(" AND LEGALCODE IN ({0})", strOrg);
             }
-            string s = "";
+            string stateCodes = "";
             string style = "";
             if (this.ucTcbstatename.Tag != null) {
-                s = this.ucTcbstatename.Tag.ToString();
+                stateCodes = this.ucTcbstatename.Tag.ToString();
             }
-            if (s != "")
+            if (stateCodes != "")
             {
-                string[] codes = s.Split(',');
-                s = "";
+                string[] codes = stateCodes.Split(',');
+                stateCodes = "";
                 for (int i = 0; i < codes.Length; i++)
                 {
-                    s += style + "'" + SqlText(codes[i]) + "'";
+                    stateCodes += style + "'" + SqlText(codes[i]) + "'";
                     style = ",";
                 }
             }
-            style = "";
-            if (!string.IsNullOrEmpty(s))
+            if (!string.IsNullOrEmpty(stateCodes))
             {
-                sb.AppendFormat(" AND STATENAME IN ({0})", s);
+                sb.AppendFormat(" AND STATENAME IN ({0})", stateCodes);
             }
             if (!string.IsNullOrEmpty(this.ucTxtAPPLICANT.Text)) {
                 sb.AppendFormat(" AND APPLICANT LIKE '%{0}%'", SqlText(this.ucTxtAPPLICANT.Text));
@@ -97,48 +96,48 @@ namespace PatentReport.Main {
                 sb.AppendFormat(" AND INVENTOR LIKE '%{0}%'", SqlText(this.ucTxtINVENTOR.Text));
             }
             if (this.ucTcbBack.Tag != null) {
-                string[] backgroud = this.ucTcbBack.Tag.ToString().Split(',');
+                string[] codes = this.ucTcbBack.Tag.ToString().Split(',');
                 string r = "";
                 sb.Append(" AND (");
-                for (int i = 0; i < backgroud.Length; i++) {
-                    sb.AppendFormat(" {0} PROJECTBACKGROUND LIKE '%{1}%'", r, SqlText(backgroud[i]));
+                for (int i = 0; i < codes.Length; i++) {
+                    sb.AppendFormat(" {0} PROJECTBACKGROUND LIKE '%{1}%'", r, SqlText(codes[i]));
                     r = "OR";
                 }
                 sb.Append(")");
             }
             if (this.ucTcbTec.Tag != null) {
-                string[] backgroud = this.ucTcbTec.Tag.ToString().Split(',');
+                string[] codes = this.ucTcbTec.Tag.ToString().Split(',');
                 string r = "";
                 sb.Append(" AND (");
-                for (int i = 0; i < backgroud.Length; i++) {
-                    sb.AppendFormat(" {0} APPTECHNOLOGY LIKE '%{1}%'", r, SqlText(backgroud[i]));
+                for (int i = 0; i < codes.Length; i++) {
+                    sb.AppendFormat(" {0} APPTECHNOLOGY LIKE '%{1}%'", r, SqlText(codes[i]));
                     r = "OR";
                 }
                 sb.Append(")");
             }
             if (this.ucTcbPro.Tag != null) {
-                string[] backgroud = this.ucTcbPro.Tag.ToString().Split(',');
+                string[] codes = this.ucTcbPro.Tag.ToString().Split(',');
                 string r = "";
                 sb.Append(" AND (");
-                for (int i = 0; i < backgroud.Length; i++) {
-                    sb.AppendFormat(" {0} APPPRODUCT LIKE '%{1}%'", r, SqlText(backgroud[i]));
+                for (int i = 0; i < codes.Length; i++) {
+                    sb.AppendFormat(" {0} APPPRODUCT LIKE '%{1}%'", r, SqlText(codes[i]));
                     r = "OR";
                 }
                 sb.Append(")");
             }
             //LEGALSTATUS
-            string sql = "";
+            string statuses = "";
             string style1 = "";
             foreach (Control control in panel3.Controls) {
                 if (control is CheckBox) {
                     if (((CheckBox)control).Checked) {
-                        sql += style1 + ((CheckBox)control).Tag.ToString();
+                        statuses += style1 + ((CheckBox)control).Tag.ToString();
                         style1 = ",";
                     }
                 }
             }
-            if (!string.IsNullOrEmpty(sql)) {
-                sb.AppendFormat(" AND LEGALSTATUS IN ({0})", sql);
+            if (!string.IsNullOrEmpty(statuses)) {
+                sb.AppendFormat(" AND LEGALSTATUS IN ({0})", statuses);
             }
             if (!string.IsNullOrEmpty(this.ucTxtMAINSORTNO.Text)) {
                 sb.AppendFormat(" AND MAINSORTNO LIKE '%{0}%'", SqlText(this.ucTxtMAINSORTNO.Text));
@@ -172,8 +171,7 @@ namespace PatentReport.Main {
             try {
                 if (ucframeLeft1.SelectedNode != null) {
                     frmSaveRetrieval frm = new frmSaveRetrieval();
-                    DialogResult a = frm.ShowDialog();
-                    if (a == DialogResult.OK) {
+                    if (frm.ShowDialog() == DialogResult.OK) {
                         PatentReport.Model.Organizationals org = ucframeLeft1.SelectedNode.Tag as PatentReport.Model.Organizationals;
                         RetrievalUtility.Write(new RetrievalModel() {
                             Name = org.UNITFULLNAME,
@@ -274,7 +272,7 @@ namespace PatentReport.Main {
         /// <summary>
         /// 初始化国别组织
         /// </summary>
-        private void InitCoutnry()
+        private void InitCountryTree()
         {
             try
             {
@@ -485,7 +483,7 @@ namespace PatentReport.Main {
             //STATENAME IN ('1','2','3')
             string names = str.Substring(str.IndexOf('(') + 1, str.LastIndexOf(')') - str.IndexOf('(') - 1);
             names = names.Replace("'", "");
-            string a = "";
+            string countryNames = "";
             string style = "";
             string[] statenames = names.Split(',');
             foreach (TreeNode item in this.ucTcbstatename.Nodes)
@@ -498,11 +496,11 @@ namespace PatentReport.Main {
             }
             for (int i = 0; i < statenames.Length; i++)
             {
-                a += style + GetCountryNameByCode(statenames[i]);
+                countryNames += style + GetCountryNameByCode(statenames[i]);
                 style = ",";
             }
             this.ucTcbstatename.Tag = names;
-            this.ucTcbstatename.Text = a;
+            this.ucTcbstatename.Text = countryNames;
         }
 
         private void APPLICANT(string str) {
@@ -516,9 +514,9 @@ namespace PatentReport.Main {
         private void PROJECTBACKGROUND(string str) {
             //(PROJECTBACKGROUND LIKE '%999999992010370008%' OR PROJECTBACKGROUND LIKE '%999999997009319922%')
             str = str.Replace("(", "").Replace(")", "");
-            string[] backgroud = str.Split(new string[] { "OR" }, StringSplitOptions.None);
+            string[] codes = str.Split(new string[] { "OR" }, StringSplitOptions.None);
             string style = "";
-            foreach (string item in backgroud) {
+            foreach (string item in codes) {
                 string id = item.Substring(item.IndexOf('%') + 1, item.LastIndexOf('%') - item.IndexOf('%') - 1);
                 string name = pub.GetTechnologyNamebyId(id);
                 this.ucTcbBack.Text += style + name;
@@ -532,9 +530,9 @@ namespace PatentReport.Main {
 
         private void APPTECHNOLOGY(string str) {
             str = str.Replace("(", "").Replace(")", "");
-            string[] backgroud = str.Split(new string[] { "OR" }, StringSplitOptions.None);
+            string[] codes = str.Split(new string[] { "OR" }, StringSplitOptions.None);
             string style = "";
-            foreach (string item in backgroud) {
+            foreach (string item in codes) {
                 string id = item.Substring(item.IndexOf('%') + 1, item.LastIndexOf('%') - item.IndexOf('%') - 1);
                 string name = pub.GetTechnologyNamebyId(id);
                 this.ucTcbTec.Text += style + name;
@@ -548,9 +546,9 @@ namespace PatentReport.Main {
 
         private void APPPRODUCT(string str) {
             str = str.Replace("(", "").Replace(")", "");
-            string[] backgroud = str.Split(new string[] { "OR" }, StringSplitOptions.None);
+            string[] codes = str.Split(new string[] { "OR" }, StringSplitOptions.None);
             string style = "";
-            foreach (string item in backgroud) {
+            foreach (string item in codes) {
                 string id = item.Substring(item.IndexOf('%') + 1, item.LastIndexOf('%') - item.IndexOf('%') - 1);
                 string name = pub.GetTechnologyNamebyId(id);
                 this.ucTcbPro.Text += style + name;
@@ -566,8 +564,7 @@ namespace PatentReport.Main {
             foreach (Control item in panel3.Controls) {
                 string names = str.Substring(str.IndexOf('(') + 1, str.LastIndexOf(')') - str.IndexOf('(') - 1);
                 if (Array.IndexOf(names.Split(','), item.Tag.ToString()) >= 0) {
-                    CheckBox cb = (CheckBox)item;
-                    cb.Checked = true;
+                    ((CheckBox)item).Checked = true;
                 }
             }
         }

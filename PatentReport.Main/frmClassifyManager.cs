@@ -17,7 +17,7 @@ namespace PatentReport.Main
     public partial class frmClassifyManager : Form
     {
         private PatentReport.BLL.ClassifyVersion ClassifyVersionBll;
-        private PatentReport.BLL.Classify ClassofyBll;
+        private PatentReport.BLL.Classify ClassifyBll;
 
         #region 操作提案记录记录器
         private PatentReport.BLL.Proposes ProposesBll;
@@ -29,7 +29,7 @@ namespace PatentReport.Main
 
             if (ClassifyVersionBll == null) ClassifyVersionBll = new PatentReport.BLL.ClassifyVersion();
 
-            if (ClassofyBll == null) ClassofyBll = new PatentReport.BLL.Classify();
+            if (ClassifyBll == null) ClassifyBll = new PatentReport.BLL.Classify();
 
             //操作提案记录记录器Bll创建
             if (ProposesBll == null) ProposesBll = new PatentReport.BLL.Proposes();
@@ -84,7 +84,7 @@ namespace PatentReport.Main
             int.TryParse(versionid, out id);
 
             //加载分类
-            ds = ClassofyBll.SelectInDataSet("select * from Classify where VERSIONID=" + id);
+            ds = ClassifyBll.SelectInDataSet("select * from Classify where VERSIONID=" + id);
 
             //先清除旧分类
             ucTreeView2.Nodes.Clear();
@@ -113,8 +113,8 @@ namespace PatentReport.Main
                 // Roots are ROOTFLAG 0 rows of this tree's TYPENAME. Children are ROOTFLAG 1 rows
                 // whose PCODE equals the parent's CODE. A row whose TYPENAME matches none of the
                 // three names passed by refreshUC appears in no tree.
-                if (pNode == null) dv.RowFilter = "[ROOTFLAG]=" + rootflag + " and [TYPENAME]='" + dtype.ToString() + "'";
-                else dv.RowFilter = "[ROOTFLAG]=" + rootflag + " and [PCODE]=" + ParentID + " and [TYPENAME]='" + dtype.ToString() + "'";
+                if (pNode == null) dv.RowFilter = "[ROOTFLAG]=" + rootflag + " and [TYPENAME]='" + dtype + "'";
+                else dv.RowFilter = "[ROOTFLAG]=" + rootflag + " and [PCODE]=" + ParentID + " and [TYPENAME]='" + dtype + "'";
 
                 foreach (DataRowView drv in dv)
                 {
@@ -266,8 +266,8 @@ namespace PatentReport.Main
                 return;
             }
 
-            TreeNode rootnode = new TreeNode();
-            rootnode.Text = "新增节点";
+            TreeNode newNode = new TreeNode();
+            newNode.Text = "新增节点";
 
             Classify newitem = new Classify();
             // A custom category copies the selected node's CODE into both CODE and PCODE. This
@@ -279,13 +279,13 @@ namespace PatentReport.Main
             newitem.VERSIONID = ((Classify)MyucTreeView.SelectedNode.Tag).VERSIONID;
             // ROOTFLAG 1 keeps the new row out of the root filter, which only takes ROOTFLAG 0.
             newitem.ROOTFLAG = 1;
-            rootnode.Tag = newitem;
+            newNode.Tag = newitem;
 
-            MyucTreeView.SelectedNode.Nodes.Add(rootnode);
+            MyucTreeView.SelectedNode.Nodes.Add(newNode);
             // The parent is expanded so the new child is visible. BeginEdit needs LabelEdit, which
             // is on for trees 2 to 4.
-            rootnode.Parent.Expand();
-            rootnode.BeginEdit();
+            newNode.Parent.Expand();
+            newNode.BeginEdit();
         }
 
         /// <summary>
@@ -303,12 +303,12 @@ namespace PatentReport.Main
             // Level 0 roots are never deleted, and no message is shown.
             if (MyucTreeView.SelectedNode.Level > 0)
             {
-                Classify newitem = (Classify)MyucTreeView.SelectedNode.Tag;
-                Classify itemp = (Classify)MyucTreeView.SelectedNode.Parent.Tag;
+                Classify item = (Classify)MyucTreeView.SelectedNode.Tag;
+                Classify parentItem = (Classify)MyucTreeView.SelectedNode.Parent.Tag;
 
                 // Only nodes whose CODE equals the parent's CODE may be deleted, which holds for
                 // rows created by Add. Imported rows keep their own codes and are refused.
-                if (newitem.CODE == itemp.CODE)
+                if (item.CODE == parentItem.CODE)
                 {
                     //从brg界面删除节点
                     MyucTreeView.SelectedNode.Remove();
@@ -316,7 +316,7 @@ namespace PatentReport.Main
                     MyucTreeView.Refresh();
 
                     //从数据库删除
-                    ClassofyBll.Delete("delete from Classify where ID=" + newitem.ID.ToString());
+                    ClassifyBll.Delete("delete from Classify where ID=" + item.ID);
                 }
                 else
                 {
@@ -345,13 +345,13 @@ namespace PatentReport.Main
                 {
                     List<IDataParameter> ps = GetClassifyParams(item);
                     ps.Add(new OleDbParameter("@ID", OleDbType.Integer) { Value = item.ID });
-                    ClassofyBll.Update("update Classify set CODE=@CODE,NAME=@NAME,PCODE=@PCODE,TYPENAME=@TYPENAME,VERSIONID=@VERSIONID,ROOTFLAG=@ROOTFLAG where ID=@ID", ps);
+                    ClassifyBll.Update("update Classify set CODE=@CODE,NAME=@NAME,PCODE=@PCODE,TYPENAME=@TYPENAME,VERSIONID=@VERSIONID,ROOTFLAG=@ROOTFLAG where ID=@ID", ps);
                 }
                 //数据库增加 
-                else if (ClassofyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values (@CODE,@NAME,@PCODE,@TYPENAME,@VERSIONID,@ROOTFLAG)", GetClassifyParams(item)) > 0)
+                else if (ClassifyBll.Insert("insert into Classify(CODE,NAME,PCODE,TYPENAME,VERSIONID,ROOTFLAG) values (@CODE,@NAME,@PCODE,@TYPENAME,@VERSIONID,@ROOTFLAG)", GetClassifyParams(item)) > 0)
                 {
                     //记下新行的ID，重新加载前删除也按此ID删除
-                    item.ID = Convert.ToInt32(ClassofyBll.Select("select max(ID) from Classify"));
+                    item.ID = Convert.ToInt32(ClassifyBll.Select("select max(ID) from Classify"));
 
                     #region 添加提案记事本
                     Proposes pp = new Proposes();
@@ -451,7 +451,7 @@ namespace PatentReport.Main
             fileDialog.Filter = "Excel 97-2003工作簿(*.xls)|*.xls";
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                string fileNmae = fileDialog.FileName;
+                string fileName = fileDialog.FileName;
                 // The version title is the file name with ".xls" removed everywhere it occurs. For
                 // example, "v2.xls" gives "v2".
                 string versionname =fileDialog.SafeFileName.Replace(".xls","").Replace(".xlsx","");
@@ -459,28 +459,28 @@ namespace PatentReport.Main
                 try
                 {
                     //获取excel数据
-                    DataTable dt = Utility.ExcelNpoiHelper.ImportExcelAllToDt(fileNmae);
+                    DataTable dt = Utility.ExcelNpoiHelper.ImportExcelAllToDt(fileName);
 
                     //查询最大版本号
                     BLLFactory fac = new BLLFactory();
-                    var data = fac.ClassifyVersionBll.Select("select top 1 ID from ClassifyVersion order by id desc");
+                    var lastId = fac.ClassifyVersionBll.Select("select top 1 ID from ClassifyVersion order by id desc");
                     // Every existing version is set to OPENFLAG 0 before the new one is inserted
                     // with OPENFLAG 1, so only the imported version stays open.
                     fac.ClassifyVersionBll.Update("update classifyversion set openflag=0");
                     // The next ID is the highest ID plus one, or 1 when the table is empty and the
                     // query returns null. For example, a highest ID of 7 gives 8.
-                    int maxid = 1;
-                    if (data !=null)
+                    int newId = 1;
+                    if (lastId !=null)
                     {
-                        maxid = Convert.ToInt32(data) + 1;
+                        newId = Convert.ToInt32(lastId) + 1;
                     }
                     //常作版本数据
-                    fac.ClassifyVersionBll.Insert("insert into classifyversion(ID,Version,TITLE,REMARK,CREATEDATE,OPENFLAG) values("+ maxid + ",'1.0','"+ SqlText(versionname) + "','"+ SqlText(versionname) + "','"+System.DateTime.Now+ "',1)");
+                    fac.ClassifyVersionBll.Insert("insert into classifyversion(ID,Version,TITLE,REMARK,CREATEDATE,OPENFLAG) values("+ newId + ",'1.0','"+ SqlText(versionname) + "','"+ SqlText(versionname) + "','"+System.DateTime.Now+ "',1)");
 
 
                     //插入数据
-                    exceldata ee = new exceldata();
-                    ee.ConnOpen();
+                    exceldata db = new exceldata();
+                    db.ConnOpen();
                     try
                     {
                         foreach (DataRow row in dt.Rows)
@@ -488,13 +488,13 @@ namespace PatentReport.Main
                             // The sheet must have columns named 代码, 名称, 父分类代码, 分类名称 and 是否为根节点. A
                             // missing column throws, and the catch below shows it, possibly after
                             // the version row was already inserted.
-                            string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ maxid + ",'"+SqlText(row["是否为根节点"])+"')";
-                            ee.ExecuteSql(sql);
+                            string sql = "insert into classify(code,name,pcode,typename,versionid,rootflag) values('" + SqlText(row["代码"]) + "','"+ SqlText(row["名称"]) + "','"+SqlText(row["父分类代码"])+ "','"+SqlText(row["分类名称"])+ "',"+ newId + ",'"+SqlText(row["是否为根节点"])+"')";
+                            db.ExecuteSql(sql);
                         }
                     }
                     finally
                     {
-                        ee.ConnClose();
+                        db.ConnClose();
                     }
 
                     //刷新版本列表并打开新版本
@@ -502,7 +502,7 @@ namespace PatentReport.Main
                     InitializeVersion();
                     foreach (TreeNode node in ucTreeView1.Nodes)
                     {
-                        if (((ClassifyVersion)node.Tag).ID == maxid) ucTreeView1.SelectedNode = node;
+                        if (((ClassifyVersion)node.Tag).ID == newId) ucTreeView1.SelectedNode = node;
                     }
                 }
                 catch (Exception ex)

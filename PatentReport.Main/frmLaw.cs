@@ -28,7 +28,7 @@ namespace PatentReport.Main
             this.pguid = model.PGUID;
 
             // These run before Load. RefreshPCT looks up country names in the database, so it does
-            // not need the tree that InitCoutnry builds in Load.
+            // not need the tree that InitCountryTree builds in Load.
             RefreshData();
             RefreshPCT();
 
@@ -38,8 +38,7 @@ namespace PatentReport.Main
         //Model数据
         private Laws GetModel()
         {
-            Laws model;
-            model = new Laws();
+            Laws model = new Laws();
             model.CHANGEDATE = this.dtpChangeDate.Value;
             model.DESCRIPTION = this.txtDescription.Text;
             model.LAWSTATUS = Convert.ToInt32(this.cboLawStatus.SelectedValue);
@@ -189,7 +188,7 @@ namespace PatentReport.Main
                              // Only the day is stored; the time of day from the picker is dropped.
                              // Single quotes in the description are doubled so they stay inside
                              // the SQL literal.
-                             int li = factory.LawsBll.Update("update laws set CHANGEDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "# , DESCRIPTION='" + model.DESCRIPTION.Replace("'", "''") + "' where pguid={" + pguid + "} and lawstatus=" + model.LAWSTATUS );
+                             factory.LawsBll.Update("update laws set CHANGEDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "# , DESCRIPTION='" + model.DESCRIPTION.Replace("'", "''") + "' where pguid={" + pguid + "} and lawstatus=" + model.LAWSTATUS );
                              UpdatePatentDate(model.LAWSTATUS.ToString(), model.CHANGEDATE, model.PGUID);
 
                              // The patent's LEGALSTATUS is only raised or kept, never lowered
@@ -221,7 +220,7 @@ namespace PatentReport.Main
                     }
 
                     RefreshData();
-                    LawChear();
+                    LawClear();
                 }
             }
             catch (Exception ex)
@@ -296,8 +295,7 @@ namespace PatentReport.Main
 
         private PCTLAW GetPCTLawModel()
         {
-            PCTLAW model;
-            model = new PCTLAW();
+            PCTLAW model = new PCTLAW();
             model.AGENCYNAME = this.txtOAGENCYNAME.Text;         
             model.APPLICATIONDATE = this.dtpAPPLICATIONDATE.Value.ToString("yyyy-MM-dd");
             model.APPLICATIONNUMBER = this.txtAPPLICATIONNUMBER.Text;
@@ -410,7 +408,7 @@ namespace PatentReport.Main
 
         private void frmLaw_Load(object sender, EventArgs e)
         {
-            InitCoutnry();
+            InitCountryTree();
            
         }
 
@@ -429,7 +427,7 @@ namespace PatentReport.Main
             }   		
         }
 
-        private void LawChear() {
+        private void LawClear() {
             // Clearing the selection makes CheckInput report a missing status if the user saves
             // again without picking one. The date picker and btnLawModify.Tag keep their values.
             cboLawStatus.SelectedIndex = -1;
@@ -503,9 +501,9 @@ namespace PatentReport.Main
                 {
                     this.cboStatement.Text  = GetCountryNameByCode(m.STATENAME);
 
-                    foreach (TreeNode objNod in this.cboStatement.Nodes)
+                    foreach (TreeNode node in this.cboStatement.Nodes)
                     {
-                        this.cboStatement.ErgodicTreeView(objNod, m.STATENAME);
+                        this.cboStatement.ErgodicTreeView(node, m.STATENAME);
                     }
 
                     this.cboStatement.Tag = m.STATENAME;
@@ -560,7 +558,7 @@ namespace PatentReport.Main
                     }
                       
 
-                    int li = factory.LawsBll.Update("update laws set CHANGEDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "# , DESCRIPTION='" + model.DESCRIPTION.Replace("'", "''") + "',lawstatus=" + model.LAWSTATUS + " where id=" + model.ID);
+                    factory.LawsBll.Update("update laws set CHANGEDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "# , DESCRIPTION='" + model.DESCRIPTION.Replace("'", "''") + "',lawstatus=" + model.LAWSTATUS + " where id=" + model.ID);
                     if (patentModel.LEGALSTATUS <= Convert.ToInt32(cboLawStatus.SelectedValue))
                     {
                         factory.PatentsBll.Update("update patents set LEGALSTATUS=" + Convert.ToInt32(cboLawStatus.SelectedValue) + ",LEGALDATE=#" + model.CHANGEDATE.ToString("yyyy-MM-dd") + "#  where pguid={" + model.PGUID + "}");
@@ -572,7 +570,7 @@ namespace PatentReport.Main
                     MessageBox.Show("法律状态变更成功");
 
                     RefreshData();
-                    LawChear();
+                    LawClear();
 
                   
                 }
@@ -747,7 +745,7 @@ namespace PatentReport.Main
             MessageBox.Show("法律状态更新成功，需重新打开专利编辑界面后才会显示最新状态！"); 
         }
 
-        private void InitCoutnry()
+        private void InitCountryTree()
         {
             try
             {

@@ -47,28 +47,25 @@ namespace PatentReport.Main
             // With no organisation rows, the toolbar jumps to index 5 (系统配置) so the organisation
             // is registered first. pub.organData stays null, and the tab handler reads that as
             // "not registered".
-            if (getOrganiztion().Tables[0].Rows.Count == 0)
+            if (GetOrganizations().Tables[0].Rows.Count == 0)
             {
                 //显示单位登记界面
-                Client.UI.Contorls.UITabPage newtab = new Client.UI.Contorls.UITabPage();
                 this.uiToolBar1.SelectIndex(5);
             }
             else
             {
                 // The record whose PLEGALCODE is '-1' becomes the current organisation.
-                PatentReport.Model.Organizationals m = this.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
-                pub.CurrentOrganizationals = m;
-                pub.organData = getOrganiztion();
+                pub.CurrentOrganizationals = this.OrganizationalsBll.SelectByObject("select * from Organizationals where PLEGALCODE='-1'");
+                pub.organData = GetOrganizations();
                 this.uiTabControl1.SelectTab("自主专利");
                 this.ucframeRight1.InitializeDefault(pub.organData);
             }
 
         }
-        private DataSet getOrganiztion()
+        private DataSet GetOrganizations()
         {
             BLLFactory bll = new BLLFactory();
-            DataSet ds = bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
-            return ds;
+            return bll.OrganizationalsBll.SelectInDataSet("select * from Organizationals");
         }
 
         #endregion
@@ -87,15 +84,15 @@ namespace PatentReport.Main
                 else
                 {
                     System.Windows.Forms.Form form = null;
-                    Client.UI.Contorls.UITabPage t1 = new Client.UI.Contorls.UITabPage();
-                    t1.Text = this.uiToolBar1.SelectedItem.Text;
-                    t1.Name = this.uiToolBar1.SelectedItem.Text;
-                    t1.PageCloseVisble = true;
+                    Client.UI.Contorls.UITabPage page = new Client.UI.Contorls.UITabPage();
+                    page.Text = this.uiToolBar1.SelectedItem.Text;
+                    page.Name = this.uiToolBar1.SelectedItem.Text;
+                    page.PageCloseVisble = true;
                     // The page is added and selected before its form exists. The tab handler may
                     // reselect the toolbar item from here, and it will then find this page by
                     // name.
-                    this.uiTabControl1.TabPages.Add(t1);
-                    this.uiTabControl1.SelectTab(t1);
+                    this.uiTabControl1.TabPages.Add(page);
+                    this.uiTabControl1.SelectTab(page);
                     switch (this.uiToolBar1.SelectedItem.Text)
                     {
                        
@@ -128,7 +125,7 @@ namespace PatentReport.Main
                     form.FormBorderStyle = FormBorderStyle.None;
                     form.BackColor = Color.FromArgb(223, 238, 246);
                     form.Show();
-                    t1.Controls.Add(form);
+                    page.Controls.Add(form);
                 }
 
             }
@@ -160,7 +157,6 @@ namespace PatentReport.Main
             {
                 if (this.uiTabControl1.SelectedTab.Name != "系统配置")
                     MessageBox.Show("请先登记单位信息");
-                Client.UI.Contorls.UITabPage newtab = new Client.UI.Contorls.UITabPage();
                 this.uiToolBar1.SelectIndex(5);
             }
             else

@@ -113,7 +113,7 @@ namespace PatentReport.Main
                             MessageBox.Show("保存失败");
                             return;
                         }
-                        GetUploadFileList(new Guid(btn_save.Tag.ToString()));
+                        SaveAttachments(new Guid(btn_save.Tag.ToString()));
                     }
                     else
                     {
@@ -131,7 +131,7 @@ namespace PatentReport.Main
                             MessageBox.Show("保存失败");
                             return;
                         }
-                        GetUploadFileList(info.PGUID);
+                        SaveAttachments(info.PGUID);
                         // For a form shown with ShowDialog this closes it once the handler
                         // returns, so the save still finishes and the message below still shows
                         // first.
@@ -188,7 +188,7 @@ namespace PatentReport.Main
             // Each call makes a fresh guid; in edit mode it is replaced below by the record's
             // existing PGUID so attachments stay linked, and the record keeps its CREATEDATE.
             model.PGUID=Guid.NewGuid();
-            model.CHECKSTATE = Convert.ToInt32(Enums.CheckState.未审核);
+            model.CHECKSTATE = (int)Enums.CheckState.未审核;
             model.CREATEDATE = DateTime.Now;
             model.LASTMODIFYDATE = DateTime.Now;
             if (btn_save.Text == "修改")
@@ -299,30 +299,29 @@ namespace PatentReport.Main
         /// item. Files are first copied into tempfile\{guid}, because in edit mode the items' tags
         /// point into Softwares\{guid}. That folder may only be deleted after the copies exist.
         /// </summary>
-        public void GetUploadFileList(Guid strGuid)
+        public void SaveAttachments(Guid guid)
         {
 
             BLLFactory f = new BLLFactory();
 
-            var attachmentsMode = new List<Attachments>();
-            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString()))
+            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid))
             {
-                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString(), true);
+                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, true);
             }
-            f.SoftwaresBll.Delete("delete from Attachments where pguid={" + strGuid.ToString() + "}");
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString());
+            f.SoftwaresBll.Delete("delete from Attachments where pguid={" + guid + "}");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid);
             foreach (ListViewItem item in listView1.Items)
             {
                 var sourceFile = item.Tag.ToString();
                 var fileName = Path.GetFileName(sourceFile);
                 var extension = Path.GetExtension(sourceFile);
-                var destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + fileName;
+                var destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid + "\\" + fileName;
                 // No overwrite is requested, so a list item whose file name is already taken (the
                 // same name from another folder) is copied under a numbered name, spec(1).pdf.
                 for (int n = 1; File.Exists(destFile); n++)
                 {
                     fileName = Path.GetFileNameWithoutExtension(sourceFile) + "(" + n + ")" + extension;
-                    destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + fileName;
+                    destFile = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid + "\\" + fileName;
                 }
                 File.Copy(sourceFile, destFile);
                 var attachmentModel = new Attachments();
@@ -330,12 +329,11 @@ namespace PatentReport.Main
                 // FILEPATH is stored relative to the application folder, e.g.
                 // Softwares\{guid}\spec.pdf; GetPicByGUID prefixes BaseDirectory again when
                 // loading.
-                attachmentModel.FILEPATH = "Softwares\\" + strGuid + "\\" + fileName;
+                attachmentModel.FILEPATH = "Softwares\\" + guid + "\\" + fileName;
                 // Replace removes every occurrence of the extension, not only the trailing one,
                 // e.g. "spec.pdf" gives "spec" and "a.doc.doc" gives "a".
                 attachmentModel.ATTACHMENTTYPE = fileName.Replace(extension, "");
-                attachmentModel.PGUID = strGuid;
-                attachmentsMode.Add(attachmentModel);
+                attachmentModel.PGUID = guid;
                 StringBuilder st = new StringBuilder();
                 st.Append("insert into Attachments(");
                 st.Append("FILEPATH,ATTACHMENTTYPE,USERID,PGUID)");
@@ -345,11 +343,11 @@ namespace PatentReport.Main
             }
             // Runs only after all copies and inserts, so the old folder, still the copy source for
             // existing items, survives until the new one is complete.
-            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + strGuid.ToString()))
+            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + guid))
             {
-                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + strGuid.ToString(), true);
+                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + guid, true);
             }
-            pub.MoveDir(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString(), AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + strGuid);
+            pub.MoveDir(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, AppDomain.CurrentDomain.BaseDirectory + "Softwares\\" + guid);
         }
         public void refreshUC(string type, ucTreeComboBox ucbox)
         {
@@ -365,7 +363,7 @@ namespace PatentReport.Main
 
             if (dv.Count > 0)
             {
-                TreeNode subtv;
+                TreeNode node;
                 if (pNode == null)
                 {
                     // Top level takes ROOTFLAG 0 rows of the given type; deeper levels take
@@ -378,28 +376,28 @@ namespace PatentReport.Main
                 }
                 foreach (DataRowView drv in dv)
                 {
-                    subtv = new TreeNode();
+                    node = new TreeNode();
                     if (pNode == null)
                     {
-                        subtv.Text = drv["NAME"].ToString();
-                        subtv.Tag = drv["CODE"];
+                        node.Text = drv["NAME"].ToString();
+                        node.Tag = drv["CODE"];
 
-                        subtv.SelectedImageIndex = 0;
-                        tv.Nodes.Add(subtv);
+                        node.SelectedImageIndex = 0;
+                        tv.Nodes.Add(node);
 
-                        AddTree(Convert.ToInt32(drv["CODE"]), subtv, tv, 1,type);
+                        AddTree(Convert.ToInt32(drv["CODE"]), node, tv, 1,type);
                     }
                     else
                     {
-                        subtv.Text = drv["NAME"].ToString();
-                        subtv.Tag = drv["CODE"];
-                        subtv.SelectedImageIndex = 1;
-                        pNode.Nodes.Add(subtv);
+                        node.Text = drv["NAME"].ToString();
+                        node.Tag = drv["CODE"];
+                        node.SelectedImageIndex = 1;
+                        pNode.Nodes.Add(node);
                         // A row that names itself as parent is added but not descended into, which
                         // would otherwise recurse without end.
                         if (drv["CODE"].ToString() != drv["PCODE"].ToString())
                         {
-                            AddTree(Convert.ToInt32(drv["CODE"]), subtv, tv, 1,type);
+                            AddTree(Convert.ToInt32(drv["CODE"]), node, tv, 1,type);
                         }
 
                     }
@@ -732,7 +730,7 @@ namespace PatentReport.Main
                     if (btn_save.Text == "修改")
                     {
                         execResult = Update(info);
-                        GetUploadFileList(new Guid(btn_save.Tag.ToString()));
+                        SaveAttachments(new Guid(btn_save.Tag.ToString()));
                     }
                     else
                     {
@@ -743,7 +741,7 @@ namespace PatentReport.Main
                             return;
                         }
                         execResult = Add(info);
-                        GetUploadFileList(info.PGUID);
+                        SaveAttachments(info.PGUID);
                     }
                     // Review runs only if the insert or update reported at least one affected row;
                     // otherwise the user is told that the save failed.
@@ -795,9 +793,8 @@ namespace PatentReport.Main
                     foreach (ListViewItem item in listView1.SelectedItems)
                     {
                         // Removal affects only the list; the attachment rows and files follow on
-                        // the next save, when GetUploadFileList rebuilds them from the list.
+                        // the next save, when SaveAttachments rebuilds them from the list.
                         this.listView1.Items.RemoveAt(item.Index);
-                        BLLFactory f = new BLLFactory();
                     }
 
                 }

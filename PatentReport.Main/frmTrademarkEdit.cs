@@ -173,7 +173,7 @@ namespace PatentReport.Main
             // value.
             if (model.REGISTERDATE.Year != 1899)
             {
-                this.dtpTRADEMARKDATE.Value = Convert.ToDateTime(model.REGISTERDATE);
+                this.dtpTRADEMARKDATE.Value = model.REGISTERDATE;
             }
             // The combo is a DropDownList, so this text takes effect only if it matches one of the
             // loaded dictionary names.
@@ -189,12 +189,12 @@ namespace PatentReport.Main
             {
                 this.cboxISFAMOUS1.Checked = false;
             }
-            if (Convert.ToDateTime(model.WELLKNOWTRADEMARKDATE).Year != 1899)
+            if (model.WELLKNOWTRADEMARKDATE.Year != 1899)
             {
                 // Checked is set before Value so that the ValueChanged handler sees a checked
                 // picker and shows the date rather than the blank format.
                 dtpCADATE1.Checked = true;
-                this.dtpCADATE1.Value = Convert.ToDateTime(model.WELLKNOWTRADEMARKDATE);
+                this.dtpCADATE1.Value = model.WELLKNOWTRADEMARKDATE;
             }
             this.txtCACOMPANY1.Text = model.WELLKNOWTRADEMARKORGAN;
 
@@ -206,20 +206,20 @@ namespace PatentReport.Main
             {
                 this.cboxISFAMOUS2.Checked = false;
             }
-            if (Convert.ToDateTime(model.FAMOUSTRADEMARKDATE).Year != 1899)
+            if (model.FAMOUSTRADEMARKDATE.Year != 1899)
             {
                 dtpCADATE2.Checked = true;
-                this.dtpCADATE2.Value = Convert.ToDateTime(model.FAMOUSTRADEMARKDATE);
+                this.dtpCADATE2.Value = model.FAMOUSTRADEMARKDATE;
             }
             this.txtCACOMPANY2.Text = model.FAMOUSTRADEMARKORGAN;
             this.txtAPPLICANT.Text = model.APPLICANT;
             if (model.VALIDITYPERIOD.Year != 1899)
             {
-                this.dtpVALIDITYPERIOD.Value = Convert.ToDateTime(model.VALIDITYPERIOD);
+                this.dtpVALIDITYPERIOD.Value = model.VALIDITYPERIOD;
             }
             if (model.EXTENDVALIDITYPERIOD.Year != 1899)
             {
-                this.dtpEXTENDVALIDITYPERIOD.Value = Convert.ToDateTime(model.EXTENDVALIDITYPERIOD);
+                this.dtpEXTENDVALIDITYPERIOD.Value = model.EXTENDVALIDITYPERIOD;
             }
             this.txtSORTCODE.Text = model.IPCS;
             this.txtUNITNAME.Text = model.REGISTERUNIT;
@@ -262,7 +262,7 @@ namespace PatentReport.Main
                             return;
                         }
 
-                        GetUploadFileList(new Guid(btn_save.Tag.ToString()));
+                        SaveAttachments(new Guid(btn_save.Tag.ToString()));
 
                         MessageBox.Show("修改成功");
                     }
@@ -281,7 +281,7 @@ namespace PatentReport.Main
                             return;
                         }
 
-                        GetUploadFileList(tm.PGUID);
+                        SaveAttachments(tm.PGUID);
 
                         MessageBox.Show("保存成功");
                         // Only a new record sets DialogResult. When the form was shown with
@@ -345,8 +345,7 @@ namespace PatentReport.Main
             // Any entry returned by valid.trademark fails the check, and the messages are shown
             // one per line.
             List<ErrorList> list = valid.trademark(model);
-            string abc="";
-            if (list.Count > 0 || abc != "")
+            if (list.Count > 0)
             {
                 passed = false;
                 string errStr = "";
@@ -354,7 +353,7 @@ namespace PatentReport.Main
                 {
                     errStr += err.err + System.Environment.NewLine;
                 }
-                MessageBox.Show("审核不通过," + System.Environment.NewLine + errStr + abc);
+                MessageBox.Show("审核不通过," + System.Environment.NewLine + errStr);
             }
             return passed;
         }
@@ -412,7 +411,6 @@ namespace PatentReport.Main
                 //判断是否选择图片  
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    int txtCount = imageList1.Images.Count;
                     string[] fileNames= openFileDialog1.FileNames;
                     for (int i = 0; i < fileNames.Length; i++)
                     {
@@ -446,10 +444,10 @@ namespace PatentReport.Main
                     {
                         // The file is read into memory and closed, so it is not held open while
                         // shown and can be copied later.
-                        FileStream files = new FileStream(@imgList[i], FileMode.Open);
-                        byte[] imgBytesIn = new byte[files.Length];
-                        files.Read(imgBytesIn, 0, imgBytesIn.Length);
-                        files.Close();
+                        FileStream stream = new FileStream(imgList[i], FileMode.Open);
+                        byte[] imgBytesIn = new byte[stream.Length];
+                        stream.Read(imgBytesIn, 0, imgBytesIn.Length);
+                        stream.Close();
                         MemoryStream ms = new MemoryStream(imgBytesIn);
                         imageList1.Images.Add(Image.FromStream(ms));
                         ms.Dispose();
@@ -485,44 +483,42 @@ namespace PatentReport.Main
         /// <summary>
         /// 上传附件
         /// </summary>
-        public void GetUploadFileList(Guid strGuid)
+        public void SaveAttachments(Guid guid)
         {
             // Rebuilds the record's attachments from the current list. Existing rows for the GUID
             // are deleted, each listed image is copied into tempfile\<guid> and given a new row,
             // and the temp folder then replaces Trademarks\<guid>. An empty list leaves no rows
             // and an empty folder.
             BLLFactory factory = new BLLFactory();
-            List<Attachments> filelist = new List<Attachments>();
 
-            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString()))
+            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid))
             {
-                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString(), true);
+                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, true);
             }
-            factory.SoftwaresBll.Delete("delete from Attachments where pguid={" + strGuid.ToString() + "}");
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString());
+            factory.SoftwaresBll.Delete("delete from Attachments where pguid={" + guid + "}");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid);
             foreach (ListViewItem li in listView1.Items)
             {
-                string inikl = li.Tag.ToString();
-                string filename = Path.GetFileName(inikl);
-                string ext = Path.GetExtension(inikl);
-                string tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + filename;
+                string sourceFile = li.Tag.ToString();
+                string filename = Path.GetFileName(sourceFile);
+                string ext = Path.GetExtension(sourceFile);
+                string tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid + "\\" + filename;
                 // File.Copy does not overwrite, so a listed image whose file name is already taken
                 // (the same name from another folder) is copied under a numbered name, logo(1).png.
                 for (int n = 1; File.Exists(tempfilepath); n++)
                 {
-                    filename = Path.GetFileNameWithoutExtension(inikl) + "(" + n + ")" + ext;
-                    tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString() + "\\" + filename;
+                    filename = Path.GetFileNameWithoutExtension(sourceFile) + "(" + n + ")" + ext;
+                    tempfilepath = AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid + "\\" + filename;
                 }
-                File.Copy(inikl, tempfilepath);
+                File.Copy(sourceFile, tempfilepath);
                 Attachments file = new Attachments();
                 file.USERID = pub.CurrentUser.ID;
                 // The path is stored relative to the application base directory, and GetPicByGUID
                 // prepends BaseDirectory when reading it back.
-                file.FILEPATH = @"Trademarks\" + strGuid + @"\" + filename;
+                file.FILEPATH = @"Trademarks\" + guid + @"\" + filename;
                 // Replace removes every occurrence of the extension, so "logo.png" gives "logo".
                 file.ATTACHMENTTYPE = filename.Replace(ext, "");
-                file.PGUID = strGuid;
-                filelist.Add(file);
+                file.PGUID = guid;
                 StringBuilder strSql = new StringBuilder();
                 strSql.Append("insert into Attachments(");
                 strSql.Append("FILEPATH,ATTACHMENTTYPE,USERID,PGUID)");
@@ -533,11 +529,11 @@ namespace PatentReport.Main
             // The old Trademarks folder is deleted only after every image has been copied into
             // tempfile. Images loaded by GetPicByGUID still point into that folder, so deleting it
             // first would remove the files being copied.
-            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + strGuid.ToString()))
+            if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + guid))
             {
-                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + strGuid, true);
+                Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + guid, true);
             }
-            pub.MoveDir(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + strGuid.ToString(), AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + strGuid);
+            pub.MoveDir(AppDomain.CurrentDomain.BaseDirectory + "tempfile\\" + guid, AppDomain.CurrentDomain.BaseDirectory + "Trademarks\\" + guid);
         }
 
         /// <summary>
@@ -563,10 +559,10 @@ namespace PatentReport.Main
                 {
                     try
                     {
-                        FileStream files = new FileStream(AppDomain.CurrentDomain.BaseDirectory + model.FILEPATH, FileMode.Open);
-                        byte[] imgBytesIn = new byte[files.Length];
-                        files.Read(imgBytesIn, 0, imgBytesIn.Length);
-                        files.Close();
+                        FileStream stream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + model.FILEPATH, FileMode.Open);
+                        byte[] imgBytesIn = new byte[stream.Length];
+                        stream.Read(imgBytesIn, 0, imgBytesIn.Length);
+                        stream.Close();
                         MemoryStream ms = new MemoryStream(imgBytesIn);
                         imageList1.Images.Add(Image.FromStream(ms));
                         ms.Dispose();
@@ -734,7 +730,6 @@ namespace PatentReport.Main
         {
             try
             {
-                BLLFactory factory = new BLLFactory();
                 if (Valid())
                 {
 
@@ -743,12 +738,12 @@ namespace PatentReport.Main
                     if (btn_save.Text == "修改")
                     {
                         i = Update(tm);
-                        GetUploadFileList(new Guid(btn_save.Tag.ToString()));
+                        SaveAttachments(new Guid(btn_save.Tag.ToString()));
                     }
                     else
                     {
                         i = Add(tm);
-                        GetUploadFileList(tm.PGUID);
+                        SaveAttachments(tm.PGUID);
 
                     }
                     // i is the affected row count, so nothing is checked when the save changed no
@@ -848,10 +843,10 @@ namespace PatentReport.Main
                     imageList1.Images.Clear();
                     for (int i = 0; i < imgList.Count; i++)
                     {
-                        FileStream files = new FileStream(@imgList[i], FileMode.Open);
-                        byte[] imgBytesIn = new byte[files.Length];
-                        files.Read(imgBytesIn, 0, imgBytesIn.Length);
-                        files.Close();
+                        FileStream stream = new FileStream(imgList[i], FileMode.Open);
+                        byte[] imgBytesIn = new byte[stream.Length];
+                        stream.Read(imgBytesIn, 0, imgBytesIn.Length);
+                        stream.Close();
                         MemoryStream ms = new MemoryStream(imgBytesIn);
                         imageList1.Images.Add(Image.FromStream(ms));
                         ms.Dispose();
