@@ -42,15 +42,15 @@ namespace PatentReport.BLL
             // Adds one report row. The model must not be null, because the first field read below
             // would throw. Every column is written, so the caller fills in the year, quarter,
             // legal code and creation date as well as all indicators.
-            StringBuilder _stringa = new StringBuilder();
-            _stringa.Append("insert into [Reports] (");
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("insert into [Reports] (");
             // The column list, the placeholder list and the parameter array below must keep the
             // same order and count (60). OleDb binds parameters by position, not by their @names.
             // A column moved in one list but not the others puts values into the wrong columns
             // without raising an error.
-            _stringa.Append("a_1_1,a_1_2,a_2_1,a_2_2,a_3_1,a_3_2,a_4_1,a_4_2,a_5_1,a_5_2,b_1_1,b_1_2,b_2_1,b_2_2,b_3_1,b_3_2,b_4_1,b_4_2,c_1_1,c_1_2,c_2_1,c_2_2,c_3_1,c_3_2,c_4_1,c_4_2,d_1_1,d_1_2,d_2_1,d_2_2,d_3_1,d_3_2,d_4_1,d_4_2,e_1_1,e_1_2,e_2_1,e_2_2,f_1_1,f_1_2,f_2_1,f_2_2,ryear,rquarter,legalcode,createdate,a_2_xx_1,a_2_xx_2,a_2_wg_1,a_2_wg_2,b_2_xx_1,b_2_xx_2,b_2_wg_1,b_2_wg_2,c_2_xx_1,c_2_xx_2,c_2_wg_1,c_2_wg_2,f_3_1,f_3_2)");
-            _stringa.Append(" values (");
-            _stringa.Append("@a_1_1,@a_1_2,@a_2_1,@a_2_2,@a_3_1,@a_3_2,@a_4_1,@a_4_2,@a_5_1,@a_5_2,@b_1_1,@b_1_2,@b_2_1,@b_2_2,@b_3_1,@b_3_2,@b_4_1,@b_4_2,@c_1_1,@c_1_2,@c_2_1,@c_2_2,@c_3_1,@c_3_2,@c_4_1,@c_4_2,@d_1_1,@d_1_2,@d_2_1,@d_2_2,@d_3_1,@d_3_2,@d_4_1,@d_4_2,@e_1_1,@e_1_2,@e_2_1,@e_2_2,@f_1_1,@f_1_2,@f_2_1,@f_2_2,@ryear,@rquarter,@legalcode,@createdate,@a_2_xx_1,@a_2_xx_2,@a_2_wg_1,@a_2_wg_2,@b_2_xx_1,@b_2_xx_2,@b_2_wg_1,@b_2_wg_2,@c_2_xx_1,@c_2_xx_2,@c_2_wg_1,@c_2_wg_2,@f_3_1,@f_3_2)");
+            strSql.Append("a_1_1,a_1_2,a_2_1,a_2_2,a_3_1,a_3_2,a_4_1,a_4_2,a_5_1,a_5_2,b_1_1,b_1_2,b_2_1,b_2_2,b_3_1,b_3_2,b_4_1,b_4_2,c_1_1,c_1_2,c_2_1,c_2_2,c_3_1,c_3_2,c_4_1,c_4_2,d_1_1,d_1_2,d_2_1,d_2_2,d_3_1,d_3_2,d_4_1,d_4_2,e_1_1,e_1_2,e_2_1,e_2_2,f_1_1,f_1_2,f_2_1,f_2_2,ryear,rquarter,legalcode,createdate,a_2_xx_1,a_2_xx_2,a_2_wg_1,a_2_wg_2,b_2_xx_1,b_2_xx_2,b_2_wg_1,b_2_wg_2,c_2_xx_1,c_2_xx_2,c_2_wg_1,c_2_wg_2,f_3_1,f_3_2)");
+            strSql.Append(" values (");
+            strSql.Append("@a_1_1,@a_1_2,@a_2_1,@a_2_2,@a_3_1,@a_3_2,@a_4_1,@a_4_2,@a_5_1,@a_5_2,@b_1_1,@b_1_2,@b_2_1,@b_2_2,@b_3_1,@b_3_2,@b_4_1,@b_4_2,@c_1_1,@c_1_2,@c_2_1,@c_2_2,@c_3_1,@c_3_2,@c_4_1,@c_4_2,@d_1_1,@d_1_2,@d_2_1,@d_2_2,@d_3_1,@d_3_2,@d_4_1,@d_4_2,@e_1_1,@e_1_2,@e_2_1,@e_2_2,@f_1_1,@f_1_2,@f_2_1,@f_2_2,@ryear,@rquarter,@legalcode,@createdate,@a_2_xx_1,@a_2_xx_2,@a_2_wg_1,@a_2_wg_2,@b_2_xx_1,@b_2_xx_2,@b_2_wg_1,@b_2_wg_2,@c_2_xx_1,@c_2_xx_2,@c_2_wg_1,@c_2_wg_2,@f_3_1,@f_3_2)");
             OleDbParameter[] _p;
             // The position in this array is the index used in the _p[n].Value block that follows.
             // Adding a column in the middle means renumbering every later index. For example, a
@@ -185,7 +185,7 @@ namespace PatentReport.BLL
 
             // The list is built from the array in order, so the array order is the order in which
             // the values are bound.
-            return Insert(_stringa.ToString(), new List<IDataParameter>(_p));
+            return Insert(strSql.ToString(), new List<IDataParameter>(_p));
         }
         /// <summary>
         /// 更新一条数据
@@ -196,74 +196,74 @@ namespace PatentReport.BLL
             // caller that only changes indicators must still pass the stored year, quarter, legal
             // code and creation date, or those values are replaced. If no row has that ID, nothing
             // is changed.
-            StringBuilder _stringa = new StringBuilder();
-            _stringa.Append("update [Reports] set ");
-            _stringa.Append("a_1_1=@a_1_1,");
-            _stringa.Append("a_1_2=@a_1_2,");
-            _stringa.Append("a_2_1=@a_2_1,");
-            _stringa.Append("a_2_2=@a_2_2,");
-            _stringa.Append("a_3_1=@a_3_1,");
-            _stringa.Append("a_3_2=@a_3_2,");
-            _stringa.Append("a_4_1=@a_4_1,");
-            _stringa.Append("a_4_2=@a_4_2,");
-            _stringa.Append("a_5_1=@a_5_1,");
-            _stringa.Append("a_5_2=@a_5_2,");
-            _stringa.Append("b_1_1=@b_1_1,");
-            _stringa.Append("b_1_2=@b_1_2,");
-            _stringa.Append("b_2_1=@b_2_1,");
-            _stringa.Append("b_2_2=@b_2_2,");
-            _stringa.Append("b_3_1=@b_3_1,");
-            _stringa.Append("b_3_2=@b_3_2,");
-            _stringa.Append("b_4_1=@b_4_1,");
-            _stringa.Append("b_4_2=@b_4_2,");
-            _stringa.Append("c_1_1=@c_1_1,");
-            _stringa.Append("c_1_2=@c_1_2,");
-            _stringa.Append("c_2_1=@c_2_1,");
-            _stringa.Append("c_2_2=@c_2_2,");
-            _stringa.Append("c_3_1=@c_3_1,");
-            _stringa.Append("c_3_2=@c_3_2,");
-            _stringa.Append("c_4_1=@c_4_1,");
-            _stringa.Append("c_4_2=@c_4_2,");
-            _stringa.Append("d_1_1=@d_1_1,");
-            _stringa.Append("d_1_2=@d_1_2,");
-            _stringa.Append("d_2_1=@d_2_1,");
-            _stringa.Append("d_2_2=@d_2_2,");
-            _stringa.Append("d_3_1=@d_3_1,");
-            _stringa.Append("d_3_2=@d_3_2,");
-            _stringa.Append("d_4_1=@d_4_1,");
-            _stringa.Append("d_4_2=@d_4_2,");
-            _stringa.Append("e_1_1=@e_1_1,");
-            _stringa.Append("e_1_2=@e_1_2,");
-            _stringa.Append("e_2_1=@e_2_1,");
-            _stringa.Append("e_2_2=@e_2_2,");
-            _stringa.Append("f_1_1=@f_1_1,");
-            _stringa.Append("f_1_2=@f_1_2,");
-            _stringa.Append("f_2_1=@f_2_1,");
-            _stringa.Append("f_2_2=@f_2_2,");
-            _stringa.Append("ryear=@ryear,");
-            _stringa.Append("rquarter=@rquarter,");
-            _stringa.Append("legalcode=@legalcode,");
-            _stringa.Append("createdate=@createdate,");
-            _stringa.Append("a_2_xx_1=@a_2_xx_1,");
-            _stringa.Append("a_2_xx_2=@a_2_xx_2,");
-            _stringa.Append("a_2_wg_1=@a_2_wg_1,");
-            _stringa.Append("a_2_wg_2=@a_2_wg_2,");
-            _stringa.Append("b_2_xx_1=@b_2_xx_1,");
-            _stringa.Append("b_2_xx_2=@b_2_xx_2,");
-            _stringa.Append("b_2_wg_1=@b_2_wg_1,");
-            _stringa.Append("b_2_wg_2=@b_2_wg_2,");
-            _stringa.Append("c_2_xx_1=@c_2_xx_1,");
-            _stringa.Append("c_2_xx_2=@c_2_xx_2,");
-            _stringa.Append("c_2_wg_1=@c_2_wg_1,");
-            _stringa.Append("c_2_wg_2=@c_2_wg_2,");
-            _stringa.Append("f_3_1=@f_3_1,");
+            StringBuilder strSql = new StringBuilder();
+            strSql.Append("update [Reports] set ");
+            strSql.Append("a_1_1=@a_1_1,");
+            strSql.Append("a_1_2=@a_1_2,");
+            strSql.Append("a_2_1=@a_2_1,");
+            strSql.Append("a_2_2=@a_2_2,");
+            strSql.Append("a_3_1=@a_3_1,");
+            strSql.Append("a_3_2=@a_3_2,");
+            strSql.Append("a_4_1=@a_4_1,");
+            strSql.Append("a_4_2=@a_4_2,");
+            strSql.Append("a_5_1=@a_5_1,");
+            strSql.Append("a_5_2=@a_5_2,");
+            strSql.Append("b_1_1=@b_1_1,");
+            strSql.Append("b_1_2=@b_1_2,");
+            strSql.Append("b_2_1=@b_2_1,");
+            strSql.Append("b_2_2=@b_2_2,");
+            strSql.Append("b_3_1=@b_3_1,");
+            strSql.Append("b_3_2=@b_3_2,");
+            strSql.Append("b_4_1=@b_4_1,");
+            strSql.Append("b_4_2=@b_4_2,");
+            strSql.Append("c_1_1=@c_1_1,");
+            strSql.Append("c_1_2=@c_1_2,");
+            strSql.Append("c_2_1=@c_2_1,");
+            strSql.Append("c_2_2=@c_2_2,");
+            strSql.Append("c_3_1=@c_3_1,");
+            strSql.Append("c_3_2=@c_3_2,");
+            strSql.Append("c_4_1=@c_4_1,");
+            strSql.Append("c_4_2=@c_4_2,");
+            strSql.Append("d_1_1=@d_1_1,");
+            strSql.Append("d_1_2=@d_1_2,");
+            strSql.Append("d_2_1=@d_2_1,");
+            strSql.Append("d_2_2=@d_2_2,");
+            strSql.Append("d_3_1=@d_3_1,");
+            strSql.Append("d_3_2=@d_3_2,");
+            strSql.Append("d_4_1=@d_4_1,");
+            strSql.Append("d_4_2=@d_4_2,");
+            strSql.Append("e_1_1=@e_1_1,");
+            strSql.Append("e_1_2=@e_1_2,");
+            strSql.Append("e_2_1=@e_2_1,");
+            strSql.Append("e_2_2=@e_2_2,");
+            strSql.Append("f_1_1=@f_1_1,");
+            strSql.Append("f_1_2=@f_1_2,");
+            strSql.Append("f_2_1=@f_2_1,");
+            strSql.Append("f_2_2=@f_2_2,");
+            strSql.Append("ryear=@ryear,");
+            strSql.Append("rquarter=@rquarter,");
+            strSql.Append("legalcode=@legalcode,");
+            strSql.Append("createdate=@createdate,");
+            strSql.Append("a_2_xx_1=@a_2_xx_1,");
+            strSql.Append("a_2_xx_2=@a_2_xx_2,");
+            strSql.Append("a_2_wg_1=@a_2_wg_1,");
+            strSql.Append("a_2_wg_2=@a_2_wg_2,");
+            strSql.Append("b_2_xx_1=@b_2_xx_1,");
+            strSql.Append("b_2_xx_2=@b_2_xx_2,");
+            strSql.Append("b_2_wg_1=@b_2_wg_1,");
+            strSql.Append("b_2_wg_2=@b_2_wg_2,");
+            strSql.Append("c_2_xx_1=@c_2_xx_1,");
+            strSql.Append("c_2_xx_2=@c_2_xx_2,");
+            strSql.Append("c_2_wg_1=@c_2_wg_1,");
+            strSql.Append("c_2_wg_2=@c_2_wg_2,");
+            strSql.Append("f_3_1=@f_3_1,");
             // The last assignment has no trailing comma. A column appended after it needs a comma
             // added here. The where clause relies on its own leading space.
-            _stringa.Append("f_3_2=@f_3_2");
+            strSql.Append("f_3_2=@f_3_2");
             // @ID is the last placeholder in the text, so its parameter must stay last in the
             // array, at index 60. Because OleDb binds by position, anywhere else would match ID
             // against an indicator column and the wrong value against ID.
-            _stringa.Append(" where ID=@ID ");
+            strSql.Append(" where ID=@ID ");
             OleDbParameter[] _p;
             _p = new OleDbParameter[] {  
 						new OleDbParameter("@a_1_1", OleDbType.Integer,4),
@@ -392,7 +392,7 @@ namespace PatentReport.BLL
             // The key is used only by the where clause and is the one value the insert does not
             // send.
             _p[60].Value = model.ID;
-            return Update(_stringa.ToString(), new List<IDataParameter>(_p));
+            return Update(strSql.ToString(), new List<IDataParameter>(_p));
         }
     }
 }
