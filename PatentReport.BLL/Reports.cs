@@ -51,13 +51,12 @@ namespace PatentReport.BLL
             strSql.Append("a_1_1,a_1_2,a_2_1,a_2_2,a_3_1,a_3_2,a_4_1,a_4_2,a_5_1,a_5_2,b_1_1,b_1_2,b_2_1,b_2_2,b_3_1,b_3_2,b_4_1,b_4_2,c_1_1,c_1_2,c_2_1,c_2_2,c_3_1,c_3_2,c_4_1,c_4_2,d_1_1,d_1_2,d_2_1,d_2_2,d_3_1,d_3_2,d_4_1,d_4_2,e_1_1,e_1_2,e_2_1,e_2_2,f_1_1,f_1_2,f_2_1,f_2_2,ryear,rquarter,legalcode,createdate,a_2_xx_1,a_2_xx_2,a_2_wg_1,a_2_wg_2,b_2_xx_1,b_2_xx_2,b_2_wg_1,b_2_wg_2,c_2_xx_1,c_2_xx_2,c_2_wg_1,c_2_wg_2,f_3_1,f_3_2)");
             strSql.Append(" values (");
             strSql.Append("@a_1_1,@a_1_2,@a_2_1,@a_2_2,@a_3_1,@a_3_2,@a_4_1,@a_4_2,@a_5_1,@a_5_2,@b_1_1,@b_1_2,@b_2_1,@b_2_2,@b_3_1,@b_3_2,@b_4_1,@b_4_2,@c_1_1,@c_1_2,@c_2_1,@c_2_2,@c_3_1,@c_3_2,@c_4_1,@c_4_2,@d_1_1,@d_1_2,@d_2_1,@d_2_2,@d_3_1,@d_3_2,@d_4_1,@d_4_2,@e_1_1,@e_1_2,@e_2_1,@e_2_2,@f_1_1,@f_1_2,@f_2_1,@f_2_2,@ryear,@rquarter,@legalcode,@createdate,@a_2_xx_1,@a_2_xx_2,@a_2_wg_1,@a_2_wg_2,@b_2_xx_1,@b_2_xx_2,@b_2_wg_1,@b_2_wg_2,@c_2_xx_1,@c_2_xx_2,@c_2_wg_1,@c_2_wg_2,@f_3_1,@f_3_2)");
-            OleDbParameter[] _p;
             // The position in this array is the index used in the _p[n].Value block that follows.
             // Adding a column in the middle means renumbering every later index. For example, a
             // new column after a_1_2 moves a_2_1 from _p[2] to _p[3], and f_3_2 moves from _p[59]
             // to _p[60]. Indexes 0–41 and 46–59 are the numeric indicators, 42–44 are text and 45
             // is the creation date.
-            _p = new OleDbParameter[] {  
+            OleDbParameter[] _p = new OleDbParameter[] {  
 						new OleDbParameter("@a_1_1", OleDbType.Integer,4),
             new OleDbParameter("@a_1_2", OleDbType.Integer,4),
             new OleDbParameter("@a_2_1", OleDbType.Integer,4),
@@ -264,8 +263,7 @@ namespace PatentReport.BLL
             // array, at index 60. Because OleDb binds by position, anywhere else would match ID
             // against an indicator column and the wrong value against ID.
             strSql.Append(" where ID=@ID ");
-            OleDbParameter[] _p;
-            _p = new OleDbParameter[] {  
+            OleDbParameter[] _p = new OleDbParameter[] {  
 						new OleDbParameter("@a_1_1", OleDbType.Integer,4),
             new OleDbParameter("@a_1_2", OleDbType.Integer,4),
             new OleDbParameter("@a_2_1", OleDbType.Integer,4),
