@@ -24,7 +24,7 @@ namespace PatentReport.BLL
 	/// The base constructor is given the table name; Dal must then be the IAttachments
 	/// implementation.
 	/// </summary>
-	public Attachments():base("Attachments")
+	public Attachments():base(_Type)
       {
 		  _Dal = Dal as IAttachments;
 		// A failed cast leaves _Dal null. The type name goes into the exception message.
