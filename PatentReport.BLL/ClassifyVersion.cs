@@ -7,7 +7,7 @@ namespace PatentReport.BLL
     {
         private const string _Type = "ClassifyVersion";
         private IClassifyVersion _Dal;
-        public ClassifyVersion() : base("ClassifyVersion")
+        public ClassifyVersion() : base(_Type)
         {
             _Dal = Dal as IClassifyVersion;
             if (_Dal == null)
