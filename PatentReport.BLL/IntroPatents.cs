@@ -9,7 +9,7 @@ namespace PatentReport.BLL
     {
         private const string _Type = "IntroPatents";
         private IIntroPatents _Dal;
-        public IntroPatents() : base("IntroPatents")
+        public IntroPatents() : base(_Type)
         {
             _Dal = Dal as IIntroPatents;
             if (_Dal == null)
