@@ -9,7 +9,7 @@ namespace PatentReport.BLL
     {
         private const string _Type = "PCTLAW";
         private IPCTLAW _Dal;
-        public PCTLAW() : base("PCTLAW")
+        public PCTLAW() : base(_Type)
         {
             _Dal = Dal as IPCTLAW;
             if (_Dal == null)
