@@ -24,7 +24,7 @@ namespace PatentReport.BLL
 	/// The base constructor is given the table name; Dal must then be the ISoftwares
 	/// implementation, and construction fails here instead of at the first data call.
 	/// </summary>
-	public Softwares():base("Softwares")
+	public Softwares():base(_Type)
       {
 		  _Dal = Dal as ISoftwares;
 		// A failed cast leaves _Dal null. The exception message carries the type name so the wrong
