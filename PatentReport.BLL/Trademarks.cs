@@ -24,7 +24,7 @@ namespace PatentReport.BLL
 	/// The base constructor is given the table name; Dal must then be the ITrademarks
 	/// implementation.
 	/// </summary>
-	public Trademarks():base("Trademarks")
+	public Trademarks():base(_Type)
       {
 		  _Dal = Dal as ITrademarks;
 		// A failed cast leaves _Dal null, and construction stops with the type name in the
