@@ -5,7 +5,7 @@ using System.Data.OleDb;
 namespace PatentReport.BLL
 {
     /// <summary>
-    /// Business component for legal-status records, each linked to a proposal through PGUID.
+    /// Business component for legal-status records, each linked to a patent through PGUID.
     /// </summary>
     public class Laws : BaseBLL<PatentReport.Model.Laws>
     {
