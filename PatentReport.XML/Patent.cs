@@ -279,16 +279,16 @@ namespace PatentReport.XML
         DataSet laws = SelectInDataSet("select * from laws where pguid={" + pguid + "}");
         if (laws.Tables[0].Rows.Count > 0)
         {
-            foreach (DataRow dama in laws.Tables[0].Rows)
+            foreach (DataRow row in laws.Tables[0].Rows)
             {
                 try
                 {
                     XmlNode item = CreateNode("item", "");//创建法律节点
-                    XmlNode lawstatus = CreateNode("lawstatus", dama["LAWSTATUS"].ToString());
-                    XmlNode changedate = CreateNode("changedate", dama["CHANGEDATE"].ToString());
+                    XmlNode lawstatus = CreateNode("lawstatus", row["LAWSTATUS"].ToString());
+                    XmlNode changedate = CreateNode("changedate", row["CHANGEDATE"].ToString());
                     // A database NULL comes back as DBNull, whose ToString is empty. CreateNode
                     // then leaves the element without text.
-                    XmlNode caption = CreateNode("caption", dama["DESCRIPTION"] == null ? "" : dama["DESCRIPTION"].ToString());
+                    XmlNode caption = CreateNode("caption", row["DESCRIPTION"] == null ? "" : row["DESCRIPTION"].ToString());
 
 
                     item.AppendChild(lawstatus);
@@ -321,19 +321,19 @@ namespace PatentReport.XML
         DataSet pctlaws = SelectInDataSet("select * from pctlaw where pguid={" + pguid + "}");
         if (pctlaws.Tables[0].Rows.Count > 0)
         {
-            foreach (DataRow dama in pctlaws.Tables[0].Rows)
+            foreach (DataRow row in pctlaws.Tables[0].Rows)
             {
                 try
                 {
                     XmlNode item = CreateNode("item", "");//创建pct节点 二级
-                    XmlNode organization = CreateNode("organization", dama["AGENCYNAME"] == null ? "" : dama["AGENCYNAME"].ToString());
-                    XmlNode applyno = CreateNode("applyno", dama["APPLICATIONNUMBER"] == null ? "" : dama["APPLICATIONNUMBER"].ToString());
-                    XmlNode applydate = CreateNode("applydate", dama["APPLICATIONDATE"] == null ? "" : dama["APPLICATIONDATE"].ToString());
-                    XmlNode pctcountry = CreateNode("pctcountry", dama["STATENAME"] == null ? "" : dama["STATENAME"].ToString());
-                    XmlNode pctapplyno = CreateNode("pctapplyno", dama["APPLYNO"] == null ? "" : dama["APPLYNO"].ToString());
-                    XmlNode lawstatus = CreateNode("lawstatus", dama["LAWSTATUS"] == null ? "" : dama["LAWSTATUS"].ToString());
-                    XmlNode accreditno = CreateNode("accreditno", dama["ACCREDITNO"] == null ? "" : dama["ACCREDITNO"].ToString());
-                    XmlNode accreditdate = CreateNode("accreditdate", dama["ACCREDITDATE"] == null ? "" : dama["ACCREDITDATE"].ToString());
+                    XmlNode organization = CreateNode("organization", row["AGENCYNAME"] == null ? "" : row["AGENCYNAME"].ToString());
+                    XmlNode applyno = CreateNode("applyno", row["APPLICATIONNUMBER"] == null ? "" : row["APPLICATIONNUMBER"].ToString());
+                    XmlNode applydate = CreateNode("applydate", row["APPLICATIONDATE"] == null ? "" : row["APPLICATIONDATE"].ToString());
+                    XmlNode pctcountry = CreateNode("pctcountry", row["STATENAME"] == null ? "" : row["STATENAME"].ToString());
+                    XmlNode pctapplyno = CreateNode("pctapplyno", row["APPLYNO"] == null ? "" : row["APPLYNO"].ToString());
+                    XmlNode lawstatus = CreateNode("lawstatus", row["LAWSTATUS"] == null ? "" : row["LAWSTATUS"].ToString());
+                    XmlNode accreditno = CreateNode("accreditno", row["ACCREDITNO"] == null ? "" : row["ACCREDITNO"].ToString());
+                    XmlNode accreditdate = CreateNode("accreditdate", row["ACCREDITDATE"] == null ? "" : row["ACCREDITDATE"].ToString());
 
 
                     item.AppendChild(organization);
@@ -372,23 +372,23 @@ namespace PatentReport.XML
         DataSet implements = SelectInDataSet("select * from Implements where PGUID={" + pguid + "}");
         if (implements.Tables[0].Rows.Count > 0)
         {
-            foreach (DataRow dama in implements.Tables[0].Rows)
+            foreach (DataRow row in implements.Tables[0].Rows)
             {
                 try
                 {
                     XmlNode item = CreateNode("item", "");//创建实施节点 二级
 
-                    XmlNode implementtype = CreateNode("implementtype", dama["IMPLEMENTTYPE"] == null ? "" : dama["IMPLEMENTTYPE"].ToString());
-                    XmlNode implementdate = CreateNode("implementdate", dama["EFFECTIVEDATE"] == null ? "" : dama["EFFECTIVEDATE"].ToString());
-                    XmlNode unimplementedreason = CreateNode("unimplementedreason", dama["UNIMPLEMENTEDREASON"] == null ? "" : dama["UNIMPLEMENTEDREASON"].ToString());
-                    XmlNode implementsituation = CreateNode("implementsituation", dama["PRODUCTIONVALUE"] == null ? "" : dama["PRODUCTIONVALUE"].ToString());
-                    XmlNode licences = CreateNode("licences", dama["LICENSEE"] == null ? "" : dama["LICENSEE"].ToString());
-                    XmlNode licencesfee = CreateNode("licencesfee", dama["LICENSEFEE"] == null ? "" : dama["LICENSEFEE"].ToString());
-                    XmlNode licencestype = CreateNode("licencestype", dama["LICENSEETYPE"] == null ? "" : dama["LICENSEETYPE"].ToString());
-                    XmlNode transfer = CreateNode("transfer", dama["TRANSFEREE"] == null ? "" : dama["TRANSFEREE"].ToString());
-                    XmlNode transferfee = CreateNode("transferfee", dama["TRANSFERFEE"] == null ? "" : dama["TRANSFERFEE"].ToString());
-                    XmlNode transfertype = CreateNode("transfertype", dama["TRANSFERTYPE"] == null ? "" : dama["TRANSFERTYPE"].ToString());
-                    XmlNode remark = CreateNode("remark", dama["REMARKS"] == null ? "" : dama["REMARKS"].ToString());
+                    XmlNode implementtype = CreateNode("implementtype", row["IMPLEMENTTYPE"] == null ? "" : row["IMPLEMENTTYPE"].ToString());
+                    XmlNode implementdate = CreateNode("implementdate", row["EFFECTIVEDATE"] == null ? "" : row["EFFECTIVEDATE"].ToString());
+                    XmlNode unimplementedreason = CreateNode("unimplementedreason", row["UNIMPLEMENTEDREASON"] == null ? "" : row["UNIMPLEMENTEDREASON"].ToString());
+                    XmlNode implementsituation = CreateNode("implementsituation", row["PRODUCTIONVALUE"] == null ? "" : row["PRODUCTIONVALUE"].ToString());
+                    XmlNode licences = CreateNode("licences", row["LICENSEE"] == null ? "" : row["LICENSEE"].ToString());
+                    XmlNode licencesfee = CreateNode("licencesfee", row["LICENSEFEE"] == null ? "" : row["LICENSEFEE"].ToString());
+                    XmlNode licencestype = CreateNode("licencestype", row["LICENSEETYPE"] == null ? "" : row["LICENSEETYPE"].ToString());
+                    XmlNode transfer = CreateNode("transfer", row["TRANSFEREE"] == null ? "" : row["TRANSFEREE"].ToString());
+                    XmlNode transferfee = CreateNode("transferfee", row["TRANSFERFEE"] == null ? "" : row["TRANSFERFEE"].ToString());
+                    XmlNode transfertype = CreateNode("transfertype", row["TRANSFERTYPE"] == null ? "" : row["TRANSFERTYPE"].ToString());
+                    XmlNode remark = CreateNode("remark", row["REMARKS"] == null ? "" : row["REMARKS"].ToString());
 
                     item.AppendChild(implementtype);
                     item.AppendChild(implementdate);
@@ -427,18 +427,18 @@ namespace PatentReport.XML
         DataSet decrypts = SelectInDataSet("select * from Decrypts where PGUID={" + pguid + "}");
         if (decrypts.Tables[0].Rows.Count > 0)
         {
-            foreach (DataRow dama in decrypts.Tables[0].Rows)
+            foreach (DataRow row in decrypts.Tables[0].Rows)
             {
                 try
                 {
                     XmlNode item = CreateNode("item", "");//创建变更记录节点 二级
-                    XmlNode changetype = CreateNode("changetype", dama["OPERATE"] == null ? "" : dama["OPERATE"].ToString());
-                    XmlNode level = CreateNode("level", dama["CURRENTLEVEL"] == null ? "" : dama["CURRENTLEVEL"].ToString());
-                    XmlNode date = CreateNode("date", dama["CHANGEDATE"] == null ? "" : dama["CHANGEDATE"].ToString());
-                    XmlNode caption = CreateNode("caption", dama["DESCRIPTION"] == null ? "" : dama["DESCRIPTION"].ToString());
-                    XmlNode number = CreateNode("number", dama["FILENO"] == null ? "" : dama["FILENO"].ToString());
-                    XmlNode unitname = CreateNode("unitname", dama["UNITNAME"] == null ? "" : dama["UNITNAME"].ToString());
-                    XmlNode unitcode = CreateNode("unitcode", dama["UNITCODE"] == null ? "" : dama["UNITCODE"].ToString());
+                    XmlNode changetype = CreateNode("changetype", row["OPERATE"] == null ? "" : row["OPERATE"].ToString());
+                    XmlNode level = CreateNode("level", row["CURRENTLEVEL"] == null ? "" : row["CURRENTLEVEL"].ToString());
+                    XmlNode date = CreateNode("date", row["CHANGEDATE"] == null ? "" : row["CHANGEDATE"].ToString());
+                    XmlNode caption = CreateNode("caption", row["DESCRIPTION"] == null ? "" : row["DESCRIPTION"].ToString());
+                    XmlNode number = CreateNode("number", row["FILENO"] == null ? "" : row["FILENO"].ToString());
+                    XmlNode unitname = CreateNode("unitname", row["UNITNAME"] == null ? "" : row["UNITNAME"].ToString());
+                    XmlNode unitcode = CreateNode("unitcode", row["UNITCODE"] == null ? "" : row["UNITCODE"].ToString());
 
                     item.AppendChild(changetype);
                     item.AppendChild(level);
