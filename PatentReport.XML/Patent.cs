@@ -40,7 +40,7 @@ namespace PatentReport.XML
         PatentReport.BLL.Implements ImplementsBLL;
         PatentReport.BLL.Decrypts DecryptsBLL;
 
-        bool flag;
+        bool copyAttachments;
         string fjpath;
 
         int successCount = 0;
@@ -57,13 +57,13 @@ namespace PatentReport.XML
         /// </summary>
         OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+ AppDomain.CurrentDomain.BaseDirectory + "Patent.mdb");
         /// <summary>
-        /// When flag is true, attachment files are also copied under fjpath. fjpath is joined to
+        /// When copyAttachments is true, attachment files are also copied under fjpath. fjpath is joined to
         /// each stored relative path by plain concatenation, so it needs a trailing separator:
         /// "D:\out\" + "files\a.pdf" gives "D:\out\files\a.pdf".
         /// </summary>
-        public Patent(bool flag,string fjpath)
+        public Patent(bool copyAttachments,string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (AttachmentsBLL == null)
             {
@@ -223,7 +223,7 @@ namespace PatentReport.XML
         OnExportValueChanged(event_fj);
     }
         /// <summary>
-        /// Lists each attachment's type and path, and copies the file when flag is set. The braces
+        /// Lists each attachment's type and path, and copies the file when copyAttachments is set. The braces
         /// are added because Guid.ToString gives the bare hyphenated form, and the Jet SQL here
         /// writes GUID literals inside braces.
         /// </summary>
@@ -250,7 +250,7 @@ namespace PatentReport.XML
                 // The item is attached before the copy is tried, so the report lists an attachment
                 // even when its copy step throws.
                 xmlFile.AppendChild(item);
-                if (flag == true)
+                if (copyAttachments)
                 {
                     string str = filePath.InnerText.Trim().ToString();
                     // The source path is taken relative to the application folder, and the target
