@@ -115,8 +115,8 @@ namespace PatentReport.XML
             XmlNode patentname = CreateNode("patentname", string.IsNullOrEmpty(model.PATENTNAME) ? "" : model.PATENTNAME);
             XmlNode applytype = CreateNode("applytype", string.IsNullOrEmpty(model.APPLYTYPE) ? "" : model.APPLYTYPE);
             XmlNode patenttype = CreateNode("patenttype", string.IsNullOrEmpty(model.PATENTTYPE) ? "" : model.PATENTTYPE);
-            XmlNode patentno = CreateNode("patentno", string.IsNullOrEmpty(model.PATENTNO) ? "" : model.PATENTNO); ;
-            XmlNode statename = CreateNode("statename", string.IsNullOrEmpty(model.STATENAME) ? "" : model.STATENAME.ToString());
+            XmlNode patentno = CreateNode("patentno", string.IsNullOrEmpty(model.PATENTNO) ? "" : model.PATENTNO);
+            XmlNode statename = CreateNode("statename", string.IsNullOrEmpty(model.STATENAME) ? "" : model.STATENAME);
             // The patent's own dates use a fixed yyyy-MM-dd form. The dates in the related lists
             // keep the DataRow's default ToString form.
             XmlNode applydate = CreateNode("applydate", model.APPLYDATE.ToString("yyyy-MM-dd"));
@@ -252,7 +252,7 @@ namespace PatentReport.XML
                 xmlFile.AppendChild(item);
                 if (copyAttachments)
                 {
-                    string str = filePath.InnerText.Trim().ToString();
+                    string str = filePath.InnerText.Trim();
                     // The source path is taken relative to the application folder, and the target
                     // path is relative to fjpath.
                     string filepathtemp = AppDomain.CurrentDomain.BaseDirectory + str;
