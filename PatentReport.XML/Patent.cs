@@ -130,7 +130,7 @@ namespace PatentReport.XML
             XmlNode backgroundnumber = CreateNode("backgroundnumber", string.IsNullOrEmpty(model.PROJECTNO) ? "" : model.PROJECTNO);
             XmlNode science = CreateNode("science", string.IsNullOrEmpty(model.APPTECHNOLOGY) ? "" : model.APPTECHNOLOGY);
             XmlNode product = CreateNode("product", string.IsNullOrEmpty(model.APPPRODUCT) ? "" : model.APPPRODUCT);
-            XmlNode call = CreateNode("model", string.IsNullOrEmpty(model.PRODUCTNAME) ? "" : model.PRODUCTNAME);
+            XmlNode productModel = CreateNode("model", string.IsNullOrEmpty(model.PRODUCTNAME) ? "" : model.PRODUCTNAME);
             XmlNode subsystem = CreateNode("subsystem", string.IsNullOrEmpty(model.APPCHILDCLASSNAME) ? "" : model.APPCHILDCLASSNAME);
             XmlNode material = CreateNode("material", string.IsNullOrEmpty(model.COMPONENT) ? "" : model.COMPONENT);
             XmlNode legalstatus = CreateNode("legalstatus", model.LEGALSTATUS.ToString());
@@ -169,7 +169,7 @@ namespace PatentReport.XML
             node.AppendChild(backgroundnumber);
             node.AppendChild(science);
             node.AppendChild(product);
-            node.AppendChild(call);
+            node.AppendChild(productModel);
             node.AppendChild(subsystem);
             node.AppendChild(material);
             node.AppendChild(legalstatus);
@@ -252,16 +252,16 @@ namespace PatentReport.XML
                 xmlFile.AppendChild(item);
                 if (copyAttachments)
                 {
-                    string str = filePath.InnerText.Trim();
+                    string relativePath = filePath.InnerText.Trim();
                     // The source path is taken relative to the application folder, and the target
                     // path is relative to fjpath.
-                    string filepathtemp = AppDomain.CurrentDomain.BaseDirectory + str;
-                    if (!Directory.Exists(Path.GetDirectoryName(fjpath + str)))
+                    string sourcePath = AppDomain.CurrentDomain.BaseDirectory + relativePath;
+                    if (!Directory.Exists(Path.GetDirectoryName(fjpath + relativePath)))
                     {
-                        Directory.CreateDirectory(Path.GetDirectoryName(fjpath + str));
+                        Directory.CreateDirectory(Path.GetDirectoryName(fjpath + relativePath));
                     }
                     // The final true overwrites a file that already exists at the target.
-                    File.Copy(filepathtemp, fjpath + str, true);
+                    File.Copy(sourcePath, fjpath + relativePath, true);
                 }
             }
             catch (Exception) {
