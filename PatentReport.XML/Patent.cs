@@ -198,20 +198,20 @@ namespace PatentReport.XML
         }
         finally
         {
-            ValueEventArgs event_fj_pro = new ValueEventArgs();
+            ValueEventArgs progress = new ValueEventArgs();
             // This is raised in finally so progress advances for failed patents as well as
             // exported ones.
-            event_fj_pro.Value = tempValue++;
-            OnValueChanged(event_fj_pro);
+            progress.Value = tempValue++;
+            OnValueChanged(progress);
         }
         }
         ConnClose();
         //循环完了再发送事件 传递 附件处理结果数
-        ExportEventArgs event_fj = new ExportEventArgs();
-        event_fj.successCount = successCount;
-        event_fj.successCount_fj = successCount_fj;
-        event_fj.failCount = failCount;
-        event_fj.exportType = "PATENT";
+        ExportEventArgs e = new ExportEventArgs();
+        e.successCount = successCount;
+        e.successCount_fj = successCount_fj;
+        e.failCount = failCount;
+        e.exportType = "PATENT";
 
         // What an earlier execute left in the document is cleared first.
         xmlDoc.RemoveAll();
@@ -220,7 +220,7 @@ namespace PatentReport.XML
         xmlDoc.AppendChild(root);//将根节点绑定在文档中
         // Save overwrites any existing file at savePath.
         xmlDoc.Save(savePath);
-        OnExportValueChanged(event_fj);
+        OnExportValueChanged(e);
     }
         /// <summary>
         /// Lists each attachment's type and path, and copies the file when copyAttachments is set. The braces
