@@ -494,9 +494,7 @@ namespace PatentReport.XML
                 {
                     cmd.Parameters.Add(paras[i]);
                 }
-                int i1 = cmd.ExecuteNonQuery();
-
-                return i1;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception)
             {
