@@ -228,11 +228,11 @@ namespace PatentReport.XML
         /// writes GUID literals inside braces.
         /// </summary>
         private XmlNode CreateAttachment(Guid pguid) {
-        XmlNode xmlFile = CreateNode("attachment","");//创建附件列表 一级
+        XmlNode attachment = CreateNode("attachment","");//创建附件列表 一级
         IList<Attachments> list = AttachmentsBLL.SelectIn("select * from Attachments where PGUID={" + pguid + "}");
         if (list == null)
         {
-            return xmlFile;
+            return attachment;
         }
         // This counts patents that get an attachment list, not the number of files.
         successCount_fj++;//有附件就加一
@@ -249,7 +249,7 @@ namespace PatentReport.XML
 
                 // The item is attached before the copy is tried, so the report lists an attachment
                 // even when its copy step throws.
-                xmlFile.AppendChild(item);
+                attachment.AppendChild(item);
                 if (copyAttachments)
                 {
                     string relativePath = filePath.InnerText.Trim();
@@ -268,7 +268,7 @@ namespace PatentReport.XML
                 
             }
         }
-        return xmlFile;
+        return attachment;
     }
         private XmlNode CreateLawstatus(Guid pguid)
     {
