@@ -93,9 +93,7 @@ namespace PatentReport.XML
                     XmlNode pguid = this.CreateNode("pguid", item.PGUID.ToString());
                     XmlNode softname = this.CreateNode("softname", string.IsNullOrEmpty(item.SOFTWARENAME) ? "" : item.SOFTWARENAME);
                     XmlNode registerno = this.CreateNode("registerno", string.IsNullOrEmpty(item.SOFTWARENO) ? "" : item.SOFTWARENO);
-                    // A null REGISTERDATE throws here. The record is then counted as failed and
-                    // left out of the file.
-                    XmlNode registerdate = this.CreateNode("registerdate", ((DateTime)item.REGISTERDATE).ToString("yyyy-MM-dd"));
+                    XmlNode registerdate = this.CreateNode("registerdate", item.REGISTERDATE.ToString("yyyy-MM-dd"));
                     XmlNode copyrightowner = this.CreateNode("copyrightowner", string.IsNullOrEmpty(item.COPYRIGHTOWNER) ? "" : item.COPYRIGHTOWNER);
                     XmlNode prioritytype = this.CreateNode("prioritytype", item.DROITTYPE.ToString());
                     XmlNode registerdepart = this.CreateNode("registerdepart", string.IsNullOrEmpty(item.REGISTERDEPART) ? "" : item.REGISTERDEPART);
@@ -188,7 +186,7 @@ namespace PatentReport.XML
 
                     if (flag)
                     {
-                        string filePath = path.InnerText.Trim().ToString();
+                        string filePath = path.InnerText.Trim();
                         string sourcePath = AppDomain.CurrentDomain.BaseDirectory + filePath;
                         // fjpath and filePath are joined by plain concatenation, so the separator
                         // between them must come from one of the two strings.
