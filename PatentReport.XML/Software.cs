@@ -37,7 +37,7 @@ namespace PatentReport.XML
         /// <summary>
         /// 是否需要下载附件
         /// </summary>
-        private bool flag;
+        private bool copyAttachments;
         /// <summary>
         /// 附件导出路径
         /// </summary>
@@ -58,9 +58,9 @@ namespace PatentReport.XML
 
         private XmlDocument xmlDoc = null;
 
-        public Software(bool flag, string fjpath)
+        public Software(bool copyAttachments, string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (AttachmentsBLL == null)
             {
@@ -184,7 +184,7 @@ namespace PatentReport.XML
                     _Node.AppendChild(path);
                     attachment.AppendChild(_Node);
 
-                    if (flag)
+                    if (copyAttachments)
                     {
                         string filePath = path.InnerText.Trim();
                         string sourcePath = AppDomain.CurrentDomain.BaseDirectory + filePath;
