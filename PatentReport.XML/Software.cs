@@ -177,12 +177,12 @@ namespace PatentReport.XML
                 // stops the remaining attachments. The item node is already appended by then.
                 try
                 {
-                    XmlNode _Node = this.CreateNode("item", "");
+                    XmlNode itemNode = this.CreateNode("item", "");
                     XmlNode type = this.CreateNode("type", item.ATTACHMENTTYPE);
                     XmlNode path = this.CreateNode("path", item.FILEPATH);
-                    _Node.AppendChild(type);
-                    _Node.AppendChild(path);
-                    attachment.AppendChild(_Node);
+                    itemNode.AppendChild(type);
+                    itemNode.AppendChild(path);
+                    attachment.AppendChild(itemNode);
 
                     if (copyAttachments)
                     {
