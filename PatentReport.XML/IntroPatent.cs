@@ -34,19 +34,19 @@ namespace PatentReport.XML
                 ExportValueChanged(this, e);
             }
         }
-        private bool flag;
+        private bool copyAttachments;
         private string fjpath;
         private int successCount = 0;
         private int failCount = 0;
         private int successCount_fj = 0;
         /// <summary>
-        /// When flag is true, each attachment file is also copied under fjpath. fjpath is joined to
+        /// When copyAttachments is true, each attachment file is also copied under fjpath. fjpath is joined to
         /// the stored path by plain string concatenation, so it must carry whatever separator the
         /// stored paths lack.
         /// </summary>
-        public IntroPatent(bool flag,string fjpath)
+        public IntroPatent(bool copyAttachments,string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (AttachmentsBLL == null)
             {
@@ -177,7 +177,7 @@ namespace PatentReport.XML
                     item.AppendChild(path);
                     //需要息复制附件
                     node.AppendChild(item);
-                    if (flag)
+                    if (copyAttachments)
                     {
                         string currentPath = path.InnerText.Trim().ToString();
                         //拷贝到的原始文件名
