@@ -179,7 +179,7 @@ namespace PatentReport.XML
                     node.AppendChild(item);
                     if (copyAttachments)
                     {
-                        string currentPath = path.InnerText.Trim().ToString();
+                        string currentPath = path.InnerText.Trim();
                         //拷贝到的原始文件名
                         string oldpath = AppDomain.CurrentDomain.BaseDirectory + currentPath;
 
