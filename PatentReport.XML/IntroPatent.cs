@@ -96,7 +96,7 @@ namespace PatentReport.XML
                     XmlNode accreditDate = CreateNode("accreditdate", model.ACCREDITDATE.ToString("yyyy-MM-dd"));
                     XmlNode endDate = CreateNode("enddate", model.ENDDATE.ToString("yyyy-MM-dd"));
                     XmlNode applicant = CreateNode("applicant", string.IsNullOrEmpty(model.APPLICANT) ? "" : model.APPLICANT);
-                    XmlNode lawStauts = CreateNode("lawstatus", model.LAWSTATUS.ToString());
+                    XmlNode lawStatus = CreateNode("lawstatus", model.LAWSTATUS.ToString());
                     XmlNode legalcode = CreateNode("legalcode", string.IsNullOrEmpty(model.LEGALCODE) ? "" : model.LEGALCODE);
                     // Attachment files are copied inside this call, before the record is attached
                     // to root.
@@ -116,7 +116,7 @@ namespace PatentReport.XML
                     node.AppendChild(accreditDate);
                     node.AppendChild(endDate);
                     node.AppendChild(applicant);
-                    node.AppendChild(lawStauts);
+                    node.AppendChild(lawStatus);
                     node.AppendChild(legalcode);
                     node.AppendChild(attachmentNode);
 
