@@ -181,7 +181,7 @@ namespace PatentReport.XML
                     {
                         string currentPath = path.InnerText.Trim();
                         //拷贝到的原始文件名
-                        string oldpath = AppDomain.CurrentDomain.BaseDirectory + currentPath;
+                        string sourcePath = AppDomain.CurrentDomain.BaseDirectory + currentPath;
 
                         //先判断文件夹是否存在，在判断文件是否存在，其次在拷贝到指定文件夹中
                         if (!Directory.Exists(Path.GetDirectoryName(fjpath + currentPath)))
@@ -189,7 +189,7 @@ namespace PatentReport.XML
                             Directory.CreateDirectory(Path.GetDirectoryName(fjpath + currentPath));
                         }
                         // Any existing file at the destination is overwritten.
-                        File.Copy(oldpath, fjpath + currentPath, true);
+                        File.Copy(sourcePath, fjpath + currentPath, true);
                     }
                 }
                 catch (Exception)
