@@ -14,7 +14,7 @@ namespace PatentReport.XML
     public class Trademark
     {
         private PatentReport.BLL.Attachments AttachmentsBLL = null;
-        private bool flag;
+        private bool copyAttachments;
         private string fjpath;
 
         public delegate void ValueChangedEventHandler(object sender, ValueEventArgs e);
@@ -40,11 +40,11 @@ namespace PatentReport.XML
         private XmlDocument xmlDoc = null;
 
         /// <summary>
-        /// When flag is true, each attachment file is also copied under fjpath.
+        /// When copyAttachments is true, each attachment file is also copied under fjpath.
         /// </summary>
-        public Trademark(bool flag, string fjpath)
+        public Trademark(bool copyAttachments, string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (AttachmentsBLL == null)
             {
@@ -182,7 +182,7 @@ namespace PatentReport.XML
                     item_node.AppendChild(path_node);
                     attachment_node.AppendChild(item_node);
 
-                    if (flag)
+                    if (copyAttachments)
                     {
                         string fileName = path_node.InnerText.Trim().ToString();
                         // Both paths are built by plain concatenation, so the stored FILEPATH and
