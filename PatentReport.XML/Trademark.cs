@@ -78,7 +78,7 @@ namespace PatentReport.XML
 
                     XmlNode pguid_node = CreateNode("pguid", item.PGUID.ToString());
                     XmlNode trademarkname_node = CreateNode("trademarkname", string.IsNullOrEmpty(item.TRADEMARKNAME) ? "" : item.TRADEMARKNAME);
-                    XmlNode trademarkno_node = CreateNode("trademarkno", string.IsNullOrEmpty(item.TRADEMARKNO) ? "" : item.TRADEMARKNO.ToString());
+                    XmlNode trademarkno_node = CreateNode("trademarkno", string.IsNullOrEmpty(item.TRADEMARKNO) ? "" : item.TRADEMARKNO);
                     XmlNode applicant_node = CreateNode("applicant", string.IsNullOrEmpty(item.APPLICANT) ? "" : item.APPLICANT);
                     XmlNode ipcs_node = CreateNode("IPCs", string.IsNullOrEmpty(item.IPCS) ? "" : item.IPCS);
                     XmlNode registerunit_node = CreateNode("registerunit", string.IsNullOrEmpty(item.REGISTERUNIT) ? "" : item.REGISTERUNIT);
@@ -184,7 +184,7 @@ namespace PatentReport.XML
 
                     if (copyAttachments)
                     {
-                        string fileName = path_node.InnerText.Trim().ToString();
+                        string fileName = path_node.InnerText.Trim();
                         // Both paths are built by plain concatenation, so the stored FILEPATH and
                         // fjpath must supply any separator between them.
                         string yuanwenjian = AppDomain.CurrentDomain.BaseDirectory + fileName;
