@@ -153,10 +153,10 @@ namespace PatentReport.XML
             //附件
             XmlNode attachment_node = CreateNode("attachment", "");
             //附件列表
-            var xx = this.AttachmentsBLL.SelectIn("select * from Attachments where PGUID={" + pguid + "}");
+            var attachmentList = this.AttachmentsBLL.SelectIn("select * from Attachments where PGUID={" + pguid + "}");
             // A null result leaves successCount_fj unchanged. Any non-null result, even an empty
             // list, counts the trademark once, whatever happens to the copies.
-            if (xx == null)
+            if (attachmentList == null)
             {
                 return attachment_node;
             }
@@ -165,7 +165,7 @@ namespace PatentReport.XML
                 successCount_fj++;
             }
             //附件集合
-            foreach (var item in xx)
+            foreach (var item in attachmentList)
             {
                 // Errors for a single attachment, including failed copies, are swallowed here, so
                 // the trademark itself still counts as a success.
@@ -187,13 +187,13 @@ namespace PatentReport.XML
                         string fileName = path_node.InnerText.Trim();
                         // Both paths are built by plain concatenation, so the stored FILEPATH and
                         // fjpath must supply any separator between them.
-                        string yuanwenjian = AppDomain.CurrentDomain.BaseDirectory + fileName;
+                        string sourcePath = AppDomain.CurrentDomain.BaseDirectory + fileName;
                         if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(fjpath + fileName))) // 一定要对路径做判断.不然会报"找不到路径的一部分"
                         {
                             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fjpath + fileName));
                         }
                         // Overwrite is on, so an existing file at the target is replaced.
-                        System.IO.File.Copy(yuanwenjian, fjpath + fileName, true);
+                        System.IO.File.Copy(sourcePath, fjpath + fileName, true);
                     }
                 }
                 catch (Exception e)
