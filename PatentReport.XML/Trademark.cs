@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PatentReport.BLL;
 using PatentReport.Model;
-using PatentReport.XML;
 using System.Xml;
 
 namespace PatentReport.XML
@@ -120,7 +119,7 @@ namespace PatentReport.XML
                     root.AppendChild(node);
                     successCount++;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     failCount++;
                 }
@@ -196,7 +195,7 @@ namespace PatentReport.XML
                         System.IO.File.Copy(sourcePath, fjpath + fileName, true);
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
 
                 }
