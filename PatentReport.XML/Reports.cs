@@ -40,15 +40,15 @@ namespace PatentReport.XML
         /// <summary>
         /// 是否需要下载附件
         /// </summary>
-        private bool flag;
+        private bool copyAttachments;
         /// <summary>
         /// 附件导出路径
         /// </summary>
         private string fjpath;
 
-        public Reports(bool flag, string fjpath)
+        public Reports(bool copyAttachments, string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (ReportsBLL == null)
             {
