@@ -69,7 +69,7 @@ namespace PatentReport.XML
                     XmlNode department = CreateNode("department", model.DEPARTMENT);
                     // Read parses this back with int.Parse, so the element must stay integer text.
                     XmlNode order = CreateNode("unitorder", model.UNITORDER.ToString());
-                    XmlNode earthU = CreateNode("superiorunit", model.HIGHTERUNIT);
+                    XmlNode superiorUnit = CreateNode("superiorunit", model.HIGHTERUNIT);
                     XmlNode province = CreateNode("province", model.PROVINCE);
                     XmlNode city = CreateNode("city", model.CITY);
                     XmlNode county = CreateNode("county", model.COUNTY);
@@ -84,7 +84,7 @@ namespace PatentReport.XML
                     node.AppendChild(unitshortname);
                     node.AppendChild(department);
                     node.AppendChild(order);
-                    node.AppendChild(earthU);
+                    node.AppendChild(superiorUnit);
                     node.AppendChild(province);
                     node.AppendChild(city);
                     node.AppendChild(county);
