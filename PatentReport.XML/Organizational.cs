@@ -210,10 +210,10 @@ namespace PatentReport.XML
                     // still advance the progress.
                     if (m != null)
                         continue;
-                    // OLE DB binds parameters by position rather than name, so GetPatams must list
+                    // OLE DB binds parameters by position rather than name, so GetParams must list
                     // them in this column order.
                     string sql = "insert into Organizationals(LEGALCODE,UNITCODE,UNITFULLNAME,UNITSHORTNAME,UNITORDER,HIGHTERUNIT,DEPARTMENT,PROVINCE,CITY,COUNTY,PATENTDEPARTMENT,PATENTDEPARTMENTPERSON,USERID,PLEGALCODE) values (@LEGALCODE,@UNITCODE,@UNITFULLNAME,@UNITSHORTNAME,@UNITORDER,@HIGHTERUNIT,@DEPARTMENT,@PROVINCE,@CITY,@COUNTY,@PATENTDEPARTMENT,@PATENTDEPARTMENTPERSON,@USERID,@PLEGALCODE)";
-                    organizationals.Insert(sql, GetPatams(model));
+                    organizationals.Insert(sql, GetParams(model));
                 }
                 catch (Exception)
                 {
@@ -242,7 +242,7 @@ namespace PatentReport.XML
         /// The parameters follow the insert's column order, and the VarChar sizes set the declared
         /// lengths.
         /// </summary>
-        private List<IDataParameter> GetPatams(PatentReport.Model.Organizationals model)
+        private List<IDataParameter> GetParams(PatentReport.Model.Organizationals model)
         {
             OleDbParameter[] parameters = {
                     new OleDbParameter("@LEGALCODE",OleDbType.VarChar,50),
