@@ -275,8 +275,7 @@ namespace PatentReport.XML
             // USERID is always 1.
             parameters[12].Value = 1;
             parameters[13].Value = model.PLEGALCODE;
-            List<IDataParameter> result = new List<IDataParameter>(parameters);
-            return result;
+            return new List<IDataParameter>(parameters);
         }
     }
 }
