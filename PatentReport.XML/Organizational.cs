@@ -205,10 +205,10 @@ namespace PatentReport.XML
                         model.PLEGALCODE = code;
                     // Quotes are doubled so a code such as A'B stays one literal (A''B). A null
                     // code is looked up as ''.
-                    var m = organizationals.SelectIn("select * from organizationals where legalcode='" + (model.LEGALCODE ?? "").Replace("'", "''") + "'");
+                    var existing = organizationals.SelectIn("select * from organizationals where legalcode='" + (model.LEGALCODE ?? "").Replace("'", "''") + "'");
                     // Any non-null result counts as existing. Such units are not inserted but
                     // still advance the progress.
-                    if (m != null)
+                    if (existing != null)
                         continue;
                     // OLE DB binds parameters by position rather than name, so GetParams must list
                     // them in this column order.
