@@ -3,7 +3,7 @@ using System;
 namespace PatentReport.XML
 {
     /// <summary>
-    /// exportType names the kind of record exported, and execute sets it to PATENT. successCount_fj
+    /// exportType names the kind of record exported, such as PATENT or UNIT. successCount_fj
     /// counts patents that have attachments, not individual files.
     /// </summary>
     public class ExportEventArgs : EventArgs
