@@ -470,7 +470,7 @@ namespace PatentReport.XML
         private XmlNode CreateNode(string NodeName, string nodeValue)
     {
         XmlNode xNode = xmlDoc.CreateElement(NodeName);
-        if (string.IsNullOrEmpty(nodeValue) == false)
+        if (!string.IsNullOrEmpty(nodeValue))
         {
             xNode.InnerText = nodeValue;
         }
