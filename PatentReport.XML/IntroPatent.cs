@@ -34,19 +34,19 @@ namespace PatentReport.XML
                 ExportValueChanged(this, e);
             }
         }
-        private bool flag;
+        private bool copyAttachments;
         private string fjpath;
         private int successCount = 0;
         private int failCount = 0;
         private int successCount_fj = 0;
         /// <summary>
-        /// When flag is true, each attachment file is also copied under fjpath. fjpath is joined to
+        /// When copyAttachments is true, each attachment file is also copied under fjpath. fjpath is joined to
         /// the stored path by plain string concatenation, so it must carry whatever separator the
         /// stored paths lack.
         /// </summary>
-        public IntroPatent(bool flag,string fjpath)
+        public IntroPatent(bool copyAttachments,string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (AttachmentsBLL == null)
             {
@@ -96,7 +96,7 @@ namespace PatentReport.XML
                     XmlNode accreditDate = CreateNode("accreditdate", model.ACCREDITDATE.ToString("yyyy-MM-dd"));
                     XmlNode endDate = CreateNode("enddate", model.ENDDATE.ToString("yyyy-MM-dd"));
                     XmlNode applicant = CreateNode("applicant", string.IsNullOrEmpty(model.APPLICANT) ? "" : model.APPLICANT);
-                    XmlNode lawStauts = CreateNode("lawstatus", model.LAWSTATUS.ToString());
+                    XmlNode lawStatus = CreateNode("lawstatus", model.LAWSTATUS.ToString());
                     XmlNode legalcode = CreateNode("legalcode", string.IsNullOrEmpty(model.LEGALCODE) ? "" : model.LEGALCODE);
                     // Attachment files are copied inside this call, before the record is attached
                     // to root.
@@ -116,7 +116,7 @@ namespace PatentReport.XML
                     node.AppendChild(accreditDate);
                     node.AppendChild(endDate);
                     node.AppendChild(applicant);
-                    node.AppendChild(lawStauts);
+                    node.AppendChild(lawStatus);
                     node.AppendChild(legalcode);
                     node.AppendChild(attachmentNode);
 
@@ -177,11 +177,11 @@ namespace PatentReport.XML
                     item.AppendChild(path);
                     //需要息复制附件
                     node.AppendChild(item);
-                    if (flag)
+                    if (copyAttachments)
                     {
-                        string currentPath = path.InnerText.Trim().ToString();
+                        string currentPath = path.InnerText.Trim();
                         //拷贝到的原始文件名
-                        string oldpath = AppDomain.CurrentDomain.BaseDirectory + currentPath;
+                        string sourcePath = AppDomain.CurrentDomain.BaseDirectory + currentPath;
 
                         //先判断文件夹是否存在，在判断文件是否存在，其次在拷贝到指定文件夹中
                         if (!Directory.Exists(Path.GetDirectoryName(fjpath + currentPath)))
@@ -189,7 +189,7 @@ namespace PatentReport.XML
                             Directory.CreateDirectory(Path.GetDirectoryName(fjpath + currentPath));
                         }
                         // Any existing file at the destination is overwritten.
-                        File.Copy(oldpath, fjpath + currentPath, true);
+                        File.Copy(sourcePath, fjpath + currentPath, true);
                     }
                 }
                 catch (Exception)

@@ -69,7 +69,7 @@ namespace PatentReport.XML
                     XmlNode department = CreateNode("department", model.DEPARTMENT);
                     // Read parses this back with int.Parse, so the element must stay integer text.
                     XmlNode order = CreateNode("unitorder", model.UNITORDER.ToString());
-                    XmlNode earthU = CreateNode("superiorunit", model.HIGHTERUNIT);
+                    XmlNode superiorUnit = CreateNode("superiorunit", model.HIGHTERUNIT);
                     XmlNode province = CreateNode("province", model.PROVINCE);
                     XmlNode city = CreateNode("city", model.CITY);
                     XmlNode county = CreateNode("county", model.COUNTY);
@@ -84,7 +84,7 @@ namespace PatentReport.XML
                     node.AppendChild(unitshortname);
                     node.AppendChild(department);
                     node.AppendChild(order);
-                    node.AppendChild(earthU);
+                    node.AppendChild(superiorUnit);
                     node.AppendChild(province);
                     node.AppendChild(city);
                     node.AppendChild(county);
@@ -205,15 +205,15 @@ namespace PatentReport.XML
                         model.PLEGALCODE = code;
                     // Quotes are doubled so a code such as A'B stays one literal (A''B). A null
                     // code is looked up as ''.
-                    var m = organizationals.SelectIn("select * from organizationals where legalcode='" + (model.LEGALCODE ?? "").Replace("'", "''") + "'");
+                    var existing = organizationals.SelectIn("select * from organizationals where legalcode='" + (model.LEGALCODE ?? "").Replace("'", "''") + "'");
                     // Any non-null result counts as existing. Such units are not inserted but
                     // still advance the progress.
-                    if (m != null)
+                    if (existing != null)
                         continue;
-                    // OLE DB binds parameters by position rather than name, so GetPatams must list
+                    // OLE DB binds parameters by position rather than name, so GetParams must list
                     // them in this column order.
                     string sql = "insert into Organizationals(LEGALCODE,UNITCODE,UNITFULLNAME,UNITSHORTNAME,UNITORDER,HIGHTERUNIT,DEPARTMENT,PROVINCE,CITY,COUNTY,PATENTDEPARTMENT,PATENTDEPARTMENTPERSON,USERID,PLEGALCODE) values (@LEGALCODE,@UNITCODE,@UNITFULLNAME,@UNITSHORTNAME,@UNITORDER,@HIGHTERUNIT,@DEPARTMENT,@PROVINCE,@CITY,@COUNTY,@PATENTDEPARTMENT,@PATENTDEPARTMENTPERSON,@USERID,@PLEGALCODE)";
-                    organizationals.Insert(sql, GetPatams(model));
+                    organizationals.Insert(sql, GetParams(model));
                 }
                 catch (Exception)
                 {
@@ -242,7 +242,7 @@ namespace PatentReport.XML
         /// The parameters follow the insert's column order, and the VarChar sizes set the declared
         /// lengths.
         /// </summary>
-        private List<IDataParameter> GetPatams(PatentReport.Model.Organizationals model)
+        private List<IDataParameter> GetParams(PatentReport.Model.Organizationals model)
         {
             OleDbParameter[] parameters = {
                     new OleDbParameter("@LEGALCODE",OleDbType.VarChar,50),
@@ -275,8 +275,7 @@ namespace PatentReport.XML
             // USERID is always 1.
             parameters[12].Value = 1;
             parameters[13].Value = model.PLEGALCODE;
-            List<IDataParameter> result = new List<IDataParameter>(parameters);
-            return result;
+            return new List<IDataParameter>(parameters);
         }
     }
 }

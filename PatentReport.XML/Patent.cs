@@ -40,7 +40,7 @@ namespace PatentReport.XML
         PatentReport.BLL.Implements ImplementsBLL;
         PatentReport.BLL.Decrypts DecryptsBLL;
 
-        bool flag;
+        bool copyAttachments;
         string fjpath;
 
         int successCount = 0;
@@ -57,13 +57,13 @@ namespace PatentReport.XML
         /// </summary>
         OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source="+ AppDomain.CurrentDomain.BaseDirectory + "Patent.mdb");
         /// <summary>
-        /// When flag is true, attachment files are also copied under fjpath. fjpath is joined to
+        /// When copyAttachments is true, attachment files are also copied under fjpath. fjpath is joined to
         /// each stored relative path by plain concatenation, so it needs a trailing separator:
         /// "D:\out\" + "files\a.pdf" gives "D:\out\files\a.pdf".
         /// </summary>
-        public Patent(bool flag,string fjpath)
+        public Patent(bool copyAttachments,string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (AttachmentsBLL == null)
             {
@@ -115,8 +115,8 @@ namespace PatentReport.XML
             XmlNode patentname = CreateNode("patentname", string.IsNullOrEmpty(model.PATENTNAME) ? "" : model.PATENTNAME);
             XmlNode applytype = CreateNode("applytype", string.IsNullOrEmpty(model.APPLYTYPE) ? "" : model.APPLYTYPE);
             XmlNode patenttype = CreateNode("patenttype", string.IsNullOrEmpty(model.PATENTTYPE) ? "" : model.PATENTTYPE);
-            XmlNode patentno = CreateNode("patentno", string.IsNullOrEmpty(model.PATENTNO) ? "" : model.PATENTNO); ;
-            XmlNode statename = CreateNode("statename", string.IsNullOrEmpty(model.STATENAME) ? "" : model.STATENAME.ToString());
+            XmlNode patentno = CreateNode("patentno", string.IsNullOrEmpty(model.PATENTNO) ? "" : model.PATENTNO);
+            XmlNode statename = CreateNode("statename", string.IsNullOrEmpty(model.STATENAME) ? "" : model.STATENAME);
             // The patent's own dates use a fixed yyyy-MM-dd form. The dates in the related lists
             // keep the DataRow's default ToString form.
             XmlNode applydate = CreateNode("applydate", model.APPLYDATE.ToString("yyyy-MM-dd"));
@@ -130,7 +130,7 @@ namespace PatentReport.XML
             XmlNode backgroundnumber = CreateNode("backgroundnumber", string.IsNullOrEmpty(model.PROJECTNO) ? "" : model.PROJECTNO);
             XmlNode science = CreateNode("science", string.IsNullOrEmpty(model.APPTECHNOLOGY) ? "" : model.APPTECHNOLOGY);
             XmlNode product = CreateNode("product", string.IsNullOrEmpty(model.APPPRODUCT) ? "" : model.APPPRODUCT);
-            XmlNode call = CreateNode("model", string.IsNullOrEmpty(model.PRODUCTNAME) ? "" : model.PRODUCTNAME);
+            XmlNode productModel = CreateNode("model", string.IsNullOrEmpty(model.PRODUCTNAME) ? "" : model.PRODUCTNAME);
             XmlNode subsystem = CreateNode("subsystem", string.IsNullOrEmpty(model.APPCHILDCLASSNAME) ? "" : model.APPCHILDCLASSNAME);
             XmlNode material = CreateNode("material", string.IsNullOrEmpty(model.COMPONENT) ? "" : model.COMPONENT);
             XmlNode legalstatus = CreateNode("legalstatus", model.LEGALSTATUS.ToString());
@@ -169,7 +169,7 @@ namespace PatentReport.XML
             node.AppendChild(backgroundnumber);
             node.AppendChild(science);
             node.AppendChild(product);
-            node.AppendChild(call);
+            node.AppendChild(productModel);
             node.AppendChild(subsystem);
             node.AppendChild(material);
             node.AppendChild(legalstatus);
@@ -198,20 +198,20 @@ namespace PatentReport.XML
         }
         finally
         {
-            ValueEventArgs event_fj_pro = new ValueEventArgs();
+            ValueEventArgs progress = new ValueEventArgs();
             // This is raised in finally so progress advances for failed patents as well as
             // exported ones.
-            event_fj_pro.Value = tempValue++;
-            OnValueChanged(event_fj_pro);
+            progress.Value = tempValue++;
+            OnValueChanged(progress);
         }
         }
         ConnClose();
         //循环完了再发送事件 传递 附件处理结果数
-        ExportEventArgs event_fj = new ExportEventArgs();
-        event_fj.successCount = successCount;
-        event_fj.successCount_fj = successCount_fj;
-        event_fj.failCount = failCount;
-        event_fj.exportType = "PATENT";
+        ExportEventArgs e = new ExportEventArgs();
+        e.successCount = successCount;
+        e.successCount_fj = successCount_fj;
+        e.failCount = failCount;
+        e.exportType = "PATENT";
 
         // What an earlier execute left in the document is cleared first.
         xmlDoc.RemoveAll();
@@ -220,19 +220,19 @@ namespace PatentReport.XML
         xmlDoc.AppendChild(root);//将根节点绑定在文档中
         // Save overwrites any existing file at savePath.
         xmlDoc.Save(savePath);
-        OnExportValueChanged(event_fj);
+        OnExportValueChanged(e);
     }
         /// <summary>
-        /// Lists each attachment's type and path, and copies the file when flag is set. The braces
+        /// Lists each attachment's type and path, and copies the file when copyAttachments is set. The braces
         /// are added because Guid.ToString gives the bare hyphenated form, and the Jet SQL here
         /// writes GUID literals inside braces.
         /// </summary>
         private XmlNode CreateAttachment(Guid pguid) {
-        XmlNode xmlFile = CreateNode("attachment","");//创建附件列表 一级
+        XmlNode attachment = CreateNode("attachment","");//创建附件列表 一级
         IList<Attachments> list = AttachmentsBLL.SelectIn("select * from Attachments where PGUID={" + pguid + "}");
         if (list == null)
         {
-            return xmlFile;
+            return attachment;
         }
         // This counts patents that get an attachment list, not the number of files.
         successCount_fj++;//有附件就加一
@@ -249,26 +249,26 @@ namespace PatentReport.XML
 
                 // The item is attached before the copy is tried, so the report lists an attachment
                 // even when its copy step throws.
-                xmlFile.AppendChild(item);
-                if (flag == true)
+                attachment.AppendChild(item);
+                if (copyAttachments)
                 {
-                    string str = filePath.InnerText.Trim().ToString();
+                    string relativePath = filePath.InnerText.Trim();
                     // The source path is taken relative to the application folder, and the target
                     // path is relative to fjpath.
-                    string filepathtemp = AppDomain.CurrentDomain.BaseDirectory + str;
-                    if (!Directory.Exists(Path.GetDirectoryName(fjpath + str)))
+                    string sourcePath = AppDomain.CurrentDomain.BaseDirectory + relativePath;
+                    if (!Directory.Exists(Path.GetDirectoryName(fjpath + relativePath)))
                     {
-                        Directory.CreateDirectory(Path.GetDirectoryName(fjpath + str));
+                        Directory.CreateDirectory(Path.GetDirectoryName(fjpath + relativePath));
                     }
                     // The final true overwrites a file that already exists at the target.
-                    File.Copy(filepathtemp, fjpath + str, true);
+                    File.Copy(sourcePath, fjpath + relativePath, true);
                 }
             }
             catch (Exception) {
                 
             }
         }
-        return xmlFile;
+        return attachment;
     }
         private XmlNode CreateLawstatus(Guid pguid)
     {
@@ -279,16 +279,16 @@ namespace PatentReport.XML
         DataSet laws = SelectInDataSet("select * from laws where pguid={" + pguid + "}");
         if (laws.Tables[0].Rows.Count > 0)
         {
-            foreach (DataRow dama in laws.Tables[0].Rows)
+            foreach (DataRow row in laws.Tables[0].Rows)
             {
                 try
                 {
                     XmlNode item = CreateNode("item", "");//创建法律节点
-                    XmlNode lawstatus = CreateNode("lawstatus", dama["LAWSTATUS"].ToString());
-                    XmlNode changedate = CreateNode("changedate", dama["CHANGEDATE"].ToString());
+                    XmlNode lawstatus = CreateNode("lawstatus", row["LAWSTATUS"].ToString());
+                    XmlNode changedate = CreateNode("changedate", row["CHANGEDATE"].ToString());
                     // A database NULL comes back as DBNull, whose ToString is empty. CreateNode
                     // then leaves the element without text.
-                    XmlNode caption = CreateNode("caption", dama["DESCRIPTION"] == null ? "" : dama["DESCRIPTION"].ToString());
+                    XmlNode caption = CreateNode("caption", row["DESCRIPTION"] == null ? "" : row["DESCRIPTION"].ToString());
 
 
                     item.AppendChild(lawstatus);
@@ -321,19 +321,19 @@ namespace PatentReport.XML
         DataSet pctlaws = SelectInDataSet("select * from pctlaw where pguid={" + pguid + "}");
         if (pctlaws.Tables[0].Rows.Count > 0)
         {
-            foreach (DataRow dama in pctlaws.Tables[0].Rows)
+            foreach (DataRow row in pctlaws.Tables[0].Rows)
             {
                 try
                 {
                     XmlNode item = CreateNode("item", "");//创建pct节点 二级
-                    XmlNode organization = CreateNode("organization", dama["AGENCYNAME"] == null ? "" : dama["AGENCYNAME"].ToString());
-                    XmlNode applyno = CreateNode("applyno", dama["APPLICATIONNUMBER"] == null ? "" : dama["APPLICATIONNUMBER"].ToString());
-                    XmlNode applydate = CreateNode("applydate", dama["APPLICATIONDATE"] == null ? "" : dama["APPLICATIONDATE"].ToString());
-                    XmlNode pctcountry = CreateNode("pctcountry", dama["STATENAME"] == null ? "" : dama["STATENAME"].ToString());
-                    XmlNode pctapplyno = CreateNode("pctapplyno", dama["APPLYNO"] == null ? "" : dama["APPLYNO"].ToString());
-                    XmlNode lawstatus = CreateNode("lawstatus", dama["LAWSTATUS"] == null ? "" : dama["LAWSTATUS"].ToString());
-                    XmlNode accreditno = CreateNode("accreditno", dama["ACCREDITNO"] == null ? "" : dama["ACCREDITNO"].ToString());
-                    XmlNode accreditdate = CreateNode("accreditdate", dama["ACCREDITDATE"] == null ? "" : dama["ACCREDITDATE"].ToString());
+                    XmlNode organization = CreateNode("organization", row["AGENCYNAME"] == null ? "" : row["AGENCYNAME"].ToString());
+                    XmlNode applyno = CreateNode("applyno", row["APPLICATIONNUMBER"] == null ? "" : row["APPLICATIONNUMBER"].ToString());
+                    XmlNode applydate = CreateNode("applydate", row["APPLICATIONDATE"] == null ? "" : row["APPLICATIONDATE"].ToString());
+                    XmlNode pctcountry = CreateNode("pctcountry", row["STATENAME"] == null ? "" : row["STATENAME"].ToString());
+                    XmlNode pctapplyno = CreateNode("pctapplyno", row["APPLYNO"] == null ? "" : row["APPLYNO"].ToString());
+                    XmlNode lawstatus = CreateNode("lawstatus", row["LAWSTATUS"] == null ? "" : row["LAWSTATUS"].ToString());
+                    XmlNode accreditno = CreateNode("accreditno", row["ACCREDITNO"] == null ? "" : row["ACCREDITNO"].ToString());
+                    XmlNode accreditdate = CreateNode("accreditdate", row["ACCREDITDATE"] == null ? "" : row["ACCREDITDATE"].ToString());
 
 
                     item.AppendChild(organization);
@@ -372,23 +372,23 @@ namespace PatentReport.XML
         DataSet implements = SelectInDataSet("select * from Implements where PGUID={" + pguid + "}");
         if (implements.Tables[0].Rows.Count > 0)
         {
-            foreach (DataRow dama in implements.Tables[0].Rows)
+            foreach (DataRow row in implements.Tables[0].Rows)
             {
                 try
                 {
                     XmlNode item = CreateNode("item", "");//创建实施节点 二级
 
-                    XmlNode implementtype = CreateNode("implementtype", dama["IMPLEMENTTYPE"] == null ? "" : dama["IMPLEMENTTYPE"].ToString());
-                    XmlNode implementdate = CreateNode("implementdate", dama["EFFECTIVEDATE"] == null ? "" : dama["EFFECTIVEDATE"].ToString());
-                    XmlNode unimplementedreason = CreateNode("unimplementedreason", dama["UNIMPLEMENTEDREASON"] == null ? "" : dama["UNIMPLEMENTEDREASON"].ToString());
-                    XmlNode implementsituation = CreateNode("implementsituation", dama["PRODUCTIONVALUE"] == null ? "" : dama["PRODUCTIONVALUE"].ToString());
-                    XmlNode licences = CreateNode("licences", dama["LICENSEE"] == null ? "" : dama["LICENSEE"].ToString());
-                    XmlNode licencesfee = CreateNode("licencesfee", dama["LICENSEFEE"] == null ? "" : dama["LICENSEFEE"].ToString());
-                    XmlNode licencestype = CreateNode("licencestype", dama["LICENSEETYPE"] == null ? "" : dama["LICENSEETYPE"].ToString());
-                    XmlNode transfer = CreateNode("transfer", dama["TRANSFEREE"] == null ? "" : dama["TRANSFEREE"].ToString());
-                    XmlNode transferfee = CreateNode("transferfee", dama["TRANSFERFEE"] == null ? "" : dama["TRANSFERFEE"].ToString());
-                    XmlNode transfertype = CreateNode("transfertype", dama["TRANSFERTYPE"] == null ? "" : dama["TRANSFERTYPE"].ToString());
-                    XmlNode remark = CreateNode("remark", dama["REMARKS"] == null ? "" : dama["REMARKS"].ToString());
+                    XmlNode implementtype = CreateNode("implementtype", row["IMPLEMENTTYPE"] == null ? "" : row["IMPLEMENTTYPE"].ToString());
+                    XmlNode implementdate = CreateNode("implementdate", row["EFFECTIVEDATE"] == null ? "" : row["EFFECTIVEDATE"].ToString());
+                    XmlNode unimplementedreason = CreateNode("unimplementedreason", row["UNIMPLEMENTEDREASON"] == null ? "" : row["UNIMPLEMENTEDREASON"].ToString());
+                    XmlNode implementsituation = CreateNode("implementsituation", row["PRODUCTIONVALUE"] == null ? "" : row["PRODUCTIONVALUE"].ToString());
+                    XmlNode licences = CreateNode("licences", row["LICENSEE"] == null ? "" : row["LICENSEE"].ToString());
+                    XmlNode licencesfee = CreateNode("licencesfee", row["LICENSEFEE"] == null ? "" : row["LICENSEFEE"].ToString());
+                    XmlNode licencestype = CreateNode("licencestype", row["LICENSEETYPE"] == null ? "" : row["LICENSEETYPE"].ToString());
+                    XmlNode transfer = CreateNode("transfer", row["TRANSFEREE"] == null ? "" : row["TRANSFEREE"].ToString());
+                    XmlNode transferfee = CreateNode("transferfee", row["TRANSFERFEE"] == null ? "" : row["TRANSFERFEE"].ToString());
+                    XmlNode transfertype = CreateNode("transfertype", row["TRANSFERTYPE"] == null ? "" : row["TRANSFERTYPE"].ToString());
+                    XmlNode remark = CreateNode("remark", row["REMARKS"] == null ? "" : row["REMARKS"].ToString());
 
                     item.AppendChild(implementtype);
                     item.AppendChild(implementdate);
@@ -427,18 +427,18 @@ namespace PatentReport.XML
         DataSet decrypts = SelectInDataSet("select * from Decrypts where PGUID={" + pguid + "}");
         if (decrypts.Tables[0].Rows.Count > 0)
         {
-            foreach (DataRow dama in decrypts.Tables[0].Rows)
+            foreach (DataRow row in decrypts.Tables[0].Rows)
             {
                 try
                 {
                     XmlNode item = CreateNode("item", "");//创建变更记录节点 二级
-                    XmlNode changetype = CreateNode("changetype", dama["OPERATE"] == null ? "" : dama["OPERATE"].ToString());
-                    XmlNode level = CreateNode("level", dama["CURRENTLEVEL"] == null ? "" : dama["CURRENTLEVEL"].ToString());
-                    XmlNode date = CreateNode("date", dama["CHANGEDATE"] == null ? "" : dama["CHANGEDATE"].ToString());
-                    XmlNode caption = CreateNode("caption", dama["DESCRIPTION"] == null ? "" : dama["DESCRIPTION"].ToString());
-                    XmlNode number = CreateNode("number", dama["FILENO"] == null ? "" : dama["FILENO"].ToString());
-                    XmlNode unitname = CreateNode("unitname", dama["UNITNAME"] == null ? "" : dama["UNITNAME"].ToString());
-                    XmlNode unitcode = CreateNode("unitcode", dama["UNITCODE"] == null ? "" : dama["UNITCODE"].ToString());
+                    XmlNode changetype = CreateNode("changetype", row["OPERATE"] == null ? "" : row["OPERATE"].ToString());
+                    XmlNode level = CreateNode("level", row["CURRENTLEVEL"] == null ? "" : row["CURRENTLEVEL"].ToString());
+                    XmlNode date = CreateNode("date", row["CHANGEDATE"] == null ? "" : row["CHANGEDATE"].ToString());
+                    XmlNode caption = CreateNode("caption", row["DESCRIPTION"] == null ? "" : row["DESCRIPTION"].ToString());
+                    XmlNode number = CreateNode("number", row["FILENO"] == null ? "" : row["FILENO"].ToString());
+                    XmlNode unitname = CreateNode("unitname", row["UNITNAME"] == null ? "" : row["UNITNAME"].ToString());
+                    XmlNode unitcode = CreateNode("unitcode", row["UNITCODE"] == null ? "" : row["UNITCODE"].ToString());
 
                     item.AppendChild(changetype);
                     item.AppendChild(level);
@@ -470,7 +470,7 @@ namespace PatentReport.XML
         private XmlNode CreateNode(string NodeName, string nodeValue)
     {
         XmlNode xNode = xmlDoc.CreateElement(NodeName);
-        if (string.IsNullOrEmpty(nodeValue) == false)
+        if (!string.IsNullOrEmpty(nodeValue))
         {
             xNode.InnerText = nodeValue;
         }
@@ -494,9 +494,7 @@ namespace PatentReport.XML
                 {
                     cmd.Parameters.Add(paras[i]);
                 }
-                int i1 = cmd.ExecuteNonQuery();
-
-                return i1;
+                return cmd.ExecuteNonQuery();
             }
             catch (Exception)
             {

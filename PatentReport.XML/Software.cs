@@ -37,7 +37,7 @@ namespace PatentReport.XML
         /// <summary>
         /// 是否需要下载附件
         /// </summary>
-        private bool flag;
+        private bool copyAttachments;
         /// <summary>
         /// 附件导出路径
         /// </summary>
@@ -58,9 +58,9 @@ namespace PatentReport.XML
 
         private XmlDocument xmlDoc = null;
 
-        public Software(bool flag, string fjpath)
+        public Software(bool copyAttachments, string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (AttachmentsBLL == null)
             {
@@ -93,9 +93,7 @@ namespace PatentReport.XML
                     XmlNode pguid = this.CreateNode("pguid", item.PGUID.ToString());
                     XmlNode softname = this.CreateNode("softname", string.IsNullOrEmpty(item.SOFTWARENAME) ? "" : item.SOFTWARENAME);
                     XmlNode registerno = this.CreateNode("registerno", string.IsNullOrEmpty(item.SOFTWARENO) ? "" : item.SOFTWARENO);
-                    // A null REGISTERDATE throws here. The record is then counted as failed and
-                    // left out of the file.
-                    XmlNode registerdate = this.CreateNode("registerdate", ((DateTime)item.REGISTERDATE).ToString("yyyy-MM-dd"));
+                    XmlNode registerdate = this.CreateNode("registerdate", item.REGISTERDATE.ToString("yyyy-MM-dd"));
                     XmlNode copyrightowner = this.CreateNode("copyrightowner", string.IsNullOrEmpty(item.COPYRIGHTOWNER) ? "" : item.COPYRIGHTOWNER);
                     XmlNode prioritytype = this.CreateNode("prioritytype", item.DROITTYPE.ToString());
                     XmlNode registerdepart = this.CreateNode("registerdepart", string.IsNullOrEmpty(item.REGISTERDEPART) ? "" : item.REGISTERDEPART);
@@ -179,16 +177,16 @@ namespace PatentReport.XML
                 // stops the remaining attachments. The item node is already appended by then.
                 try
                 {
-                    XmlNode _Node = this.CreateNode("item", "");
+                    XmlNode itemNode = this.CreateNode("item", "");
                     XmlNode type = this.CreateNode("type", item.ATTACHMENTTYPE);
                     XmlNode path = this.CreateNode("path", item.FILEPATH);
-                    _Node.AppendChild(type);
-                    _Node.AppendChild(path);
-                    attachment.AppendChild(_Node);
+                    itemNode.AppendChild(type);
+                    itemNode.AppendChild(path);
+                    attachment.AppendChild(itemNode);
 
-                    if (flag)
+                    if (copyAttachments)
                     {
-                        string filePath = path.InnerText.Trim().ToString();
+                        string filePath = path.InnerText.Trim();
                         string sourcePath = AppDomain.CurrentDomain.BaseDirectory + filePath;
                         // fjpath and filePath are joined by plain concatenation, so the separator
                         // between them must come from one of the two strings.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PatentReport.BLL;
 using PatentReport.Model;
-using PatentReport.XML;
 using System.Xml;
 
 namespace PatentReport.XML
@@ -14,7 +13,7 @@ namespace PatentReport.XML
     public class Trademark
     {
         private PatentReport.BLL.Attachments AttachmentsBLL = null;
-        private bool flag;
+        private bool copyAttachments;
         private string fjpath;
 
         public delegate void ValueChangedEventHandler(object sender, ValueEventArgs e);
@@ -40,11 +39,11 @@ namespace PatentReport.XML
         private XmlDocument xmlDoc = null;
 
         /// <summary>
-        /// When flag is true, each attachment file is also copied under fjpath.
+        /// When copyAttachments is true, each attachment file is also copied under fjpath.
         /// </summary>
-        public Trademark(bool flag, string fjpath)
+        public Trademark(bool copyAttachments, string fjpath)
         {
-            this.flag = flag;
+            this.copyAttachments = copyAttachments;
             this.fjpath = fjpath;
             if (AttachmentsBLL == null)
             {
@@ -78,7 +77,7 @@ namespace PatentReport.XML
 
                     XmlNode pguid_node = CreateNode("pguid", item.PGUID.ToString());
                     XmlNode trademarkname_node = CreateNode("trademarkname", string.IsNullOrEmpty(item.TRADEMARKNAME) ? "" : item.TRADEMARKNAME);
-                    XmlNode trademarkno_node = CreateNode("trademarkno", string.IsNullOrEmpty(item.TRADEMARKNO) ? "" : item.TRADEMARKNO.ToString());
+                    XmlNode trademarkno_node = CreateNode("trademarkno", string.IsNullOrEmpty(item.TRADEMARKNO) ? "" : item.TRADEMARKNO);
                     XmlNode applicant_node = CreateNode("applicant", string.IsNullOrEmpty(item.APPLICANT) ? "" : item.APPLICANT);
                     XmlNode ipcs_node = CreateNode("IPCs", string.IsNullOrEmpty(item.IPCS) ? "" : item.IPCS);
                     XmlNode registerunit_node = CreateNode("registerunit", string.IsNullOrEmpty(item.REGISTERUNIT) ? "" : item.REGISTERUNIT);
@@ -120,7 +119,7 @@ namespace PatentReport.XML
                     root.AppendChild(node);
                     successCount++;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     failCount++;
                 }
@@ -153,10 +152,10 @@ namespace PatentReport.XML
             //附件
             XmlNode attachment_node = CreateNode("attachment", "");
             //附件列表
-            var xx = this.AttachmentsBLL.SelectIn("select * from Attachments where PGUID={" + pguid + "}");
+            var attachmentList = this.AttachmentsBLL.SelectIn("select * from Attachments where PGUID={" + pguid + "}");
             // A null result leaves successCount_fj unchanged. Any non-null result, even an empty
             // list, counts the trademark once, whatever happens to the copies.
-            if (xx == null)
+            if (attachmentList == null)
             {
                 return attachment_node;
             }
@@ -165,7 +164,7 @@ namespace PatentReport.XML
                 successCount_fj++;
             }
             //附件集合
-            foreach (var item in xx)
+            foreach (var item in attachmentList)
             {
                 // Errors for a single attachment, including failed copies, are swallowed here, so
                 // the trademark itself still counts as a success.
@@ -182,21 +181,21 @@ namespace PatentReport.XML
                     item_node.AppendChild(path_node);
                     attachment_node.AppendChild(item_node);
 
-                    if (flag)
+                    if (copyAttachments)
                     {
-                        string fileName = path_node.InnerText.Trim().ToString();
+                        string fileName = path_node.InnerText.Trim();
                         // Both paths are built by plain concatenation, so the stored FILEPATH and
                         // fjpath must supply any separator between them.
-                        string yuanwenjian = AppDomain.CurrentDomain.BaseDirectory + fileName;
+                        string sourcePath = AppDomain.CurrentDomain.BaseDirectory + fileName;
                         if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(fjpath + fileName))) // 一定要对路径做判断.不然会报"找不到路径的一部分"
                         {
                             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fjpath + fileName));
                         }
                         // Overwrite is on, so an existing file at the target is replaced.
-                        System.IO.File.Copy(yuanwenjian, fjpath + fileName, true);
+                        System.IO.File.Copy(sourcePath, fjpath + fileName, true);
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
 
                 }
