@@ -19,7 +19,7 @@ namespace PatentReport.DALFactory
             }
             catch (Exception e)
             {
-                throw new Exception(e.Message.ToString() + "1111");
+                throw new Exception(e.Message + "1111");
             }
 
         }
