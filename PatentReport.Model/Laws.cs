@@ -25,6 +25,10 @@ namespace PatentReport.Model
             set { _id = value; }
             get { return _id; }
         }
+        /// <summary>
+        /// LAWSTATUS here is an int, while PCTLAW keeps its own LAWSTATUS as a string. Convert
+        /// explicitly when comparing the two.
+        /// </summary>
         public int LAWSTATUS
         {
             set { _lawstatus = value; }
@@ -45,10 +49,6 @@ namespace PatentReport.Model
             set { _userid = value; }
             get { return _userid; }
         }
-        /// <summary>
-        /// LAWSTATUS here is an int, while PCTLAW keeps its own LAWSTATUS as a string. Convert
-        /// explicitly when comparing the two.
-        /// </summary>
         public Guid PGUID
         {
             set { _pguid = value; }
