@@ -67,7 +67,7 @@ namespace PatentReport.Model
 		private string _unitname = "";
 		private int _userid = 0;
 		private string _username = "";
-		private DateTime _oprdate = System.DateTime.MinValue;
+		private DateTime _oprdate = DateTime.MinValue;
 		/// <summary>
 		/// The old fields start at 0 or an empty string, so oldSCIENCEPRO and oldSummary begin
 		/// non-null until something assigns them.
