@@ -1176,7 +1176,9 @@ namespace PatentReport.Main
                 // template.
                 if (failure > 0)
                 {
-                    MessageBox.Show("数据校验失败");
+                    // Shown through the control's own thread, as frmRepeate below: under Mono two
+                    // threads that draw text at once can crash the program.
+                    this.Invoke(new Action(() => MessageBox.Show("数据校验失败")));
                     excel.ConnClose();
                     if (File.Exists(excelExportLog))
                     {
@@ -1269,7 +1271,7 @@ namespace PatentReport.Main
                 #endregion
                 // New, overwritten and failed counts. Failed includes rows whose insert or
                 // overwrite returned false.
-                MessageBox.Show(string.Format("导入完成，新增{0}条，覆盖{1}条,失败{2}条", added, overwritten, failure));
+                this.Invoke(new Action(() => MessageBox.Show(string.Format("导入完成，新增{0}条，覆盖{1}条,失败{2}条", added, overwritten, failure))));
             }
             excel.ConnClose();
         }
@@ -1931,7 +1933,7 @@ namespace PatentReport.Main
                     }
                 }
                 #endregion
-                MessageBox.Show(string.Format("更新完成，成功{0}条，失败{1}条", updated, failure));
+                this.Invoke(new Action(() => MessageBox.Show(string.Format("更新完成，成功{0}条，失败{1}条", updated, failure))));
                 excel.ConnClose();
                 // The log is opened only if something was written to it during this run.
                 if (File.Exists(excelExportLog))

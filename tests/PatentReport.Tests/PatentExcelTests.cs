@@ -84,6 +84,8 @@ namespace PatentReport.Tests
         {
             Ui.Run(() => Ui.Call(p, button), f =>
             {
+                // Every dialog, the import's message boxes too, belongs to the UI thread.
+                Assert.False(f.InvokeRequired, f.Text);
                 if (f is frmWait || f.GetType().Name == "MessageBoxForm") return DialogResult.None;
                 if (f.GetType().Assembly == typeof(frmWait).Assembly) return answer(f);
                 object dialog = Ui.Get(f, "owner");
