@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -88,10 +87,8 @@ namespace PatentReport.Tests
                 Assert.False(f.InvokeRequired, f.Text);
                 if (f is frmWait || f.GetType().Name == "MessageBoxForm") return DialogResult.None;
                 if (f.GetType().Assembly == typeof(frmWait).Assembly) return answer(f);
-                object dialog = Ui.Get(f, "owner");
-                Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
                 // Posted, so that a question the dialog asks in turn (overwrite?) is answered too.
-                f.BeginInvoke(new Action(() => typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty })));
+                f.BeginInvoke(new Action(() => Ui.PickFile(f, file)));
                 return DialogResult.None;
             });
         }

@@ -192,9 +192,7 @@ namespace PatentReport.Tests
                 }
                 else if (f.GetType().Name != "MessageBoxForm")
                 {
-                    object dialog = Ui.Get(f, "owner");
-                    Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = picks[picked++];
-                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                    Ui.PickFile(f, picks[picked++]);
                 }
                 return DialogResult.None;
             });

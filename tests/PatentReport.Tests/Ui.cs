@@ -90,6 +90,14 @@ namespace PatentReport.Tests
             return (T)Get(target, name);
         }
 
+        /// <summary>Picks file in a file dialog, f being the form that shows it, as typing its name and clicking the button does.</summary>
+        public static void PickFile(Form f, string file)
+        {
+            object dialog = Get(f, "owner");
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+        }
+
         /// <summary>Calls an event handler of the form, e.g. "btnLogin_Click", as a click does.</summary>
         public static void Call(object target, string handler, EventArgs e = null)
         {
